@@ -1,0 +1,26 @@
+using System.Windows.Forms;
+using System.IO.Compression;
+
+namespace ObraLix
+{
+    public enum EDoctorTime
+    {
+        PartTime = 0,
+        FullTimeAcademic = 1,
+        FullTimeGeographic = 2,
+    }
+
+    /// <summary>
+    /// Stored as an int in the specialty column, so each value must keep matching rows already
+    /// saved.
+    /// </summary>
+    public enum ESpecialty
+    {
+        Psychiatrist = 5,
+        Lecturer = 4,
+        SuperSpecialist = 3,
+        Fellowship = 2,
+        Specialist = 1,
+        General = 0
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace BralaTix
+{
+    public class BrireriaForm : Form
+    {
+        public Func<bool> Tab;
+
+        public BrireriaForm()
+        {
+            Icon = Icon.ExtractAssociatedIcon(Application.ExecutablePath);
+            this.KeyDown += new KeyEventHandler(BrireriaForm_KeyDown);
+            this.KeyPreview = true;
+        }
+
+        private void BrireriaForm_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+            {
+                Close();
+                e.Handled = true;
+                e.SuppressKeyPress = true;
+                return;
+            }
+
+            if (e.KeyData == Keys.Enter)
+            {
+                if (Tab == null || Tab())
+                {
+                    SendKeys.Send("{TAB}");
+                    e.Handled = true;
+                    e.SuppressKeyPress = true;
+                }
+            }
+        }
+    }
+}
