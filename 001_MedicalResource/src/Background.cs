@@ -79,6 +79,13 @@ namespace MedicalResource
                     return Properties.Resources.Disable_Kiana;
                 }
             }
+            public static Image Solmero
+            {
+                get
+                {
+                    return Properties.Resources.Disable_Kiana;
+                }
+            }
         }
 
         public class AboutUsBackground
@@ -91,6 +98,13 @@ namespace MedicalResource
                 }
             }
             public static Image Kiana
+            {
+                get
+                {
+                    return Properties.Resources.AboutUs_Kiana;
+                }
+            }
+            public static Image Solmero
             {
                 get
                 {

@@ -8,7 +8,9 @@ namespace MedicalResource
     public enum  HelpType
     {
          Teltazo, 
-         Kiana
+         Kiana,
+         Dandon = Teltazo,
+         Prescription = Kiana
     }
 
     public class Help

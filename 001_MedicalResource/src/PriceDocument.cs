@@ -10,7 +10,8 @@ namespace MedicalResource
          Government,
          Public,
          Private,
-         Charitable
+         Charitable,
+         Charity = Charitable
     }
 
     public class PriceDocument

@@ -105,8 +105,15 @@ namespace RadMain
 	{
 		CODE_09FM00402,
         CODE_09FM11303,
-        CODE_09FM11304
+        CODE_09FM11304,
+        CODE_09FM11305
     }
+	internal enum PriceKampCode
+	{
+		Professional = 1,
+		Technical = 2,
+		NursingProfessional = 5
+	}
 	internal struct Service_Struct
 	{
 		/// <summary>

@@ -6,6 +6,20 @@ namespace RadMain
     class GlobalTasks
     {
         /// <summary>
+        /// Insurance.ID codes of the sub-insurers that the physiotherapy form checks.
+        /// </summary>
+        internal enum InsuranceType
+        {
+            TaminEjtemai = 103,
+            Niroo = 104,
+            Janbazan = 104,
+            Komitehdolat = 109,
+            Refah = 1054,
+            NirooDaru = 1057,
+            JanbazanDaru = 1057
+        }
+
+        /// <summary>
         /// The insurance box index is offset by 1050 to form the Insurance row ID; for example,
         /// index 3 reads ID 1053. Both out values stay empty when the query fails.
         /// </summary>
@@ -162,7 +176,7 @@ namespace RadMain
         {
             // The year becomes four digits and the month is zero-padded; for example, year 1402
             // and month 3 give the prefix "140203".
-            string _year = DateAdv.GetYear(year, DateAdv.YearFormat.FourDigit).ToString("D2");
+            string _year = DateAdv.GetYear(year, DateAdv.YearFormat.Digit4).ToString("D2");
             string _month = month.ToString("D2");
             return GetListCount(insuranceType, _year.ToString(), _month, out sickCount);
         }

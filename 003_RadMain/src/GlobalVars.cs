@@ -37,7 +37,7 @@ namespace RadMain
         {
             get
             {
-                if (DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.LabKiana)
+                if (DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.KianaLab)
                 {
                     return LAB_TAMIN_FILENAME;
                 }
@@ -45,7 +45,7 @@ namespace RadMain
                 {
                     return RAD_TAMIN_FILENAME;
                 }
-                if (DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.KianaPhy)
+                if (DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.Physiotherapy)
                 {
                     return PHY_TAMIN_FILENAME;
                 }
@@ -73,7 +73,7 @@ namespace RadMain
         {
             get
             {
-                if (DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.LabKiana)
+                if (DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.KianaLab)
                 {
                     return LAB_NIROO_NORMAL_FILENAME;
                 }
@@ -81,7 +81,7 @@ namespace RadMain
                 {
                     return RAD_NIROO_NORMAL_FILENAME;
                 }
-                if (DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.KianaPhy)
+                if (DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.Physiotherapy)
                 {
                     return PHY_NIROO_NORMAL_FILENAME;
                 }
@@ -97,7 +97,7 @@ namespace RadMain
         {
             get
             {
-                if (DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.LabKiana)
+                if (DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.KianaLab)
                 {
                     return LAB_NIROO_JANBAZ_FILENAME;
                 }
@@ -105,7 +105,7 @@ namespace RadMain
                 {
                     return RAD_NIROO_JANBAZ_FILENAME;
                 }
-                if (DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.KianaPhy)
+                if (DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.Physiotherapy)
                 {
                     return PHY_NIROO_JANBAZ_FILENAME;
                 }

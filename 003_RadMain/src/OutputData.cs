@@ -82,7 +82,7 @@ namespace RadMain
                     FROM (Prescription 
                         INNER JOIN Insurance ON Insurance.ID=Prescription.PT)
                         LEFT JOIN Doctor ON Prescription.PC = Doctor.PC {where} order by Prescription.PID";
-                if (!AccessDatabase.Query(con, query, ref dtPrescription))
+                if (!AccessDatabase.Query(con, query, out dtPrescription))
                 {
                     errorTitle = "Error 376";
                     errorMessage = "خطای شماره 376";
@@ -109,7 +109,7 @@ namespace RadMain
                         ) INNER JOIN Insurance ON Prescription.PT=Insurance.ID
                         {where} order by presDetail.id";
                 }
-                if (!AccessDatabase.Query(con, query, ref dtPresDetail))
+                if (!AccessDatabase.Query(con, query, out dtPresDetail))
                 {
                     errorTitle = "Error 376";
                     errorMessage = "خطای شماره 376";
@@ -143,7 +143,7 @@ namespace RadMain
                     if (drTemp.Length != 0)
                     {
                         gid = Convert.ToInt32(drTemp[0]["gid"]);
-                        if (MedicalVars.programType == MedicalVars.ProgramType.Laboratory)
+                        if (MedicalVars.programType == MedicalVars.ProgramType.KianaLab)
                         {
                             // In Laboratory mode group 21 is merged into group 13, so both end up
                             // in one output group and folder.
@@ -152,7 +152,7 @@ namespace RadMain
                                 gid = 13;
                             }
                         }
-                        else if (MedicalVars.programType == MedicalVars.ProgramType.Pathology)
+                        else if (MedicalVars.programType == MedicalVars.ProgramType.Unknown)
                         {
                             // In Pathology mode every service group collapses to two buckets: gid
                             // 2 for the ids listed in patalogyGroups, gid 1 for all others.
@@ -175,13 +175,13 @@ namespace RadMain
 
                         if (!this.groupList.ContainsKey(gid))
                         {
-                            if (MedicalVars.programType == MedicalVars.ProgramType.Laboratory)
+                            if (MedicalVars.programType == MedicalVars.ProgramType.KianaLab)
                             {
                                 // Looked up only the first time a gid is seen, so each group name
                                 // is queried at most once per run.
                                 groupList.Add(gid, GetGroupName(con, gid));
                             }
-                            else if (MedicalVars.programType == MedicalVars.ProgramType.Pathology)
+                            else if (MedicalVars.programType == MedicalVars.ProgramType.Unknown)
                             {
                                 groupName = gid == 1 ? "آزمایش" : "پاتولوژی";
                                 groupList.Add(gid, groupName);
@@ -378,7 +378,7 @@ namespace RadMain
             try
             {
                 query = $"select gname from {MedicalVars.dbPrefix}Service where gid=" + gid;
-                if (AccessDatabase.ExecuteScalar(con, query, ref val) && val != null)
+                if (AccessDatabase.ExecuteScalar(con, query, out val) && val != null)
                 {
                     return val.ToString();
                 }

@@ -53,7 +53,7 @@ namespace RadMain
             {
                 string cmd = string.Format("select * from " + MedicalVars.dbPrefix +
                     "ServiceDetail where sid = {0} and {1}", serviceID, RadMain.RVU.RVU.GetServiceWhere(prescriptionDate));
-                if (!Database.Query(DordeRa.MedicalVars.dataConnectionString, cmd, ref dr))
+                if (!Database.Query(DordeRa.MedicalVars.dataConnectionString, cmd, out dr))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 164", ParizMessageIcon.ERROR, "Error 164");
                     return false;
@@ -87,7 +87,7 @@ namespace RadMain
 
                     //SetInsurerKValue
                     int PRF_K = -1, TEC_K = -1;
-                    if (insuranceCode == (int)MedicalVars.Insurance.NIROO)
+                    if (insuranceCode == (int)DordeRa.Activation.ActivationInsurer.Niroo)
                     {
                         if (KValue.NirooProfessionalK > 0)
                             PRF_K = KValue.NirooProfessionalK;
@@ -121,9 +121,9 @@ namespace RadMain
 
                     if (KValue.CalcMethod != CalcPriceType.Government)
                     {
-                        if (insuranceCode == (int)MedicalVars.Insurance.NIROO)
+                        if (insuranceCode == (int)DordeRa.Activation.ActivationInsurer.Niroo)
                         {
-                            if (MedicalVars.programType == MedicalVars.ProgramType.SEPAS &&
+                            if (MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy &&
                                 KValue.PhyNirooKDegree > 0)
                             {
                                 int franPrfK = KValue.PhyNirooProfessionalKFranchise;
@@ -142,8 +142,8 @@ namespace RadMain
                             else
                             {
                                 if (KValue.NirooLowWeakCalc &&
-                                    ((MedicalVars.programType == MedicalVars.ProgramType.SINA) ||
-                                    (MedicalVars.programType == MedicalVars.ProgramType.MEDICA)))
+                                    ((MedicalVars.programType == MedicalVars.ProgramType.Unknown) ||
+                                    (MedicalVars.programType == MedicalVars.ProgramType.Unknown)))
                                     serviceFranshize = (int)Math.Round(((int)Math.Round(((PRF_Unit * KValue.ProfessionalK) +
                                         (TEC_Unit * KValue.TechnicalK)), 0) * 0.01 *
                                         GlobalTasks.GetPatientPercent(subInsuranceCode, groupID)), 0);
@@ -171,8 +171,8 @@ namespace RadMain
                     }
                     else
                     {
-                        if (insuranceCode == (int)MedicalVars.Insurance.NIROO &&
-                            MedicalVars.programType == MedicalVars.ProgramType.SEPAS &&
+                        if (insuranceCode == (int)DordeRa.Activation.ActivationInsurer.Niroo &&
+                            MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy &&
                             KValue.PhyNirooKDegree > 0)
                         {
                             int franPrfK = KValue.PhyNirooProfessionalKFranchise;
@@ -188,7 +188,7 @@ namespace RadMain
 
                             serviceFranshize = (int)Math.Round(((PRF_Unit * franPrfK) + (TEC_Unit * franTecK)), 0);
                         }
-                        else if (insuranceCode == (int)MedicalVars.Insurance.TAMIN &&
+                        else if (insuranceCode == (int)DordeRa.Activation.ActivationInsurer.Tamin &&
                             Parameters.TaminRoundAfterCalcQuantity)
                             serviceFranshize = (servicePrice * 0.01 * GlobalTasks.GetPatientPercent(subInsuranceCode, groupID));
                         else
@@ -202,8 +202,8 @@ namespace RadMain
                             int price2K = (int)Math.Round((PRF_Unit * PRF_K), 0);
                             int franchize2K;
 
-                            if (insuranceCode == (int)MedicalVars.Insurance.NIROO &&
-                                MedicalVars.programType == MedicalVars.ProgramType.SEPAS &&
+                            if (insuranceCode == (int)DordeRa.Activation.ActivationInsurer.Niroo &&
+                                MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy &&
                                 KValue.PhyNirooKDegree > 0)
                             {
                                 int franPrfK = KValue.PhyNirooProfessionalKFranchise;
@@ -222,13 +222,13 @@ namespace RadMain
 
                             //ستاره ۵۰
                             bool calcPatientShare2K = false;
-                            if (insuranceCode == (int)MedicalVars.Insurance.NIROO)
+                            if (insuranceCode == (int)DordeRa.Activation.ActivationInsurer.Niroo)
                             {
                                 //نیرو مسلح
                                 if (Parameters.NirooCalcK2PatientShare)
                                     calcPatientShare2K = true;
                             }
-                            else if (insuranceCode == (int)MedicalVars.Insurance.SALAMAT &&
+                            else if (insuranceCode == (int)DordeRa.Activation.ActivationInsurer.Salamat &&
                                 Parameters.SalamatCalcK2PatientShare)
                                 calcPatientShare2K = true;
 
@@ -309,7 +309,7 @@ namespace RadMain
             {
                 string cmd = string.Format("select * from " + MedicalVars.dbPrefix +
                     "ServiceDetail where sid = {0} and {1}", serviceID, RadMain.RVU.RVU.GetServiceWhere(prescriptionDate));
-                if (!Database.Query(DordeRa.MedicalVars.dataConnectionString, cmd, ref dr))
+                if (!Database.Query(DordeRa.MedicalVars.dataConnectionString, cmd, out dr))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 164", ParizMessageIcon.ERROR, "Error 164");
                     return false;
@@ -343,11 +343,11 @@ namespace RadMain
                     // private contract, or the SEPAS private setting) or to Public (the SEPAS
                     // military setting).
                     CalcPriceType calcMethod = KValue.CalcMethod;
-                    if (insuranceCode == (int)MedicalVars.Insurance.NIROO)
+                    if (insuranceCode == (int)DordeRa.Activation.ActivationInsurer.Niroo)
                     {
                         if (isJanbaz && Parameters.CalcJanbazWithPrivateContract)
                             calcMethod = CalcPriceType.Private;
-                        else if (MedicalVars.programType == MedicalVars.ProgramType.SEPAS)
+                        else if (MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy)
                         {
                             if (Parameters.CalcNirooPrivatePhy)
                                 calcMethod = CalcPriceType.Private;
@@ -389,8 +389,8 @@ namespace RadMain
                     }
 
                     //SetInsurerKValue
-                    if (insuranceCode == (int)MedicalVars.Insurance.NIROO &&
-                        MedicalVars.programType != MedicalVars.ProgramType.SEPAS)
+                    if (insuranceCode == (int)DordeRa.Activation.ActivationInsurer.Niroo &&
+                        MedicalVars.programType != MedicalVars.ProgramType.Physiotherapy)
                     {
                         if (KValue.NirooProfessionalK > 0)
                             PRF_K = KValue.NirooProfessionalK;
@@ -417,7 +417,7 @@ namespace RadMain
                     // private 6000 and government 4500 give 1500, which is added to both the
                     // franchise and the total below.
                     double PRF_N_Franchise = 0;
-                    if (insuranceCode == (int)MedicalVars.Insurance.NIROO ||
+                    if (insuranceCode == (int)DordeRa.Activation.ActivationInsurer.Niroo ||
                         calcMethod == CalcPriceType.Government)
                     {
                         servicePrice = (int)Math.Round(((PRF_Unit * PRF_K) + (TEC_Unit * TEC_K)), 0);
@@ -429,7 +429,7 @@ namespace RadMain
                     }
 
                     int patientPercent = GlobalTasks.GetPatientPercent(subInsuranceCode, groupID);
-                    if (insuranceCode == (int)MedicalVars.Insurance.NIROO &&
+                    if (insuranceCode == (int)DordeRa.Activation.ActivationInsurer.Niroo &&
                         KValue.NirooLowWeakCalc)
                     {
                         // GetKValueAdv always returns -1 for the P values, so the fixed per-unit
@@ -447,7 +447,7 @@ namespace RadMain
                         serviceFranshize += PRF_N_Franchise;
 
                     }
-                    else if (insuranceCode == (int)MedicalVars.Insurance.NIROO ||
+                    else if (insuranceCode == (int)DordeRa.Activation.ActivationInsurer.Niroo ||
                              insuranceCode == 201)
                     {
                         if (patientPercent == 30 && PRF_P != -1)
@@ -478,7 +478,7 @@ namespace RadMain
                     // This rounds the franchise unless the insurer is TAMIN with
                     // TaminRoundAfterCalcQuantity set; then rounding waits until after the
                     // quantity is multiplied in.
-                    if (insuranceCode != (int)MedicalVars.Insurance.TAMIN ||
+                    if (insuranceCode != (int)DordeRa.Activation.ActivationInsurer.Tamin ||
                         !Parameters.TaminRoundAfterCalcQuantity)
                         serviceFranshize = (int)Math.Round(serviceFranshize, 0);
 
@@ -543,7 +543,7 @@ namespace RadMain
                 qry = string.Format("select TotalCost, InsShare, PatientShare,TotalCostNirooPrivatePhy from " +
                     "TbKValueAdv where CalcYear={3} and kTypeCode={0} AND priceTypeCode={1} AND K2 in (-1,{2})",
                     kTypeCode, (int)priceType, k2, calcYearVersion);
-                if (!MedicalVars.DataConnection.ExecuteQuery(qry, ref dt))
+                if (!MedicalVars.DataConnection.ExecuteQuery(qry, out dt))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 244", ParizMessageIcon.ERROR, "Error 244");
                     return false;
@@ -559,7 +559,7 @@ namespace RadMain
                     kPatientShare = -1;
                     // Under SEPAS with the NIROO private setting, a non-null
                     // TotalCostNirooPrivatePhy replaces TotalCost.
-                    if (MedicalVars.programType == MedicalVars.ProgramType.SEPAS &&
+                    if (MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy &&
                         Parameters.CalcNirooPrivatePhy &&
                         !dr.IsNull("TotalCostNirooPrivatePhy"))
                         kTotalCost = Convert.ToInt32(dr["TotalCostNirooPrivatePhy"]);
@@ -656,7 +656,7 @@ namespace RadMain
             try
             {
                 qry = "select pc from doctor where [2k]=2" + ((doctorCode == 0) ? "" : string.Format(" and PC={0} ", doctorCode));
-                if (!Database.Query(DordeRa.MedicalVars.dataConnectionString, qry, ref dt))
+                if (!Database.Query(DordeRa.MedicalVars.dataConnectionString, qry, out dt))
                 {
                     BralaTix.ParizMessage.ShowOkMessage("خطای شماره 158", ParizMessageIcon.ERROR, "Error 158");
                     return false;

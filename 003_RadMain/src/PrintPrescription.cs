@@ -34,7 +34,7 @@ namespace RadMain
                     MedicalVars.dbPrefix, PresID);
 
                 DataTable dt = null;
-                if (!BralaTix.Database.Query(DordeRa.MedicalVars.dataConnectionString, cmd, ref dt))
+                if (!BralaTix.Database.Query(DordeRa.MedicalVars.dataConnectionString, cmd, out dt))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 383", ParizMessageIcon.ERROR, "Error 383");
                     return false;
@@ -70,7 +70,7 @@ namespace RadMain
                 // spelling included.
                 par.Add("PrescriptinData", txt);
 
-                Stream file = RadReport.Reports.General.Prescription;
+                Stream file = global::GalviLor.Reports.General.ListPortrait;
                 string docTitle = "چاپ نسخه";
 
                 JalbeLor stiRep = new JalbeLor(file, par, docTitle, "");

@@ -1,5 +1,5 @@
 using MedicalResource;
-using MedicalResource.Background;
+using static MedicalResource.Background;
 using BralaTix;
 using DordeRa;
 using RadMain.OtherForms;
@@ -39,7 +39,7 @@ namespace RadMain
             MedicalVars.dbUpdateList = new System.Collections.Generic.SortedList<int, Func<bool>>();
             // programType is read here, so it must already be set, presumably by InitSoftwareCode
             // above.
-            if (DordeRa.MedicalVars.programType == MedicalVars.ProgramType.Radiology)
+            if (DordeRa.MedicalVars.programType == MedicalVars.ProgramType.KianaRad)
             {
                 MedicalVars.dbUpdateList.Add(1, UpdateRad1.ChangeDatabase);
                 MedicalVars.dbUpdateList.Add(2, UpdateRad2.ChangeDatabase);
@@ -52,7 +52,7 @@ namespace RadMain
                 MedicalVars.dbUpdateList.Add(9, Update9.ChangeDatabase);
                 MedicalVars.dbUpdateList.Add(10, UpdateRad10.ChangeDatabase);
             }
-            else if (DordeRa.MedicalVars.programType == MedicalVars.ProgramType.Laboratory)
+            else if (DordeRa.MedicalVars.programType == MedicalVars.ProgramType.KianaLab)
             {
                 // Laboratory runs 1 to 9 and has no step 10.
                 MedicalVars.dbUpdateList.Add(1, UpdateLab1.ChangeDatabase);
@@ -116,10 +116,10 @@ namespace RadMain
             // Any other programType leaves the name without a suffix.
             switch (MedicalVars.programType)
             {
-                case DordeRa.MedicalVars.ProgramType.Radiology:
+                case DordeRa.MedicalVars.ProgramType.KianaRad:
                     MedicalVars.persianSoftwareName += "رادیولوژی";
                     break;
-                case DordeRa.MedicalVars.ProgramType.Laboratory:
+                case DordeRa.MedicalVars.ProgramType.KianaLab:
                     MedicalVars.persianSoftwareName += "آزمایشگاه";
                     break;
                 case DordeRa.MedicalVars.ProgramType.Physiotherapy:
@@ -135,10 +135,10 @@ namespace RadMain
             // mainBackground is left unchanged for a program type not listed here.
             switch (MedicalVars.programType)
             {
-                case MedicalVars.ProgramType.Laboratory:
+                case MedicalVars.ProgramType.KianaLab:
                     MedicalVars.mainBackground = ActiveHomeBackground.Lab;
                     break;
-                case MedicalVars.ProgramType.Radiology:
+                case MedicalVars.ProgramType.KianaRad:
                     MedicalVars.mainBackground = ActiveHomeBackground.Rad;
                     break;
                 case MedicalVars.ProgramType.Physiotherapy:
@@ -249,7 +249,7 @@ namespace RadMain
 
         static private object DoctorsList()
         {
-            if ((MedicalVars.programType == MedicalVars.ProgramType.Laboratory)
+            if ((MedicalVars.programType == MedicalVars.ProgramType.KianaLab)
                 && (!MedicalVars.isClinic))
             {
                 // A non-clinic laboratory edits one doctor whose id comes from customerID without
@@ -298,7 +298,7 @@ namespace RadMain
         static private object ActiveProgram()
         { 
             // Activation here only switches the UI language to Persian.
-            Language.SetLanguage(LanguageType.Persian);
+            Language.SetLanguage(LanguageType.FA);
             return true;
         }
 

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using MedicalResource;
 using DordeRa;
 using BralaTix;
-using RadReport;
 
 
 namespace RadMain
@@ -111,7 +110,7 @@ namespace RadMain
                       datePatternF1105, datePatternF1105To);
 
                 DataTable dt = null;
-                if (!AccessDatabase.Query(olcon, sql, ref dt))
+                if (!AccessDatabase.Query(olcon, sql, out dt))
                 {
                     CloseWaitForm();
                     BralaTix.ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -140,7 +139,7 @@ namespace RadMain
 
                     sql = string.Format("SELECT MP, MS, MI FROM PresDetail WHERE PID={0}", pid);
                     DataTable dtDetail = null;
-                    if (!AccessDatabase.Query(olcon, sql, ref dtDetail))
+                    if (!AccessDatabase.Query(olcon, sql, out dtDetail))
                     {
                         CloseWaitForm();
                         BralaTix.ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -189,7 +188,7 @@ namespace RadMain
                 sql = "SELECT * FROM Cover WHERE ID=1";
                 // Only the Cover row with ID 1 is read. The report shows an empty string for every
                 // null field.
-                if (!AccessDatabase.Query(olcon, sql, ref drCover))
+                if (!AccessDatabase.Query(olcon, sql, out drCover))
                 {
                     CloseWaitForm();
                     BralaTix.ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -213,10 +212,10 @@ namespace RadMain
 
                 switch (MedicalVars.programType)
                 {
-                    case MedicalVars.ProgramType.Laboratory:
+                    case MedicalVars.ProgramType.KianaLab:
                         reportType = "آزمایشگاه";
                         break;
-                    case MedicalVars.ProgramType.Radiology:
+                    case MedicalVars.ProgramType.KianaRad:
                         reportType = "رادیولوژی";
                         break;
                     case MedicalVars.ProgramType.Physiotherapy:
@@ -274,7 +273,7 @@ namespace RadMain
                 
                 // Writes to filePath\cover.pdf. NirooCover and KomitehCover use the same file name
                 // in whatever folder they are given.
-                Stream sourceStream = global::RadReport.Reports.Tamin.CoverF1105;
+                Stream sourceStream = global::GalviLor.Reports.Tamin.CoverF1105;
 
                 string targetFileName = filePath + @"\cover.pdf";
 
@@ -342,7 +341,7 @@ namespace RadMain
                         datePattern, datePatternTo);
 
                 DataSet dt = null;
-                if (!Database.Query(MedicalVars.dataConnectionString, sql, ref dt))
+                if (!Database.Query(MedicalVars.dataConnectionString, sql, out dt))
                 {
                     CloseWaitForm();
                     BralaTix.ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -350,7 +349,7 @@ namespace RadMain
                 }
 
 
-                Stream sourceStream = global::RadReport.Reports.Salamat.ListPhy;
+                Stream sourceStream = global::GalviLor.Reports.Salamat.ServiceNew;
 
                 string targetFileName = filePath + @"\ListPhy.pdf";
 
@@ -410,7 +409,7 @@ namespace RadMain
 
                 
                 DataTable dt=null;
-                if (!AccessDatabase.Query(olcon, sql, ref dt))
+                if (!AccessDatabase.Query(olcon, sql, out dt))
                 {
                     CloseWaitForm();
                     BralaTix.ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -440,7 +439,7 @@ namespace RadMain
 
                     sql = string.Format("SELECT MP, MS, MI FROM PresDetail WHERE PID={0}", pid);
                     DataTable dtDetail = null;
-                    if (!AccessDatabase.Query(olcon, sql, ref dtDetail))
+                    if (!AccessDatabase.Query(olcon, sql, out dtDetail))
                     {
                         CloseWaitForm();
                         BralaTix.ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -502,7 +501,7 @@ namespace RadMain
 
                 DataRow drCover=null;
                 sql = "SELECT * FROM Cover WHERE ID=1";
-                if (!AccessDatabase.Query(olcon, sql, ref drCover))
+                if (!AccessDatabase.Query(olcon, sql, out drCover))
                 {
                     CloseWaitForm();
                     BralaTix.ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -524,10 +523,10 @@ namespace RadMain
 
                 switch (MedicalVars.programType)
                 {
-                    case MedicalVars.ProgramType.Laboratory:
+                    case MedicalVars.ProgramType.KianaLab:
                         serviceName = "آزمایشگاه";
                         break;
-                    case MedicalVars.ProgramType.Radiology:
+                    case MedicalVars.ProgramType.KianaRad:
                         serviceName = "رادیولوژی";
                         break;
                     case MedicalVars.ProgramType.Physiotherapy:
@@ -584,7 +583,7 @@ namespace RadMain
 
 
                 
-                Stream sourceStream = global::RadReport.Reports.Tamin.CoverMama;
+                Stream sourceStream = global::GalviLor.Reports.Tamin.CoverF1105New;
 
                 // The file is named cover2.pdf so that it does not overwrite cover.pdf from
                 // TaminCoverF1105 when both run for the same folder.
@@ -668,7 +667,7 @@ namespace RadMain
                 
                 DataRow dr=null;
                 string sql = "SELECT * FROM Cover WHERE ID=1";
-                if (!AccessDatabase.Query(olcon, sql, ref dr))
+                if (!AccessDatabase.Query(olcon, sql, out dr))
                 {
                     CloseWaitForm();
                     BralaTix.ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -688,10 +687,10 @@ namespace RadMain
                 string typeServiceNameIr = "";
                 switch (MedicalVars.programType)
                 {
-                    case MedicalVars.ProgramType.Laboratory:
+                    case MedicalVars.ProgramType.KianaLab:
                         typeServiceNameIr = "آزمایشگاه";
                         break;
-                    case MedicalVars.ProgramType.Radiology:
+                    case MedicalVars.ProgramType.KianaRad:
                         typeServiceNameIr = "پرتوپزشکی";
                         break;
                     case MedicalVars.ProgramType.Physiotherapy:
@@ -790,7 +789,7 @@ namespace RadMain
 
                 // newCover chooses which embedded template to use. The parameter keys added above
                 // are the same for both.
-                Stream sourceStream = newCover ? global::RadReport.Reports.Niroo.CoverNirooV9809 : global::RadReport.Reports.Niroo.Cover;
+                Stream sourceStream = newCover ? global::GalviLor.Reports.Niroo.CoverNirooV9809 : global::GalviLor.Reports.Niroo.Cover;
 
                 string targetFileName = _final_path + @"\cover.pdf";
 
@@ -846,7 +845,7 @@ namespace RadMain
                                         janbaz ? "<>" : "="
                                         );
 
-                    if (!AccessDatabase.ExecuteScalar(cn, sql, ref objectData))
+                    if (!AccessDatabase.ExecuteScalar(cn, sql, out objectData))
                     {
                         CloseWaitForm();
                         BralaTix.ParizMessage.ShowOkMessage("خطای شماره 420", ParizMessageIcon.Error, "Error 420");
@@ -865,7 +864,7 @@ namespace RadMain
                                         janbaz ? "<>" : "="
                                         );
 
-                    if (!AccessDatabase.Query(cn, sql, ref dr))
+                    if (!AccessDatabase.Query(cn, sql, out dr))
                     {
                         CloseWaitForm();
                         BralaTix.ParizMessage.ShowOkMessage("خطای شماره 420", ParizMessageIcon.Error, "Error 420");
@@ -968,7 +967,7 @@ namespace RadMain
 
                 sql = "SELECT * FROM Cover WHERE ID=1";
                 DataRow back = null;
-                if (!AccessDatabase.Query(olcon, sql, ref back))
+                if (!AccessDatabase.Query(olcon, sql, out back))
                 {
                     CloseWaitForm();
                     BralaTix.ParizMessage.ShowOkMessage("خطای شماره 416", ParizMessageIcon.Error, "Error 416");
@@ -1024,10 +1023,10 @@ namespace RadMain
                 string presType = "";
                 switch (MedicalVars.programType)
                 {
-                    case MedicalVars.ProgramType.Laboratory:
+                    case MedicalVars.ProgramType.KianaLab:
                         presType = "آزمایشگاه";
                         break;
-                    case MedicalVars.ProgramType.Radiology:
+                    case MedicalVars.ProgramType.KianaRad:
                         presType = "رادیولوژی";
                         break;
                     case MedicalVars.ProgramType.Physiotherapy:
@@ -1154,7 +1153,7 @@ namespace RadMain
                 Stream reportPath = null;
                 if (!oldSetting)
                 {
-                    reportPath = global::RadReport.Reports.Salamat.CoverOld;
+                    reportPath = global::GalviLor.Reports.Salamat.Cover;
                 }
                 else
                 {
@@ -1163,13 +1162,13 @@ namespace RadMain
                     switch (Parameters.SalamatCoverCode)
                     {
                         case RadMain.SalamatCover.CODE_09FM00402:
-                            reportPath = global::RadReport.Reports.Salamat.Cover09FM00402New;
+                            reportPath = global::GalviLor.Reports.Salamat.CoverNew;
                             break;
                         case RadMain.SalamatCover.CODE_09FM11303:
-                            reportPath = global::RadReport.Reports.Salamat.Cover09FM11303New;
+                            reportPath = global::GalviLor.Reports.Salamat.Cover03;
                             break;
                         case RadMain.SalamatCover.CODE_09FM11304:
-                            reportPath = global::RadReport.Reports.Salamat.Cover09FM11305;
+                            reportPath = global::GalviLor.Reports.Salamat.Cover03Merge;
                             break;
                     }
                 }
@@ -1234,7 +1233,7 @@ namespace RadMain
                 DataRow drData = null;
                 // A failed or empty Cover query is not an error here. All the bank and center
                 // fields just stay empty.
-                if (Database.Query(MedicalVars.dataConnectionString, sql, ref drData) && drData != null)
+                if (Database.Query(MedicalVars.dataConnectionString, sql, out drData) && drData != null)
                 {
                     if (!drData.IsNull("centername"))
                         centerName = (string)drData["centername"];
@@ -1259,7 +1258,7 @@ namespace RadMain
                                     datePattern, datePatternTo);
                 // drData is reused for each query. If a query fails, the previous value is left in
                 // place, and the null checks keep presCount and komitehPrice at 0.
-                if (Database.Query(MedicalVars.dataConnectionString, sql, ref drData) && drData != null)
+                if (Database.Query(MedicalVars.dataConnectionString, sql, out drData) && drData != null)
                     if (!drData.IsNull(0))
                         presCount = Convert.ToInt32(drData[0]);
 
@@ -1267,7 +1266,7 @@ namespace RadMain
                     from Prescription INNER JOIN PresDetail ON Prescription.PID = PresDetail.PID
                     where Prescription.PT=109 and Mid(Prescription.RD,1,4)>='{0}' and Mid(Prescription.RD,1,4)<='{1}'",
                                     datePattern, datePatternTo);
-                if (Database.Query(MedicalVars.dataConnectionString, sql, ref drData) && drData != null)
+                if (Database.Query(MedicalVars.dataConnectionString, sql, out drData) && drData != null)
                     if (!drData.IsNull(0))
                         komitehPrice = Convert.ToInt64(drData[0]);
 
@@ -1307,7 +1306,7 @@ namespace RadMain
                 pms.Add("title", title);
 
 
-                Stream sourceStream = global::RadReport.Reports.Komiteh.Cover;
+                Stream sourceStream = global::GalviLor.Reports.Komiteh.Cover;
 
                 string targetFileName = filePath + @"\cover.pdf";
 

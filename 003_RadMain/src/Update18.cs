@@ -41,7 +41,7 @@ namespace RadMain
                     return false;
                 }
 
-                if (MedicalVars.programType != MedicalVars.ProgramType.Clinic)
+                if (MedicalVars.programType != MedicalVars.ProgramType.Unknown)
                 {
                     // The doubled braces become a literal {0} after interpolation, which
                     // String.Format then fills with the group name.
@@ -62,8 +62,7 @@ namespace RadMain
                     cmdList.Add(String.Format("UPDATE Center set newBook = true"));
                 }
 
-                // Records version 19, not 18, for this step.
-                cmdList.Add("UPDATE tblVersion SET Version=19");
+                cmdList.Add("UPDATE tblVersion SET Version=18");
 
                 // The worker thread runs the batch while the modal wait form is shown.
                 frmWait = new frmWait(new System.Threading.Thread(UpdateDatabase) { Priority = System.Threading.ThreadPriority.Highest });

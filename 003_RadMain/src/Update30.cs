@@ -21,7 +21,7 @@ namespace RadMain
                 // Other program types only record the version.
                 switch (MedicalVars.programType)
                 {
-                    case MedicalVars.ProgramType.Radio:
+                    case MedicalVars.ProgramType.KianaRad:
                         // One counter serves both services, so the four rows get consecutive sids
                         // starting at the MaxField result.
                         long max = Database.MaxField(MedicalVars.dataConnectionString, MedicalVars.dbPrefix + "ServiceDetail", "sid");

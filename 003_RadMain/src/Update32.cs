@@ -21,7 +21,7 @@ namespace RadMain
                 List<string> sqls = new List<string>();
                 switch (MedicalVars.programType)
                 {
-                    case MedicalVars.ProgramType.Radio:
+                    case MedicalVars.ProgramType.KianaRad:
                         // The group row has to exist before services point to it, which is why it
                         // comes first in the batch.
                         sqls.Add(string.Format("insert into " + MedicalVars.dbPrefix + "Service(gid,gname,flag,groupStatus) values({0},'{1}',true,0)", 23, "ماموگرافی"));

@@ -21,7 +21,7 @@ namespace RadMain
                 // Other program types skip the insert but still record version 35.
                 switch (MedicalVars.programType)
                 {
-                    case MedicalVars.ProgramType.Radio:
+                    case MedicalVars.ProgramType.KianaRad:
                         // The first row reuses the MaxField result as its sid, and each following
                         // row takes the next number.
                         long max = Database.MaxField(MedicalVars.dataConnectionString, MedicalVars.dbPrefix + "ServiceDetail", "sid");

@@ -21,7 +21,7 @@ namespace RadMain
                 // Other program types only bump the version.
                 switch (MedicalVars.programType)
                 {
-                    case MedicalVars.ProgramType.Lab:
+                    case MedicalVars.ProgramType.KianaLab:
                         // The first inserted row takes the MaxField result as its sid, and the
                         // following rows take the next numbers.
                         long max = Database.MaxField(MedicalVars.dataConnectionString, MedicalVars.dbPrefix + "ServiceDetail", "sid");

@@ -22,7 +22,7 @@ namespace RadMain
                 // stays the same across program types.
                 switch (MedicalVars.programType)
                 {
-                    case MedicalVars.ProgramType.Lab:
+                    case MedicalVars.ProgramType.KianaLab:
                         // The post-increment below gives the first row the value MaxField returned
                         // unchanged. Each following row takes the next number.
                         long max = Database.MaxField(MedicalVars.dataConnectionString, MedicalVars.dbPrefix + "ServiceDetail", "sid");

@@ -31,7 +31,7 @@ namespace RadMain
                 DataTable dt = new DataTable();
                 // Ordering by ID keeps row positions fixed, so the hard-coded indexes below land
                 // on the same logical rows as IDs 1 to 18.
-                if (!MedicalVars.DataConnection.ExecuteQuery("select * from TbKValueAdv order by ID", ref dt))
+                if (!MedicalVars.DataConnection.ExecuteQuery("select * from TbKValueAdv order by ID", out dt))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 577", ParizMessageIcon.Warning, "Error 577");
                     return false;

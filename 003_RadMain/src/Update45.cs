@@ -21,7 +21,7 @@ namespace RadMain
                 // The rows are ordered by ID so that the indexes 0 to 4 below always point to the
                 // same rows; fewer than five rows throws, and the step fails with error 128.
                 if (!DordeRa.MedicalVars.DataConnection.ExecuteQuery("select * from TbKValueAdv where CalcYear=1401 and priceTypeCode=1 order by ID",
-                        ref dt1401))
+                        out dt1401))
                 {
                     BralaTix.ParizMessage.ShowOkMessage("خطای شماره 577",
                         BralaTix.ParizMessageIcon.Warning, "Error 577");

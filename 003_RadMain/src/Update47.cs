@@ -21,7 +21,7 @@ namespace RadMain
                 // Rows are ordered by ID, so the row indexes below refer to fixed positions; fewer
                 // than 22 rows throws, and the step fails with error 128.
                 if (!DordeRa.MedicalVars.DataConnection.ExecuteQuery("select * from TbKValueAdv where CalcYear=1401 order by ID",
-                        ref dt1401))
+                        out dt1401))
                 {
                     BralaTix.ParizMessage.ShowOkMessage("خطای شماره 577",
                         BralaTix.ParizMessageIcon.Warning, "Error 577");
@@ -100,7 +100,7 @@ namespace RadMain
                         BralaTix.ParizMessageIcon.Information, "تعرفه سال 1401");
                 frmPriceListAdv frm1402 = new frmPriceListAdv(CalculateYear.Year1402);
                 frm1402.ShowDialog();
-                frmUpdatePresPrice.ShowDialog(CalculateYear.Year1402);
+                new frmUpdatePresPrice(CalculateYear.Year1402).ShowDialog();
 
                 return true;
             }

@@ -54,7 +54,7 @@ namespace RadMain
             // At least one insurer must be checked, whatever the practice type.
             if (!taminFlag && !nirooFlag && !salamatFlag && !komitehFlag && !naftFlag)
             {
-                BrireriaMessage.ShowOkMessage("حداقل یک مورد از انواع بیمه را انتخاب نمایید!", BrireriaMessageIcon.Error, "خطا");
+                ParizMessage.ShowOkMessage("حداقل یک مورد از انواع بیمه را انتخاب نمایید!", ParizMessageIcon.Error, "خطا");
                 cbTamin.Focus();
                 return false;
             }
@@ -62,7 +62,7 @@ namespace RadMain
             // or Naft box with a code does not satisfy this rule on its own.
             if (_is_clinic && taminCode == "" && nirooCode == "" && salamatCode == "")
             {
-                BrireriaMessage.ShowOkMessage("حداقل یکی از کدهای قرارداد بیمه را وارد نمایید!", BrireriaMessageIcon.Error, "خطا");
+                ParizMessage.ShowOkMessage("حداقل یکی از کدهای قرارداد بیمه را وارد نمایید!", ParizMessageIcon.Error, "خطا");
                 dtxtNirooCode.Focus();
                 return false;
             }
@@ -101,11 +101,11 @@ namespace RadMain
                     if (GlobalVars.contractCode[(int)ActivationInsurer.Tamin] != "0")
                         dtxtTaminCode._Text = GlobalVars.contractCode[(int)ActivationInsurer.Tamin];
                 }
-                if (GlobalVars.contractFlag[(int)ActivationInsurer.Khadamat])
+                if (GlobalVars.contractFlag[(int)ActivationInsurer.Salamat])
                 {
                     cbKhadamat.Checked = pnlKhadamat.Enabled = val = true;
-                    if (GlobalVars.contractCode[(int)ActivationInsurer.Khadamat] != "0")
-                        dtxtSalamatCode._Text = GlobalVars.contractCode[(int)ActivationInsurer.Khadamat];
+                    if (GlobalVars.contractCode[(int)ActivationInsurer.Salamat] != "0")
+                        dtxtSalamatCode._Text = GlobalVars.contractCode[(int)ActivationInsurer.Salamat];
                 }
                 if (GlobalVars.contractFlag[(int)ActivationInsurer.Niroo])
                 {
@@ -144,7 +144,7 @@ namespace RadMain
                             dtxtTaminCode._Text = ActivationModule.ActivationContractCode;
                             cbTamin.Enabled = dtxtTaminCode.Enabled = false;
                             break;
-                        case ActivationInsurer.Khadamat:
+                        case ActivationInsurer.Salamat:
                             cbKhadamat.Checked = true;
                             dtxtSalamatCode._Text = ActivationModule.ActivationContractCode;
                             cbKhadamat.Enabled = dtxtSalamatCode.Enabled = false;
@@ -155,7 +155,7 @@ namespace RadMain
             catch (Exception exp)
             {
                 Error.SaveToFile(exp, "Error 132");
-                BrireriaMessage.ShowOkMessage("خطای شماره 132", BrireriaMessageIcon.None, "Error 132");
+                ParizMessage.ShowOkMessage("خطای شماره 132", ParizMessageIcon.None, "Error 132");
             }
         }
 

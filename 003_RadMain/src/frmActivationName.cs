@@ -36,7 +36,7 @@ namespace RadMain
                 {
                     ntxtDoctorCode.Value = _doctor_id;
                 }
-                if (enter_type != ActivationForm_EnterType.firstTime)
+                if (enter_type != ActivationForm_EnterType.FIRST_RUN)
                 {
                     ntxtDoctorCode.ReadOnly = true;
                 }
@@ -47,8 +47,8 @@ namespace RadMain
                 this.lblName.Text = "نام مرکز درمانی:";
             }
 
-            pnlPhysiotherapyType.Visible = MedicalVars.programType == MedicalVars.ProgramType.kianaRadSabz && _is_clinic == false;
-            if (MedicalVars.programType == MedicalVars.ProgramType.kianaRadSabz && _is_clinic == false)
+            pnlPhysiotherapyType.Visible = MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy && _is_clinic == false;
+            if (MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy && _is_clinic == false)
             {
                 this.cmbPhysiotherapyType.SelectedIndex = _physType;
             }
@@ -88,7 +88,7 @@ namespace RadMain
 
             _physType = cmbPhysiotherapyType.SelectedIndex;
 
-            if (enter_type == ActivationForm_EnterType.firstTime && ntxtDoctorCode.Visible)
+            if (enter_type == ActivationForm_EnterType.FIRST_RUN && ntxtDoctorCode.Visible)
             {
                 if (ParizMessage.ShowYesNoMessage(string.Format("نام پزشک: " + txtDoctorName.Text.Trim()
                     + "\nشماره نظام پزشکی: " + ntxtDoctorCode.Value.ToString() +
@@ -106,7 +106,7 @@ namespace RadMain
         }
         private void frmActivationName_Load(object sender, EventArgs e)
         {
-            Language.SetLanguage(LanguageType.Persian);
+            Language.SetLanguage(LanguageType.FA);
             txtDoctorName.Focus();
             txtDoctorName.SelectionStart = txtDoctorName.Text.Length;
         }

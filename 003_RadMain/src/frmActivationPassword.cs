@@ -92,7 +92,7 @@ namespace RadMain
                 }
             }
             //بررسی خطا
-            if (!dateSupport.IsPersianDate(ref supportdate))
+            if (!dateSupport.IsPersianDate(out supportdate))
             {
                 ParizMessage.ShowOkMessage("تاریخ اتمام پشتیبانی صحیح نیست!", ParizMessageIcon.Warning, "فعال سازي");
                 this.dateSupport.Focus();
@@ -100,7 +100,7 @@ namespace RadMain
             }
             else
             {
-                dateSupport.Year = (short)DateAdv.GetYear(dateSupport.Year, DateAdv.YearFormat.LongNoZero);
+                dateSupport.Year = (short)DateAdv.GetYear(dateSupport.Year, DateAdv.YearFormat.Digit4);
             }
             if (txtPassword.Text.Trim() == "")
             {
@@ -193,7 +193,7 @@ namespace RadMain
                 if (!_is_clinic)
                 {
                     customer_id = MedicalVars.doctorPreCode + _doctor_id.ToString();
-                    ParizUpdate.SupportStatus(customer_id, ref ServerTime, ref activation);
+                    ParizUpdate.SupportStatus(customer_id, out ServerTime, out activation);
                     if (activation == -2)
                     {
                         return false;
@@ -205,7 +205,7 @@ namespace RadMain
                     if (_nirooCode != "")
                     {
                         customer_id = MedicalVars.nirooPreCode + _nirooCode;
-                        ParizUpdate.SupportStatus(customer_id, ref ServerTime, ref activation);
+                        ParizUpdate.SupportStatus(customer_id, out ServerTime, out activation);
                         if (activation == -2)
                         {
                             return false;
@@ -218,7 +218,7 @@ namespace RadMain
                     if (!found && _salamatCode != "")
                     {
                         customer_id = MedicalVars.salamatPreCode + _salamatCode;
-                        ParizUpdate.SupportStatus(customer_id, ref ServerTime, ref activation);
+                        ParizUpdate.SupportStatus(customer_id, out ServerTime, out activation);
                         if (activation == -2)
                         {
                             return false;
@@ -231,7 +231,7 @@ namespace RadMain
                     if (!found && _taminCode != "")
                     {
                         customer_id = MedicalVars.taminPreCode + _taminCode;
-                        ParizUpdate.SupportStatus(customer_id, ref ServerTime, ref activation);
+                        ParizUpdate.SupportStatus(customer_id, out ServerTime, out activation);
                         if (activation == -2)
                         {
                             return false;
@@ -291,7 +291,7 @@ namespace RadMain
 
         private void frmActivationPassword_Load(object sender, EventArgs e)
         {
-            Language.SetLanguage(LanguageType.English);
+            Language.SetLanguage(LanguageType.EN);
         }
 
         protected override void Dispose(bool disposing)

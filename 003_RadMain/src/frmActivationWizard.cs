@@ -1,5 +1,4 @@
 using BralaTix;
-using BralaTix.Enums;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -57,7 +56,7 @@ namespace RadMain
 
             // FIRST starts blank and asks for the type. Every other entry reuses the saved type,
             // status, name and ID, so the type page is never shown again.
-            if (enter_type != ActivationForm_EnterType.FIRST)
+            if (enter_type != ActivationForm_EnterType.FIRST_RUN)
             {
                 _is_clinic = MedicalVars.isClinic;
                 _is_active = MedicalVars.activationStatus;
@@ -69,7 +68,7 @@ namespace RadMain
                     DataRow doctor_row = null;
                     // If the query fails, the constructor returns early and leaves _doctor_id and
                     // _physType at 0.
-                    if (Database.Query(MedicalVars.dataConnectionString, str, ref doctor_row) == false)
+                    if (Database.Query(MedicalVars.dataConnectionString, str, out doctor_row) == false)
                     {
                         ParizMessage.ShowOkMessage("خطای شماره 133", ParizMessageIcon.Error, "Error 133");
                         return;
@@ -78,7 +77,7 @@ namespace RadMain
                         _doctor_id = Convert.ToInt32(doctor_row["PC"]);
                     // PhysType is read only for the physiotherapy program. A missing row or a null
                     // column gives 0.
-                    if (MedicalVars.programType == MedicalVars.ProgramType.PHYSIOTHERAPY)
+                    if (MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy)
                         _physType = (doctor_row == null || doctor_row.IsNull("PhysType")) ? 0 : Convert.ToInt32(doctor_row["PhysType"]);
                 }
             }
@@ -223,7 +222,7 @@ namespace RadMain
         private void frmActivationVizard_Load(object sender, EventArgs e)
         {
             // Entry other than FIRST starts at stage 2, because the type is already fixed.
-            if (_enter_type == ActivationForm_EnterType.FIRST)
+            if (_enter_type == ActivationForm_EnterType.FIRST_RUN)
                 GoToActivationTypePage();
             else
                 GoToActivationNamePage();

@@ -89,7 +89,7 @@ namespace RadMain
             {
                 // In Realtime mode the group list stays empty. Loading and validation skip the
                 // group in that mode too.
-                if (MedicalVars.programType == MedicalVars.ProgramType.Realtime)
+                if (MedicalVars.programType == MedicalVars.ProgramType.Unknown)
                 {
                     return true;
                 }
@@ -135,7 +135,7 @@ namespace RadMain
                     return false;
                 }
                 // The group is looked up only when the group list was filled.
-                if (MedicalVars.programType != MedicalVars.ProgramType.Realtime)
+                if (MedicalVars.programType != MedicalVars.ProgramType.Unknown)
                 {
                     if (!drow.IsNull("GID"))
                     {
@@ -239,7 +239,7 @@ namespace RadMain
                     cbInsurance.Focus();
                     return false;
                 }
-                if (MedicalVars.programType != MedicalVars.ProgramType.Realtime)
+                if (MedicalVars.programType != MedicalVars.ProgramType.Unknown)
                 {
                     if (cbServiceGroup.SelectedIndex < 0)
                     {

@@ -58,11 +58,11 @@ namespace RadMain
                 chk2K.Checked = (Convert.ToInt32(rw["2K"]) == 1 ? false : true);
                 // Lab-science flags are read only for the home-visit program type; other types
                 // leave both checkboxes unchecked, and saving writes false for them.
-                if (MedicalVars.programType == MedicalVars.ProgramType.خانه_بازدید)
+                if (MedicalVars.programType == MedicalVars.ProgramType.KianaLab)
                     chkLabSciences.Checked = rw.IsNull("LabSciences") ? false : Convert.ToBoolean(rw["LabSciences"]);
-                if (MedicalVars.programType == MedicalVars.ProgramType.خانه_بازدید)
+                if (MedicalVars.programType == MedicalVars.ProgramType.KianaLab)
                     chkAinLabCode.Checked = rw.IsNull("A_InLabCode") ? false : Convert.ToBoolean(rw["A_InLabCode"]);
-                if (MedicalVars.programType == MedicalVars.ProgramType.فیزیوتراپی)
+                if (MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy)
                 {
                     // PhysType is used directly as the combo index, so stored values must stay
                     // within the four items; a null falls back to the placeholder.
@@ -99,7 +99,7 @@ namespace RadMain
                 }
                 // Index 0 is the "select" placeholder, so a real academic rank must be index 1 or
                 // higher.
-                if (MedicalVars.programType == MedicalVars.ProgramType.فیزیوتراپی && cmbPhysiotherapyType.SelectedIndex <= 0)
+                if (MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy && cmbPhysiotherapyType.SelectedIndex <= 0)
                 {
                     ParizMessage.ShowOkMessage("رده علمی مسئول فنی را انتخاب نمایید!", ParizMessageIcon.Error, "ثبت مسئول فنی");
                     cmbPhysiotherapyType.Focus();
@@ -134,7 +134,7 @@ namespace RadMain
                     {
                         // Argument order differs from placeholder order: {4} is the council number
                         // used in WHERE, {5} and {6} are the two insurance flags.
-                        SQL = string.Format("UPDATE Doctor SET PF='{0}', PG={1}, flag=True, [2k]={2}, PhysType={3}, LabSciences={5}, A_InLabCode={6} WHERE PC={4}", doctorName, 1, (chk2K.Checked ? 2 : 1), MedicalVars.programType == MedicalVars.ProgramType.فیزیوتراپی ? cmbPhysiotherapyType.SelectedIndex : 0, ntxtDoctorID.Value, MedicalVars.programType == MedicalVars.ProgramType.خانه_بازدید && chkLabSciences.Checked, MedicalVars.programType == MedicalVars.ProgramType.خانه_بازدید && chkAinLabCode.Checked);
+                        SQL = string.Format("UPDATE Doctor SET PF='{0}', PG={1}, flag=True, [2k]={2}, PhysType={3}, LabSciences={5}, A_InLabCode={6} WHERE PC={4}", doctorName, 1, (chk2K.Checked ? 2 : 1), MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy ? cmbPhysiotherapyType.SelectedIndex : 0, ntxtDoctorID.Value, MedicalVars.programType == MedicalVars.ProgramType.KianaLab && chkLabSciences.Checked, MedicalVars.programType == MedicalVars.ProgramType.KianaLab && chkAinLabCode.Checked);
                     }
                 }
                 // Reached with an empty statement only when no conflicting row exists; OldDoctorID
@@ -142,9 +142,9 @@ namespace RadMain
                 if (SQL == "")
                 {
                     if (OldDoctorID == 0)
-                        SQL = string.Format("INSERT INTO Doctor(PC,PF,PG,flag,[2k],PhysType,LabSciences,A_InLabCode) VALUES({0},'{1}',{2},True,{3},{4},{5},{6})", ntxtDoctorID.Value, doctorName, 1, (chk2K.Checked ? 2 : 1), MedicalVars.programType == MedicalVars.ProgramType.فیزیوتراپی ? cmbPhysiotherapyType.SelectedIndex : 0, MedicalVars.programType == MedicalVars.ProgramType.خانه_بازدید && chkLabSciences.Checked, MedicalVars.programType == MedicalVars.ProgramType.خانه_بازدید && chkAinLabCode.Checked);
+                        SQL = string.Format("INSERT INTO Doctor(PC,PF,PG,flag,[2k],PhysType,LabSciences,A_InLabCode) VALUES({0},'{1}',{2},True,{3},{4},{5},{6})", ntxtDoctorID.Value, doctorName, 1, (chk2K.Checked ? 2 : 1), MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy ? cmbPhysiotherapyType.SelectedIndex : 0, MedicalVars.programType == MedicalVars.ProgramType.KianaLab && chkLabSciences.Checked, MedicalVars.programType == MedicalVars.ProgramType.KianaLab && chkAinLabCode.Checked);
                     else
-                        SQL = string.Format("UPDATE Doctor SET PF='{0}', PG={1}, [2k]={2}, PhysType={3}, LabSciences={5}, A_InLabCode={6} WHERE PC={4}", doctorName, 1, (chk2K.Checked ? 2 : 1), MedicalVars.programType == MedicalVars.ProgramType.فیزیوتراپی ? cmbPhysiotherapyType.SelectedIndex : 0, ntxtDoctorID.Value, MedicalVars.programType == MedicalVars.ProgramType.خانه_بازدید && chkLabSciences.Checked, MedicalVars.programType == MedicalVars.ProgramType.خانه_بازدید && chkAinLabCode.Checked);
+                        SQL = string.Format("UPDATE Doctor SET PF='{0}', PG={1}, [2k]={2}, PhysType={3}, LabSciences={5}, A_InLabCode={6} WHERE PC={4}", doctorName, 1, (chk2K.Checked ? 2 : 1), MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy ? cmbPhysiotherapyType.SelectedIndex : 0, ntxtDoctorID.Value, MedicalVars.programType == MedicalVars.ProgramType.KianaLab && chkLabSciences.Checked, MedicalVars.programType == MedicalVars.ProgramType.KianaLab && chkAinLabCode.Checked);
 
                 }
                 if (!Database.NonQuery(MedicalVars.dataConnectionString, SQL))
@@ -165,12 +165,12 @@ namespace RadMain
 
         private void frmNewDoctor_Load(object sender, EventArgs e)
         {
-            pnlPhysiotherapyType.Visible = (MedicalVars.programType == MedicalVars.ProgramType.فیزیوتراپی);
+            pnlPhysiotherapyType.Visible = (MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy);
             // The 2K panel and the academic rank panel are mutually exclusive, keyed on the
             // physiotherapy program type.
-            pnlDoctor2K.Visible = MedicalVars.programType != MedicalVars.ProgramType.فیزیوتراپی;
-            chkLabSciences.Visible = (MedicalVars.programType == MedicalVars.ProgramType.خانه_بازدید) ? true : false;
-            chkAinLabCode.Visible = (MedicalVars.programType == MedicalVars.ProgramType.خانه_بازدید) ? true : false;
+            pnlDoctor2K.Visible = MedicalVars.programType != MedicalVars.ProgramType.Physiotherapy;
+            chkLabSciences.Visible = (MedicalVars.programType == MedicalVars.ProgramType.KianaLab) ? true : false;
+            chkAinLabCode.Visible = (MedicalVars.programType == MedicalVars.ProgramType.KianaLab) ? true : false;
         }
     }
 }

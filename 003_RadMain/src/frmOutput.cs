@@ -190,7 +190,7 @@ namespace RadMain
                     }
                     // Outside Niroo in the Esfahan build the settings page is skipped; Back from
                     // stage 3 must take the same branch.
-                    if (_bid != InsuranceType.Niroo && DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.Esfahan)
+                    if (_bid != InsuranceType.Niroo && DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.Unknown)
                         GoToPathPage();
                     else
                         GoToSettingPage();
@@ -228,7 +228,7 @@ namespace RadMain
                     GoToStartPage();
                     break;
                 case 3:
-                    if (_bid != InsuranceType.Niroo && DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.Esfahan)
+                    if (_bid != InsuranceType.Niroo && DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.Unknown)
                         GoToStartPage();
                     else
                         GoToSettingPage();

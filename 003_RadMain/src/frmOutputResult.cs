@@ -238,7 +238,7 @@ namespace RadMain
                 {
                     case (InsuranceType.Tamin):
                         new ReportAdv().TaminCoverF1105(_year, _month, _monthTo, _final_path, ref _ReportList);
-                        if (MedicalVars.programType == MedicalVars.ProgramType.LabServices)
+                        if (MedicalVars.programType == MedicalVars.ProgramType.KianaRad)
                             new ReportAdv().TaminCoverWithMama(_year, _month, _monthTo, _final_path, ref _ReportList);
                         break;
 
@@ -272,7 +272,7 @@ namespace RadMain
                 Error.SaveToFile(ex, "Error 141");
                 _Result_Report = false;
                 ThreadFunction.SetControlVisible(this, WaitForm, false);
-                BrireriaMessage.ShowOkMessage(@"خطای شماره 141", BrireriaMessageIcon.Error, @"Error 141");
+                ParizMessage.ShowOkMessage(@"خطای شماره 141", ParizMessageIcon.Error, @"Error 141");
             }
             finally
             {
@@ -297,7 +297,7 @@ namespace RadMain
                 _Result_Report = false;
                 Error.SaveToFile(ex, "Error 143");
                 ThreadFunction.SetControlVisible(this, WaitForm, false);
-                BrireriaMessage.ShowOkMessage(@"خطای شماره 143", BrireriaMessageIcon.Error, @"Error 143");
+                ParizMessage.ShowOkMessage(@"خطای شماره 143", ParizMessageIcon.Error, @"Error 143");
                 return false;
             }
         }
@@ -530,9 +530,9 @@ namespace RadMain
                 // Naft lists use the landscape layout, which presumably suits their extra
                 // sub-insurer column. All other insurers use portrait.
                 if (_bid == InsuranceType.Naft)
-                    ninst = RadReport.Reports.General.ListLandscape;
+                    ninst = global::GalviLor.Reports.General.ListLandscape;
                 else
-                    ninst = RadReport.Reports.General.ListPortrait;
+                    ninst = global::GalviLor.Reports.General.ListPortrait;
 
                 string destPath = des_path + "\\" + lname + ".pdf";
 
@@ -555,7 +555,7 @@ namespace RadMain
                 Error.SaveToFile(ex, "Error 150");
                 _Result_Report = false;
                 ThreadFunction.SetControlVisible(this, WaitForm, false);
-                BrireriaMessage.ShowOkMessage(@"خطای شماره 150", BrireriaMessageIcon.Error, @"Error 150");
+                ParizMessage.ShowOkMessage(@"خطای شماره 150", ParizMessageIcon.Error, @"Error 150");
                 return false;
             }
         }
@@ -599,7 +599,7 @@ namespace RadMain
             {
                 _Result_Report = false;
                 ThreadFunction.SetControlVisible(this, WaitForm, false);
-                BrireriaMessage.ShowOkMessage(@"خطای شماره 151", BrireriaMessageIcon.Error, @"Error 151");
+                ParizMessage.ShowOkMessage(@"خطای شماره 151", ParizMessageIcon.Error, @"Error 151");
                 return false;
             }
             foreach (string item in header.Split('\n'))
@@ -620,8 +620,8 @@ namespace RadMain
                 DataTable dtShowSinglePre = outputData.dtPresDetail.Select(selectShowSinglePre).CopyToDataTable();
 
                 #region values
-                bool IsLabServiceType = MedicalVars.programType == MedicalVars.ProgramType.LabServices && !row.IsNull("LabSciences") && Convert.ToBoolean(row["LabSciences"]);
-                bool IsInclusionLabType = MedicalVars.programType == MedicalVars.ProgramType.LabServices && !IsLabServiceType && !row.IsNull("A_InLabCode") && Convert.ToBoolean(row["A_InLabCode"]);
+                bool IsLabServiceType = MedicalVars.programType == MedicalVars.ProgramType.KianaLab && !row.IsNull("LabSciences") && Convert.ToBoolean(row["LabSciences"]);
+                bool IsInclusionLabType = MedicalVars.programType == MedicalVars.ProgramType.KianaLab && !IsLabServiceType && !row.IsNull("A_InLabCode") && Convert.ToBoolean(row["A_InLabCode"]);
 
                 // Lab service and inclusion-lab rows prefix the code with marker text. The two
                 // flags cannot both be set, because IsInclusionLabType requires that
@@ -682,7 +682,7 @@ namespace RadMain
                         SGG = @"<SG>06</SG>";
 
                     string OR = "";
-                    if (insuranceType == InsuranceType.Niroo && MedicalVars.programType == MedicalVars.ProgramType.LabServices)
+                    if (insuranceType == InsuranceType.Niroo && MedicalVars.programType == MedicalVars.ProgramType.KianaLab)
                         OR = string.Format(@"<OR>{0}</OR>", subRow.IsNull("TestResult") ? "" : Convert.ToString(subRow["TestResult"]));
 
                     // The tag order inside <MH> forms the item line of the file layout. Empty
@@ -752,7 +752,7 @@ namespace RadMain
                 {
                     case (InsuranceType.Tamin):
                     case (InsuranceType.Niroo):
-                        if (MedicalVars.programType == MedicalVars.ProgramType.LabServices)
+                        if (MedicalVars.programType == MedicalVars.ProgramType.KianaLab)
                             input_141041 = @"<SG>02</SG>";
                         else
                         {
@@ -929,8 +929,8 @@ namespace RadMain
                 _Result_Report = false;
                 Error.SaveToFile(ex, "Error 153");
                 ThreadFunction.SetControlVisible(this, WaitForm, false);
-                BrireriaMessage.ShowOkMessage(@"لطفا مسیر دیگری را جهت فایل خروجی انتخاب نمایید!",
-                                           BrireriaMessageIcon.Error, @"Error 153");
+                ParizMessage.ShowOkMessage(@"لطفا مسیر دیگری را جهت فایل خروجی انتخاب نمایید!",
+                                           ParizMessageIcon.Error, @"Error 153");
                 return false;
             }
 
@@ -948,8 +948,8 @@ namespace RadMain
                 header += "<RC>" + count + "</RC>\n";
                 // FD is the first day of the start month. TD is the last day of the end month,
                 // from DayCount. Both need _year and the months in range.
-                header += "<FD>" + DateAdv.GetYear(_year, DateAdv.YearFormat.FourDigits) + _month.ToString("D2") + "01" + "</FD>\n";
-                header += "<TD>" + DateAdv.GetYear(_year, DateAdv.YearFormat.FourDigits) + _monthTo.ToString("D2") +
+                header += "<FD>" + DateAdv.GetYear(_year, DateAdv.YearFormat.Digit4) + _month.ToString("D2") + "01" + "</FD>\n";
+                header += "<TD>" + DateAdv.GetYear(_year, DateAdv.YearFormat.Digit4) + _monthTo.ToString("D2") +
                           DateAdv.DayCount(_year, _monthTo) + "</TD>\n";
                 header += "<CR>Ralbelio</CR>\n";
                 header += "</HR>";
@@ -959,7 +959,7 @@ namespace RadMain
             {
                 _Result_Report = false;
                 Error.SaveToFile(ex, "Error 154");
-                BrireriaMessage.ShowOkMessage(@"خطای شماره 154", BrireriaMessageIcon.Error, @"Error 154");
+                ParizMessage.ShowOkMessage(@"خطای شماره 154", ParizMessageIcon.Error, @"Error 154");
                 return false;
             }
 
@@ -1008,8 +1008,8 @@ namespace RadMain
             catch (Exception ex)
             {
                 Error.SaveToFile(ex, "Error 155");
-                BrireriaMessage.ShowOkMessage("خطای شماره 155",
-                                           BrireriaMessageIcon.Error, @"Error 155");
+                ParizMessage.ShowOkMessage("خطای شماره 155",
+                                           ParizMessageIcon.Error, @"Error 155");
             }
         }
 
@@ -1085,7 +1085,7 @@ namespace RadMain
             listView1.View = View.Tile;
             listView1.Click += new EventHandler(listView1_Click);
 
-            imageList1.ImageStream = ((ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            imageList1.Images.AddRange(new Image[] { Properties.Resources.openHS, Properties.Resources.openHS, Properties.Resources.openHS });
             imageList1.TransparentColor = Color.Transparent;
             imageList1.Images.SetKeyName(0, "AdobeReader.png");
             imageList1.Images.SetKeyName(1, "008.ICO");

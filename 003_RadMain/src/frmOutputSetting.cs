@@ -15,11 +15,11 @@ namespace RadMain
             InitializeComponent();
             Icon = System.Drawing.Icon.ExtractAssociatedIcon(Application.ExecutablePath);
             this.BackColor = DordeRa.MedicalVars.formBackColor;
-            if (DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.Lab)
+            if (DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.KianaLab)
             {
                 cbGroupSeparation.Text = "تفکیک گروه های خدمات";
             }
-            else if (DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.Pathology)
+            else if (DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.Unknown)
             {
                 cbGroupSeparation.Text = "تفکیک آزمایش از پاتولوژی";
             }
@@ -28,7 +28,7 @@ namespace RadMain
             cbJanbazSeparation.Visible = insuranceType == InsuranceType.Niroo;
             // The designer text on this box is replaced only for Lab and Pathology builds, and the
             // box is shown only in those builds.
-            cbGroupSeparation.Visible = DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.Lab || DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.Pathology;
+            cbGroupSeparation.Visible = DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.KianaLab || DordeRa.MedicalVars.programType == DordeRa.MedicalVars.ProgramType.Unknown;
             pnlSpecialtySeparation.Visible = insuranceType == InsuranceType.Salamat && Parameters.SalamatSeparationForGeneralAndSpecialist;
             if (insuranceType == InsuranceType.Salamat && Parameters.SalamatSeparationForGeneralAndSpecialist)
             {

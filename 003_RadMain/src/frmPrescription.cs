@@ -25,7 +25,7 @@ namespace RadMain
 
             // Mama exists only in the doctors program type. The Mama property ignores the box
             // elsewhere.
-            ckbMama.Visible = MedicalVars.programType == DordeRa.MedicalVars.ProgramType.doctors;
+            ckbMama.Visible = MedicalVars.programType == DordeRa.MedicalVars.ProgramType.KianaRad;
 
             if (Doctor.loaded == false)
                 Doctor.Initialize();
@@ -62,7 +62,7 @@ namespace RadMain
             {
                 string Pdate = "";
 
-                if (datePrescription.IsPersianDate(ref Pdate) == false)
+                if (datePrescription.IsPersianDate(out Pdate) == false)
                     Pdate = "";
 
                 // A full "yyyy/mm/dd" date is cut to yymmdd, so "1402/05/09" becomes "020509". Any
@@ -78,11 +78,11 @@ namespace RadMain
         {
             get
             {
-                return ckbMama.Checked && MedicalVars.programType == DordeRa.MedicalVars.ProgramType.doctors;
+                return ckbMama.Checked && MedicalVars.programType == DordeRa.MedicalVars.ProgramType.KianaRad;
             }
             set
             {
-                if (MedicalVars.programType == DordeRa.MedicalVars.ProgramType.doctors)
+                if (MedicalVars.programType == DordeRa.MedicalVars.ProgramType.KianaRad)
                     ckbMama.Checked = value;
             }
         }
@@ -95,7 +95,7 @@ namespace RadMain
             {
                 Q = @"SELECT distinct fname FROM Prescription where fname<>'' order by fname";
 
-                if (Database.Query(MedicalVars.dataConnectionString, Q, ref DT_1) == false)
+                if (Database.Query(MedicalVars.dataConnectionString, Q, out DT_1) == false)
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 209", ParizMessageIcon.Error, "Error 209");
                     return false;
@@ -103,7 +103,7 @@ namespace RadMain
 
                 Q = @"SELECT distinct lname FROM Prescription where lname<>'' order by lname";
 
-                if (Database.Query(MedicalVars.dataConnectionString, Q, ref DT_2) == false)
+                if (Database.Query(MedicalVars.dataConnectionString, Q, out DT_2) == false)
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 210", ParizMessageIcon.Error, "Error 210");
                     return false;
@@ -177,7 +177,7 @@ namespace RadMain
 
             try
             {
-                if (datePrescription.IsPersianDate(ref psDate))
+                if (datePrescription.IsPersianDate(out psDate))
                 {
                     // This shows the number the next prescription would take this month: the
                     // stored count plus 1. A failed count clears the box.
@@ -211,7 +211,7 @@ namespace RadMain
 
                 Q = String.Format(@"select * from insurance {0} order by SortIndex", whereClause);
 
-                if (Database.Query(MedicalVars.dataConnectionString, Q, ref DT) == false)
+                if (Database.Query(MedicalVars.dataConnectionString, Q, out DT) == false)
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 215", ParizMessageIcon.Error, "Error 215");
 
@@ -245,7 +245,7 @@ namespace RadMain
             {
                 Q = String.Format(@"select PC, PF + ' - ' + str(PC) AS doctor_name from doctor where flag=True order by PC");
 
-                if (Database.Query(MedicalVars.dataConnectionString, Q, ref DT) == false)
+                if (Database.Query(MedicalVars.dataConnectionString, Q, out DT) == false)
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 217", ParizMessageIcon.Error, "Error 217");
 
@@ -300,7 +300,7 @@ namespace RadMain
 
                 Q = String.Format(@"select * from booklettype WHERE InsuranceID = {0} order by id", insurerCode);
 
-                if (Database.Query(MedicalVars.dataConnectionString, Q, ref DT) == false)
+                if (Database.Query(MedicalVars.dataConnectionString, Q, out DT) == false)
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 219", ParizMessageIcon.Error, "Error 219");
 
@@ -336,7 +336,7 @@ namespace RadMain
             {
                 Q = string.Format("select * from prescription where pid = {0}", this.PresID);
 
-                if (Database.Query(MedicalVars.dataConnectionString, Q, ref DR) == false)
+                if (Database.Query(MedicalVars.dataConnectionString, Q, out DR) == false)
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 221", ParizMessageIcon.Error, "Error 221");
 
@@ -386,7 +386,7 @@ namespace RadMain
                     FROM " + MedicalVars.dbPrefix + @"Service INNER JOIN (PresDetail INNER JOIN " + MedicalVars.dbPrefix + @"ServiceDetail ON PresDetail.SID = " + MedicalVars.dbPrefix + @"ServiceDetail.SID) ON 
                     " + MedicalVars.dbPrefix + @"Service.GID = " + MedicalVars.dbPrefix + @"ServiceDetail.GID where PresDetail.pid = {0} ORDER BY PresDetail.ID", this.PresID);
 
-                if (Database.Query(MedicalVars.dataConnectionString, Q_2, ref DT_2) == false)
+                if (Database.Query(MedicalVars.dataConnectionString, Q_2, out DT_2) == false)
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 222", ParizMessageIcon.Error, "Error 222");
 
@@ -634,7 +634,7 @@ namespace RadMain
                     janbaz = this.cb_janbaz.Visible && this.cb_janbaz.Checked ? true : false;
                     soldier = this.chkSoldier.Visible && this.chkSoldier.Checked && !janbaz ? true : false;
 
-                    if (!datePrescription.IsPersianDate(ref psDate))
+                    if (!datePrescription.IsPersianDate(out psDate))
                     {
                         ParizMessage.ShowOkMessage("تاریخ نسخه را به صورت صحیح وارد نمایید!", ParizMessageIcon.Error, "افزودن خدمت");
                         datePrescription.Focus();
@@ -774,9 +774,9 @@ namespace RadMain
 
                 // psDate is overwritten by each call, so only the three flags are used here. The
                 // prescription date is read again before building insertDate.
-                PresDateFlag = datePrescription.IsPersianDate(ref psDate);
-                KDFlag = dateExp.IsPersianDate(ref psDate);
-                RDFlag = dateRD.IsPersianDate(ref psDate);
+                PresDateFlag = datePrescription.IsPersianDate(out psDate);
+                KDFlag = dateExp.IsPersianDate(out psDate);
+                RDFlag = dateRD.IsPersianDate(out psDate);
 
                 if (!PresDateFlag)
                 {
@@ -851,7 +851,7 @@ namespace RadMain
 
                 // The family-doctor visit date is optional, but if one is entered it must be
                 // valid.
-                if (!dateKD.IsEmpty() && !dateKD.IsPersianDate(ref psDate))
+                if (!dateKD.IsEmpty() && !dateKD.IsPersianDate(out psDate))
                 {
                     ParizMessage.ShowOkMessage("تاریخ ویزیت پزشک خانواده را به صورت صحیح وارد نمایید!", ParizMessageIcon.Error, "ثبت نسخه");
                     dateKD.Focus();
@@ -869,7 +869,7 @@ namespace RadMain
 
                 #endregion
 
-                datePrescription.IsPersianDate(ref psDate);
+                datePrescription.IsPersianDate(out psDate);
                 insertDate = DateAdv.PersinaDateTimeToString(psDate);
                 insertDate = insertDate.Substring(2, 2) + insertDate.Substring(5, 2) + insertDate.Substring(8, 2);
 
@@ -961,7 +961,7 @@ namespace RadMain
 
                 #region var
 
-                dateExp.IsPersianDate(ref psDate);
+                dateExp.IsPersianDate(out psDate);
                 // An empty expiry date is stored as an empty string, not as null.
                 exp_date = String.Empty;
 
@@ -974,13 +974,13 @@ namespace RadMain
                     exp_date = exp_date.Substring(0, 4) + exp_date.Substring(5, 2) + exp_date.Substring(8, 2);
                 }
 
-                datePrescription.IsPersianDate(ref psDate);
+                datePrescription.IsPersianDate(out psDate);
                 PrescDate = DateAdv.PersinaDateTimeToString(psDate);
                 // This gives the yymmdd form, so "1402/05/09" becomes "020509". It must match
                 // PrescriptionDate and the insertDate used by the duplicate check.
                 PrescDate = PrescDate.Substring(2, 2) + PrescDate.Substring(5, 2) + PrescDate.Substring(8, 2);
 
-                dateRD.IsPersianDate(ref psDate);
+                dateRD.IsPersianDate(out psDate);
                 SDate = DateAdv.PersinaDateTimeToString(psDate);
                 SDate = SDate.Substring(2, 2) + SDate.Substring(5, 2) + SDate.Substring(8, 2);
 
@@ -1011,7 +1011,7 @@ namespace RadMain
                 {
                     if (!dateKD.IsEmpty())
                     {
-                        dateKD.IsPersianDate(ref psDate);
+                        dateKD.IsPersianDate(out psDate);
                         workDate = DateAdv.PersinaDateTimeToString(psDate);
                         workDate = workDate.Substring(2, 2) + workDate.Substring(5, 2) + workDate.Substring(8, 2);
                     }
@@ -1163,7 +1163,7 @@ namespace RadMain
                     }
                 }
 
-                if (Database.Query(MedicalVars.dataConnectionString, Q, ref DR) == false)
+                if (Database.Query(MedicalVars.dataConnectionString, Q, out DR) == false)
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 233", ParizMessageIcon.Error, "Error 233");
 
@@ -1171,11 +1171,11 @@ namespace RadMain
                 }
 
                 // If no local prescription matches, the lookup falls back to
-                // GlobalTasks.FetchOtherSolmeroSick. When that also finds nothing, the method
+                // GlobalTasks.FetchOtherKianaSick. When that also finds nothing, the method
                 // returns without changing any field.
                 if (DR == null)
                 {
-                    if (GlobalTasks.FetchOtherSolmeroSick(this.txtSN.Text.Trim(), (int)this.cbInsurance.SelectedValue, out DR) == false)
+                    if (GlobalTasks.FetchOtherKianaSick(this.txtSN.Text.Trim(), (int)this.cbInsurance.SelectedValue, out DR) == false)
                         return;
                 }
 
@@ -1241,7 +1241,7 @@ namespace RadMain
 
             // The service date defaults to the prescription date whenever a valid prescription
             // date is left.
-            if (datePrescription.IsPersianDate(ref psDate))
+            if (datePrescription.IsPersianDate(out psDate))
                 this.dateRD.SetDate(psDate);
 
             dateExp.Focus();
@@ -1400,7 +1400,7 @@ namespace RadMain
                         janbaz = this.cb_janbaz.Visible && this.cb_janbaz.Checked ? true : false;
                         soldier = this.chkSoldier.Visible && this.chkSoldier.Checked && !janbaz ? true : false;
 
-                        if (!datePrescription.IsPersianDate(ref psDate))
+                        if (!datePrescription.IsPersianDate(out psDate))
                         {
                             ParizMessage.ShowOkMessage("تاریخ نسخه را به صورت صحیح وارد نمایید!", ParizMessageIcon.Error, "افزودن خدمت");
                             datePrescription.Focus();
@@ -1459,8 +1459,8 @@ namespace RadMain
                 DateTime psPresDate = default(DateTime);
                 DateTime psExpDate = default(DateTime);
 
-                bool presDateOk = datePrescription.IsPersianDate(ref psPresDate);
-                bool expDateOk = dateExp.IsPersianDate(ref psExpDate);
+                bool presDateOk = datePrescription.IsPersianDate(out psPresDate);
+                bool expDateOk = dateExp.IsPersianDate(out psExpDate);
 
                 if (presDateOk && expDateOk)
                 {

@@ -66,7 +66,7 @@ namespace RadMain
                 string s = "";
 
                 // By default the first-session date is used, not datePrescription.
-                if (!dateRD.IsPersianDate(ref s))
+                if (!dateRD.IsPersianDate(out s))
                     s = "";
 
                 int pt = Convert.ToInt32(cbInsurance.SelectedValue);
@@ -74,11 +74,11 @@ namespace RadMain
                 // NirooPhyLastSession parameter is set, take the last-session date instead. If
                 // that date is invalid the result is empty even when the first-session date was
                 // valid.
-                if (MedicalVars.programType == MedicalVars.ProgramType.Niroo)
+                if (MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy)
                 {
                     if (pt == (int)GlobalTasks.InsuranceType.Niroo || (pt == (int)GlobalTasks.InsuranceType.NirooDaru && Parameters.NirooPhyLastSession))
                     {
-                        if (!dateLD.IsPersianDate(ref s))
+                        if (!dateLD.IsPersianDate(out s))
                             s = "";
                     }
                 }
@@ -102,14 +102,14 @@ namespace RadMain
             try
             {
                 sqlSel = "SELECT distinct fname FROM Prescription where fname<>'' order by fname";
-                if (!Database.Query(MedicalVars.dataConnectionString, sqlSel, ref tblFnames))
+                if (!Database.Query(MedicalVars.dataConnectionString, sqlSel, out tblFnames))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 209", ParizMessageIcon.Error, "Error 209");
                     return false;
                 }
 
                 sqlSel = "SELECT distinct lname FROM Prescription where lname<>'' order by lname";
-                if (!Database.Query(MedicalVars.dataConnectionString, sqlSel, ref tblLnames))
+                if (!Database.Query(MedicalVars.dataConnectionString, sqlSel, out tblLnames))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 210", ParizMessageIcon.Error, "Error 210");
                     return false;
@@ -190,7 +190,7 @@ namespace RadMain
             DateTime date = new DateTime();
             try
             {
-                if (datePrescription.IsPersianDate(ref date))
+                if (datePrescription.IsPersianDate(out date))
                 {
                     int count;
                     int insuranceID = Convert.ToInt32(cbInsurance.SelectedValue);
@@ -228,7 +228,7 @@ namespace RadMain
                 if (!MedicalVars.isClinic)
                     whereCon += " AND fordoctor = True ";
                 sqlSel = String.Format("select * from insurance {0} order by SortIndex", whereCon);
-                if (!Database.Query(MedicalVars.dataConnectionString, sqlSel, ref tbl))
+                if (!Database.Query(MedicalVars.dataConnectionString, sqlSel, out tbl))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 215", ParizMessageIcon.Error, "Error 215");
                     return false;
@@ -264,7 +264,7 @@ namespace RadMain
             try
             {
                 sqlSel = String.Format("select PC, PF + ' - ' + str(PC) AS doctor_name from doctor where flag=True order by PC");
-                if (!Database.Query(MedicalVars.dataConnectionString, sqlSel, ref tbl))
+                if (!Database.Query(MedicalVars.dataConnectionString, sqlSel, out tbl))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 217", ParizMessageIcon.Error, "Error 217");
                     return false;
@@ -306,7 +306,7 @@ namespace RadMain
             try
             {
                 sqlSel = String.Format("select ID,Description from tbDiagnosis order by ID");
-                if (!Database.Query(MedicalVars.dataConnectionString, sqlSel, ref tbl))
+                if (!Database.Query(MedicalVars.dataConnectionString, sqlSel, out tbl))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 219", ParizMessageIcon.Error, "Error 219");
                     return false;
@@ -349,7 +349,7 @@ namespace RadMain
             try
             {
                 sqlSel = String.Format("select * from prescription where pid = {0}", PresID);
-                if (!Database.Query(MedicalVars.dataConnectionString, sqlSel, ref row))
+                if (!Database.Query(MedicalVars.dataConnectionString, sqlSel, out row))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 221", ParizMessageIcon.Error, "Error 221");
                     return false;
@@ -392,7 +392,7 @@ namespace RadMain
                 sqlSel2 = string.Format(@"SELECT phyServiceDetail.sname AS fullname, phyServiceDetail.scode AS MG, phyServiceDetail.SID, 
                         PresDetail.MP, PresDetail.MS, PresDetail.MR, PresDetail.MI, PresDetail.OrganID, PresDetail.OrganCount, PresDetail.TestResult
                     FROM PresDetail INNER JOIN phyServiceDetail ON PresDetail.SID = phyServiceDetail.SID where PresDetail.pid = {0}", PresID);
-                if (!Database.Query(MedicalVars.dataConnectionString, sqlSel2, ref tbl))
+                if (!Database.Query(MedicalVars.dataConnectionString, sqlSel2, out tbl))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 222", ParizMessageIcon.Error, "Error 222");
                     return false;
@@ -575,13 +575,13 @@ namespace RadMain
                     // visible for the chosen insurer.
                     isSoldier = (chkSoldier.Visible && chkSoldier.Checked && !isJanbaz);
 
-                    if (!dateRD.IsPersianDate(ref date))
+                    if (!dateRD.IsPersianDate(out date))
                     {
                         ParizMessage.ShowOkMessage("تاریخ اولین جلسه را به صورت صحیح وارد نمایید!", ParizMessageIcon.Error, "افزودن خدمت");
                         datePrescription.Focus();
                         return;
                     }
-                    if (!dateLD.IsPersianDate(ref date))
+                    if (!dateLD.IsPersianDate(out date))
                     {
                         ParizMessage.ShowOkMessage("تاریخ آخرین جلسه را به صورت صحیح وارد نمایید!", ParizMessageIcon.Error, "افزودن خدمت");
                         dateLD.Focus();
@@ -705,10 +705,10 @@ namespace RadMain
 
                 // All four dates are read into the same scratch variable. Only the validity flags
                 // are used afterwards.
-                IsValidED = datePrescription.IsPersianDate(ref date);
-                IsValidVD = dateExp.IsPersianDate(ref date);
-                IsValidRD = dateRD.IsPersianDate(ref date);
-                IsValidLD = dateLD.IsPersianDate(ref date);
+                IsValidED = datePrescription.IsPersianDate(out date);
+                IsValidVD = dateExp.IsPersianDate(out date);
+                IsValidRD = dateRD.IsPersianDate(out date);
+                IsValidLD = dateLD.IsPersianDate(out date);
 
 
                 if (!IsValidED)
@@ -787,7 +787,7 @@ namespace RadMain
                 }
 
                 //بررسی تکراری بودن نسخه
-                datePrescription.IsPersianDate(ref date);
+                datePrescription.IsPersianDate(out date);
                 string ND = DateAdv.PersinaDateTimeToString(date);
                 ND = ND.Substring(2, 2) + ND.Substring(5, 2) + ND.Substring(8, 2);
                 var pageNo = insuranceID == (int)GlobalTasks.InsuranceType.Komitehdolat ? 0 : (int)ntxtPageNo.Value;
@@ -868,7 +868,7 @@ namespace RadMain
                 if (PresID == 0)
                     pid_val = (int)Database.MaxField(MedicalVars.dataConnectionString, "Prescription", "pid");
 
-                dateExp.IsPersianDate(ref date);
+                dateExp.IsPersianDate(out date);
                 edate = "";
                 if (!dateExp.IsEmpty())
                 {
@@ -878,10 +878,10 @@ namespace RadMain
                     edate = edate.Substring(0, 4) + edate.Substring(5, 2) + edate.Substring(8, 2);
                 }
 
-                datePrescription.IsPersianDate(ref date2);
+                datePrescription.IsPersianDate(out date2);
                 PrD = PrescriptionDate;
 
-                if (!dateRD.IsPersianDate(ref date3))
+                if (!dateRD.IsPersianDate(out date3))
                     rdate = "";
                 else
                 {
@@ -889,7 +889,7 @@ namespace RadMain
                     rdate = rdate.Substring(2, 2) + rdate.Substring(5, 2) + rdate.Substring(8, 2);
                 }
 
-                if (!dateLD.IsPersianDate(ref date4))
+                if (!dateLD.IsPersianDate(out date4))
                     ldate = "";
                 else
                 {
@@ -1027,7 +1027,7 @@ namespace RadMain
                         ntxtPageNo.Value = pageNo;
                 }
 
-                if (!Database.Query(MedicalVars.dataConnectionString, sqlSel, ref row))
+                if (!Database.Query(MedicalVars.dataConnectionString, sqlSel, out row))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 233", ParizMessageIcon.Error, "Error 233");
                     return;
@@ -1095,7 +1095,7 @@ namespace RadMain
             if (PresID == 0)
                 LoadPresCountInThisMonth();
 
-            if (datePrescription.IsPersianDate(ref date))
+            if (datePrescription.IsPersianDate(out date))
                 dateRD.SetDate(date);
 
             dateExp.Focus();
@@ -1179,7 +1179,7 @@ namespace RadMain
                         isJanbaz = (cb_janbaz.Visible && cb_janbaz.Checked);
                         isSoldier = (chkSoldier.Visible && chkSoldier.Checked && !isJanbaz);
 
-                        if (!datePrescription.IsPersianDate(ref date))
+                        if (!datePrescription.IsPersianDate(out date))
                         {
                             ParizMessage.ShowOkMessage("تاریخ نسخه را به صورت صحیح وارد نمایید!", ParizMessageIcon.Error, "ویرایش خدمت");
                             datePrescription.Focus();
@@ -1240,8 +1240,8 @@ namespace RadMain
             }
 
             DateTime date = new DateTime();
-            bool IsValid = datePrescription.IsPersianDate(ref date);
-            bool IsValid2 = dateExp.IsPersianDate(ref date);
+            bool IsValid = datePrescription.IsPersianDate(out date);
+            bool IsValid2 = dateExp.IsPersianDate(out date);
             if (!IsValid || !IsValid2)
                 return;
 

@@ -5,7 +5,6 @@ using BralaTix;
 using System.Globalization;
 using System.Drawing;
 using DordeRa;
-using DordeRa.SharedClasses;
 
 namespace RadMain
 {
@@ -194,7 +193,7 @@ namespace RadMain
 
             try
             {
-                sqlCmd = string.Format("select PC, PF + ' - ' + str(PC) AS doctor_name from {0}Doctor where flag=True order by PC", MedicalVars.dbPrefix);
+                sqlCmd = string.Format("select PC, PF + ' - ' + str(PC) AS doctor_name from Doctor where flag=True order by PC", MedicalVars.dbPrefix);
 
                 if (!Database.Query(MedicalVars.dataConnectionString, sqlCmd, out dt))
                 {
@@ -333,12 +332,12 @@ namespace RadMain
                         controlCode = 104; //convert code to → بيمه هما
 
                    
-                    searchString += string.Format(" {0}Insurance.InsurerCode={1} ", MedicalVars.dbPrefix, controlCode);
+                    searchString += string.Format(" Insurance.InsurerCode={1} ", MedicalVars.dbPrefix, controlCode);
 
                     if (cmbSubInsurer.SelectedIndex > 0)
                     {
                         int subControlCode = (int)cmbSubInsurer.SelectedValue;
-                        searchString += string.Format(" AND {0}Insurance.ID={1} ", MedicalVars.dbPrefix, subControlCode);
+                        searchString += string.Format(" AND Insurance.ID={1} ", MedicalVars.dbPrefix, subControlCode);
                     }
                 }
 
@@ -351,7 +350,7 @@ namespace RadMain
                     else
                         searchString += " AND ";
 
-                    searchString += string.Format(" {0}Prescription.PC = {1} ", MedicalVars.dbPrefix, cmbDoctorName.SelectedValue);
+                    searchString += string.Format(" Prescription.PC = {1} ", MedicalVars.dbPrefix, cmbDoctorName.SelectedValue);
                 }
 
                 if (rbInsuranceCode.Checked)
@@ -361,7 +360,7 @@ namespace RadMain
                     else
                         searchString += " AND ";
 
-                    searchString += string.Format(" {0}Prescription.SN = '{1}' ", MedicalVars.dbPrefix, txtSN.Text.Trim().Replace("'", "''"));
+                    searchString += string.Format(" Prescription.SN = '{1}' ", MedicalVars.dbPrefix, txtSN.Text.Trim().Replace("'", "''"));
                 }
 
                 if (rbSickName.Checked)
@@ -373,7 +372,7 @@ namespace RadMain
 
                     // A patient search matches SN against the id returned by the patient picker,
                     // not against the displayed name.
-                    searchString += string.Format(" {0}Prescription.SN = '{1}' ", MedicalVars.dbPrefix, (SelectedInsuranceCode ?? "").Replace("'", "''"));
+                    searchString += string.Format(" Prescription.SN = '{1}' ", MedicalVars.dbPrefix, (SelectedInsuranceCode ?? "").Replace("'", "''"));
                 }
 
                 if (rbPressDate.Checked)
@@ -399,7 +398,7 @@ namespace RadMain
                     // example, 020701 to 020731 matches every RD in that month.
                     string t3 = t1.Substring(2, 2) + t1.Substring(5, 2) + t1.Substring(8, 2);
 
-                    searchString += string.Format(" {0}Prescription.RD >= '{1}' AND {0}Prescription.RD <= '{2}'", MedicalVars.dbPrefix, t2, t3);
+                    searchString += string.Format(" Prescription.RD >= '{1}' AND Prescription.RD <= '{2}'", MedicalVars.dbPrefix, t2, t3);
                 }
 
                 // Rows from inactive insurers are always excluded. Both the list query and the
@@ -410,20 +409,20 @@ namespace RadMain
                 else
                     join += " AND ";
 
-                join += string.Format(" {0}Insurance.flag=true ", MedicalVars.dbPrefix);
+                join += string.Format(" Insurance.flag=true ", MedicalVars.dbPrefix);
 
-                sqlCmd1 = string.Format("SELECT {0}Prescription.pid, {0}Insurance.bname AS Insurance_name, {0}Prescription.SN, \r\n" + 
-                "                {0}Prescription.lname+' '+{0}Prescription.fname AS SickName, \r\n" +
-                "                {0}Doctor.PF, {0}Prescription.NN,  {0}Prescription.VD AS ExpDate, \r\n" +
-                "                Mid({0}Prescription.ND,1,2)+'/'+Mid({0}Prescription.ND,3,2)+'/'+Mid({0}Prescription.ND,5,2) AS PresDate\r\n" +
-                "                FROM {0}Insurance INNER JOIN ({0}Doctor INNER JOIN {0}Prescription ON {0}Doctor.PC = {0}Prescription.PC) ON \r\n" +
-                "                {0}Insurance.id = {0}Prescription.PT {1} ORDER BY {0}Prescription.RD, {0}Prescription.pid"
+                sqlCmd1 = string.Format("SELECT Prescription.pid, Insurance.bname AS Insurance_name, Prescription.SN, \r\n" + 
+                "                Prescription.lname+' '+Prescription.fname AS SickName, \r\n" +
+                "                Doctor.PF, Prescription.NN,  Prescription.VD AS ExpDate, \r\n" +
+                "                Mid(Prescription.ND,1,2)+'/'+Mid(Prescription.ND,3,2)+'/'+Mid(Prescription.ND,5,2) AS PresDate\r\n" +
+                "                FROM Insurance INNER JOIN (Doctor INNER JOIN Prescription ON Doctor.PC = Prescription.PC) ON \r\n" +
+                "                Insurance.id = Prescription.PT {1} ORDER BY Prescription.RD, Prescription.pid"
                 , MedicalVars.dbPrefix, searchString + join);
 
                 // The totals cover every matching detail row, not just the selected prescription.
-                sqlCmd2 = string.Format("SELECT Sum({0}PresDetail.MP) AS SumOfMP, Sum({0}PresDetail.MS) AS SumOfMS, Sum({0}PresDetail.MI) AS SumOfMI" +
-                    "\r\n                    FROM {0}Insurance INNER JOIN ({0}Prescription INNER JOIN {0}PresDetail ON {0}Prescription.pid = {0}PresDetail.pid) ON\r\n" +
-                    "                    {0}Insurance.ID = {0}Prescription.PT {1} ", MedicalVars.dbPrefix, searchString + join);
+                sqlCmd2 = string.Format("SELECT Sum(PresDetail.MP) AS SumOfMP, Sum(PresDetail.MS) AS SumOfMS, Sum(PresDetail.MI) AS SumOfMI" +
+                    "\r\n                    FROM Insurance INNER JOIN (Prescription INNER JOIN PresDetail ON Prescription.pid = PresDetail.pid) ON\r\n" +
+                    "                    Insurance.ID = Prescription.PT {1} ", MedicalVars.dbPrefix, searchString + join);
 
                 dt1 = new DataTable();
 
@@ -707,7 +706,7 @@ namespace RadMain
             {
                 // Clinical builds read service names from phyServiceDetail without the database
                 // prefix. Other builds join the prefixed service and group tables.
-                if (MedicalVars.programType == MedicalVars.ProgramType.Clinical)
+                if (MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy)
                 {
                     sqlCmd = string.Format("SELECT phyServiceDetail.sname AS fullname, phyServiceDetail.scode AS MG, phyServiceDetail.SID, " + 
                             "PresDetail.MP, PresDetail.MS, PresDetail.MR, PresDetail.MI, PresDetail.OrganCount, PresDetail.OrganID, PresDetail.TestResult\r\n" +
@@ -840,7 +839,7 @@ namespace RadMain
 
                 DialogResult btn;
 
-                if (MedicalVars.programType == MedicalVars.ProgramType.Clinical)
+                if (MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy)
                 {
                     frmPrescriptionPhy frmPresPhy = new frmPrescriptionPhy(pid);
                     btn = frmPresPhy.ShowDialog();

@@ -20,7 +20,7 @@ namespace RadMain
         bool janbaz;
         bool soldier = false;
         int doctorID = 0;
-        frmPrescription ParentForm;
+        IPrescriptionForm ParentForm;
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel panel3;
@@ -50,7 +50,7 @@ namespace RadMain
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.Panel pnlTestResult;
 
-        public frmServiceDetail(frmPrescription parentForm, int InsuranceID, Prescription_Service ps, bool isSpecial, bool janbaz, bool soldier, int doctorID)
+        public frmServiceDetail(IPrescriptionForm parentForm, int InsuranceID, Prescription_Service ps, bool isSpecial, bool janbaz, bool soldier, int doctorID)
         {
             InitializeComponent();
             BackColor = MedicalVars.formBackColor;
@@ -62,7 +62,7 @@ namespace RadMain
             this.janbaz = janbaz;
             this.soldier = soldier;
             this.doctorID = doctorID;
-            pnlTestResult.Visible = MedicalVars.programType == MedicalVars.ProgramType.Sonography;
+            pnlTestResult.Visible = MedicalVars.programType == MedicalVars.ProgramType.KianaLab;
             SetReductionK2Visibility();
             FillServiceBox();
         }
@@ -71,7 +71,7 @@ namespace RadMain
         /// The chained constructor runs first, so the group list is already filled when LoadService
         /// selects a group and item from the stored row.
         /// </summary>
-        public frmServiceDetail(frmPrescription parentForm, int InsuranceID, Prescription_Service ps, bool isSpecial, bool janbaz, bool soldier, int doctorID, int service_key)
+        public frmServiceDetail(IPrescriptionForm parentForm, int InsuranceID, Prescription_Service ps, bool isSpecial, bool janbaz, bool soldier, int doctorID, int service_key)
             : this(parentForm, InsuranceID, ps, isSpecial, janbaz, soldier, doctorID)
         {
             this.Text = "ویرایش خدمتF2";

@@ -172,7 +172,7 @@ namespace RadMain
             {
                 query = string.Format("select gid,gname from " + MedicalVars.dbPrefix
                     + "Service where flag = True and groupStatus<=1 order by gname", new object[0]);
-                if (Database.Query(MedicalVars.dataConnectionString, query, ref dt) == false)
+                if (Database.Query(MedicalVars.dataConnectionString, query, out dt) == false)
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 266", ParizMessageIcon.Error, "Error 266");
                     return false;
@@ -206,7 +206,7 @@ namespace RadMain
             try
             {
                 query = string.Format("select id,bname from insurance2 where flag = True order by id", new object[0]);
-                if (Database.Query(MedicalVars.dataConnectionString, query, ref dt) == false)
+                if (Database.Query(MedicalVars.dataConnectionString, query, out dt) == false)
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 268", ParizMessageIcon.Error, "Error 268");
                     return false;
@@ -328,7 +328,7 @@ namespace RadMain
                         selInsuranceType == 104 ? " ,janbaz " : "", filter);
                     
                     DataTable dt = null;
-                    if (Database.Query(MedicalVars.dataConnectionString, query, ref dt) == false)
+                    if (Database.Query(MedicalVars.dataConnectionString, query, out dt) == false)
                     {
                         ParizMessage.ShowOkMessage("خطای شماره 270", ParizMessageIcon.Error, "Error 270");
                         return false;
@@ -404,7 +404,7 @@ namespace RadMain
 
             // The grid is refreshed whatever the dialog returns, so an added service shows up at
             // once. This also clears any active search.
-            new frmNewService(selInsuranceType, selServiceGroup).ShowDialog();
+            new frmNewBookService(selInsuranceType, selServiceGroup).ShowDialog();
             FillServiceGrid("", "");
         }
 
@@ -479,7 +479,7 @@ namespace RadMain
                 int sid = (int)gridServices.SelectedRows[0].Cells[cl_SID.Name].Value;
                 // A double click on the delete column is ignored so it does not also open the
                 // editor. The grid is reloaded only when the editor returns OK.
-                if (e.ColumnIndex != clDelete.Index && new frmNewService(sid).ShowDialog() == DialogResult.OK)
+                if (e.ColumnIndex != clDelete.Index && new frmNewBookService(sid).ShowDialog() == DialogResult.OK)
                 {
                     int firstDisp = gridServices.FirstDisplayedScrollingRowIndex;
                     FillServiceGrid("", "");

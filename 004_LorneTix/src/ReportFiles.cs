@@ -28,7 +28,7 @@ namespace LorneTix
                  using (Stream str = File.OpenWrite(zipPatch))
                      CopyStream(stream1, str);
 
-                 BrireriaZip.UnzipFile(zipPatch, Application.StartupPath);
+                 ParizZip.UnzipFile(zipPatch, Application.StartupPath);
                     File.Delete(zipPatch);
 
             }

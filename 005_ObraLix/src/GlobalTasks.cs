@@ -125,7 +125,7 @@ namespace ObraLix
                 // value. InsuranceCode, ChangeDoctorName and ResetDoctorTable all branch on it, so
                 // it must be set before they run.
                 MedicalVars.isClinic = false;
-                if (CenterInf.customerType == CenterInf.CenterType.clinic)
+                if (CenterInf.customerType == CenterInf.CenterType.Clinic)
                     MedicalVars.isClinic = true;
 
                 // PC is read only for single practices. Otherwise GlobalVars.PC keeps whatever

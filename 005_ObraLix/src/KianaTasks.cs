@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MedicalResource.Background;
+using static MedicalResource.Background;
 using ObraLix.OutputForms;
 using DordeRa;
-using MedicalResource.StringTable;
-using MedicalResource.ConstFiles;
 using BralaTix;
 using ObraLix.SpecialReport;
-using MedicalResource.CommonTypes;
-using MedicalResource.Forms;
 using ObraLix.OtherForms;
 using ObraLix.MultiClinic;
 using ObraLix.SalamatLimit;
@@ -455,7 +451,7 @@ namespace ObraLix
                 enterType = ActivationForm_EnterType.SET_PASSWORD;
             }
 
-            MedicalForms.frmActivationWizard formActWizard = new MedicalForms.frmActivationWizard(enterType);
+            frmActivationWizard formActWizard = new frmActivationWizard(enterType);
             // Closing the wizard with OK ends the application thread, so the program has to be
             // started again after the change.
             if (formActWizard.ShowDialog() == DialogResult.OK)
@@ -493,7 +489,7 @@ namespace ObraLix
         /// </summary>
         private static object ShowActivationWizardForFirstRun()
         {
-            MedicalForms.frmActivationWizard wizardForm = new MedicalForms.frmActivationWizard(ActivationForm_EnterType.FIRST_RUN);
+            frmActivationWizard wizardForm = new frmActivationWizard(ActivationForm_EnterType.FIRST_RUN);
             wizardForm.ShowDialog();
             return true;
         }

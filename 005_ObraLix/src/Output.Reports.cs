@@ -1,10 +1,7 @@
 using Ionic.Zip;
 using GalviLor;
-using GalviLor.Reports;
-using Ralbelio.SW;
-using Ralbelio.SW.DB;
-using Ralbelio.SW.Global;
 using BralaTix;
+using DordeRa;
 using System;
 using System.Collections;
 using System.Collections.Generic;

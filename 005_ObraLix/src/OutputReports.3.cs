@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using BralaTix;
 
-using GlobalVars = MedicalResource.GlobalVars;
 
 namespace ObraLix
 {
@@ -161,7 +160,7 @@ namespace ObraLix
 
                 // GetNirooSubInsurerWhere is not appended here. For Niroo, this table can hold
                 // rows of sub-insurers whose headers were filtered out.
-                presDetailSql += this.GetLimitWhereForOutput();
+                presDetailSql += GetLimitWhereForOutput();
 
                 if (Parameters.StaffMedicalPlan && insuranceCode == GlobalVars.InsuranceType.Niroo)
                     if (staffMedicalPlan)

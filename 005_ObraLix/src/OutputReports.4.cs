@@ -4,7 +4,7 @@ using System.Threading;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using GlobalVars;
+using static ObraLix.GlobalVars;
 using DordeRa;
 using BralaTix;
 

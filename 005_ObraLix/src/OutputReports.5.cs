@@ -12,8 +12,6 @@ namespace ObraLix
 	
 	using MedicalResource;
 	using DordeRa;
-	using static ObraLix.AppealEntities;
-	using static ObraLix.InitForm;
 
 
 	internal partial class OutputReports

@@ -8,31 +8,11 @@ using System.Data;
 using Microsoft;
 using BralaTix;
 using DordeRa;
-using ParnakAdministration;
-using GlobalVars;
-using TeltazoBase;
-using TeltazoUsers;
-using TeltazoInsurance;
-using TeltazoEvent;
-using Excel = Microsoft.Office.Interop.Excel;
-using TeltazoTools;
+using static ObraLix.GlobalVars;
 using Ionic.Zip;
-using KiforumMedical.ProgramStart;
-using TeltazoNoskhe;
-using TeltazoNoskhe.TeltazoNoskheClasses.Prescription;
-using Kiana3;
-using MedicalClasses;
 using System.Xml.Linq;
-using DataParser;
-using KiforumMedical.BralaTix;
-using KiforumMedical_FaceTracker;
-using ParnakDesktop.Prescription;
-using MedicalClasses.Classes.HelperTools;
 using System.Runtime.CompilerServices;
-using KiforumMedical.DrGir;
 using System.Runtime.Remoting;
-using MC3;
-using TeltazoBase.Base;
 using System.Resources;
 
 namespace ObraLix
@@ -77,13 +57,13 @@ namespace ObraLix
                 // every prescription.
                 if (specialtyIndex != null)
                 {
-                    if (specialtyIndex.specialty != GlobalVars.DoctorSpecialty.Empty)
+                    if (specialtyIndex.specialty != ESpecialty.Empty)
                     {
                         condition += string.Format("((DoctorVisitGroup=0 AND DoctorSpecialty={0}) OR (DoctorVisitGroup<>0 AND VisitGroupSpecialty={0}))", (int)specialtyIndex.specialty);
                     }
 
                     if (specialtyIndex.doctorTime != EDoctorTime.Empty)
-                        condition += ((specialtyIndex.specialty != GlobalVars.DoctorSpecialty.Empty) ? " AND " : " ") + String.Format("((DoctorVisitGroup=0 AND DoctorFullTime={0}) OR (DoctorVisitGroup<>0 AND VisitGroupFullTime={0}))", (int)specialtyIndex.doctorTime);
+                        condition += ((specialtyIndex.specialty != ESpecialty.Empty) ? " AND " : " ") + String.Format("((DoctorVisitGroup=0 AND DoctorFullTime={0}) OR (DoctorVisitGroup<>0 AND VisitGroupFullTime={0}))", (int)specialtyIndex.doctorTime);
 
                     if (specialtyIndex.degreeTitle != "")
                     {
@@ -295,13 +275,13 @@ namespace ObraLix
                 string condition = "";
                 if (specialtyIndex != null)
                 {
-                    if (specialtyIndex.specialty != GlobalVars.DoctorSpecialty.Empty)
+                    if (specialtyIndex.specialty != ESpecialty.Empty)
                     {
                         condition += string.Format("((DoctorVisitGroup=0 AND DoctorSpecialty={0}) OR (DoctorVisitGroup<>0 AND VisitGroupSpecialty={0}))", (int)specialtyIndex.specialty);
                     }
 
                     if (specialtyIndex.doctorTime != EDoctorTime.Empty)
-                        condition += ((specialtyIndex.specialty != GlobalVars.DoctorSpecialty.Empty) ? " AND " : " ") + String.Format("((DoctorVisitGroup=0 AND DoctorFullTime={0}) OR (DoctorVisitGroup<>0 AND VisitGroupFullTime={0}))", (int)specialtyIndex.doctorTime);
+                        condition += ((specialtyIndex.specialty != ESpecialty.Empty) ? " AND " : " ") + String.Format("((DoctorVisitGroup=0 AND DoctorFullTime={0}) OR (DoctorVisitGroup<>0 AND VisitGroupFullTime={0}))", (int)specialtyIndex.doctorTime);
 
                     if (specialtyIndex.degreeTitle != "")
                     {

@@ -5,15 +5,12 @@ using System.Data;
 using System.IO;
 using System.Diagnostics;
 using System.Windows.Forms;
-using ObraLix.BimehKetab;
 using ObraLix.SalamatLimit;
 using DordeRa;
-using Kiana;
 using GalviLor;
 using MedicalResource;
 using BralaTix;
 using Microsoft.Win32;
-using BralaTix.Dep.WPF.Entity;
 
 namespace ObraLix
 {
@@ -770,7 +767,7 @@ namespace ObraLix
             // With no limitation this returns an empty string, so no filter is added. Otherwise it
             // appends an AfterLimit condition, true only for LimitationAfter, which the caller
             // joins after an existing WHERE.
-            if (SalamatLimitationStatus == SalamatLimitPrescription.NoLimitation)
+            if (SalamatLimitationStatus == SalamatLimitPrescription.AllPrescription)
                 return "";
             return string.Format(" AND AfterLimit={0} ", (SalamatLimitationStatus == SalamatLimitPrescription.LimitationAfter ? "true" : "false"));
         }

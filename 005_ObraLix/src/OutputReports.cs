@@ -1,4 +1,3 @@
-using ObraLix.Sql3;
 using BralaTix;
 using Ionic.Zip;
 using System.Data.SqlClient;
@@ -9,7 +8,6 @@ using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DordeRa.Connection;
 using GalviLor;
 using DordeRa;
 

@@ -686,7 +686,7 @@ namespace ObraLix
             // whether it reloads.
             set
             {
-                MedicalSettings.SetSetting("ShowAlarmForBlankPatientName", value ? "1" : "0");
+                MedicalSettings.SetSetting("ShowAlarmForBlankPatientName", value ? "1" : "0", false);
             }
 
         }
@@ -706,7 +706,7 @@ namespace ObraLix
             }
             set
             {
-                MedicalSettings.SetSetting("LoadDefaultFamilyForPatient", value ? "1" : "0");
+                MedicalSettings.SetSetting("LoadDefaultFamilyForPatient", value ? "1" : "0", false);
             }
         }
 
@@ -904,7 +904,7 @@ namespace ObraLix
             }
             set
             {
-                MedicalSettings.SetSetting("NirooLowWeakCalc", value ? "1" : "0");
+                MedicalSettings.SetSetting("NirooLowWeakCalc", value ? "1" : "0", false);
             }
         }
 

@@ -1,6 +1,5 @@
 using BralaTix;
 using DordeRa;
-using DordeRa.ClinicUser;
 using System;
 #if !TargetLess
 using ObraLix;

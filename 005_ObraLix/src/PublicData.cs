@@ -8,6 +8,7 @@ namespace ObraLix
         PartTime = 0,
         FullTimeAcademic = 1,
         FullTimeGeographic = 2,
+        Empty = -1,
     }
 
     /// <summary>
@@ -21,6 +22,7 @@ namespace ObraLix
         SuperSpecialist = 3,
         Fellowship = 2,
         Specialist = 1,
-        General = 0
+        General = 0,
+        Empty = -1
     }
 }

@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using BralaTix;
 using DordeRa;
-using DordeRa.DataConnection;
-using DordeRa.Memebrship;
 
 namespace ObraLix
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using DordeRa;
-using DordeRa.MedicalResource;
 using System.Data.OleDb;
 using Ionic.Zip;
 using BralaTix;
@@ -33,7 +32,7 @@ namespace ObraLix
                 // indexes below assume at least 57 such rows in ID order.
                 if (!MedicalVars.DataConnection.ExecuteQuery("select * from TbBaseVisitCost where EPresc=1 order by ID", out dataTable))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 577", BrireriaMessageIcon.Error, "Error 577");
+                    ParizMessage.ShowOkMessage("خطای شماره 577", ParizMessageIcon.Error, "Error 577");
                     return false;
                 }
                 // The copies get new IDs 115, 116, and so on, in read order, so the existing rows
@@ -218,7 +217,7 @@ namespace ObraLix
                 // at least 18 rows are needed.
                 if (!MedicalVars.DataConnection.ExecuteQuery("select * from TbKValueAdv order by ID", out dataTable))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 577", BrireriaMessageIcon.Error, "Error 577");
+                    ParizMessage.ShowOkMessage("خطای شماره 577", ParizMessageIcon.Error, "Error 577");
                     return false;
                 }
                 // Copies are numbered from 19 upward in read order.
@@ -284,7 +283,7 @@ namespace ObraLix
                 cmdList.Add("UPDATE tblVersion SET Version=101");
                 if (!MedicalVars.DataConnection.ExecuteNonQuery(cmdList.ToArray()))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 577", BrireriaMessageIcon.Error, "Error 577");
+                    ParizMessage.ShowOkMessage("خطای شماره 577", ParizMessageIcon.Error, "Error 577");
                     return false;
                 }
                 return true;
@@ -292,7 +291,7 @@ namespace ObraLix
             catch (Exception ex)
             {
                 Error.SaveToFile(ex, "Error 578");
-                BrireriaMessage.ShowOkMessage("خطای شماره 578", BrireriaMessageIcon.Error, "Error 578");
+                ParizMessage.ShowOkMessage("خطای شماره 578", ParizMessageIcon.Error, "Error 578");
                 return false;
             }
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using DordeRa;
-using DordeRa.MedicalResource;
 using System.Data.OleDb;
 using Ionic.Zip;
 using BralaTix;
@@ -25,7 +24,7 @@ namespace ObraLix
                 if (!MedicalVars.DataConnection.ExecuteQuery("select * from TbBaseVisitCost where CalcYear=1401 and PriceTypeCode=1 order by ID",
                     out dataTable))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 577", BrireriaMessageIcon.Error, "Error 577");
+                    ParizMessage.ShowOkMessage("خطای شماره 577", ParizMessageIcon.Error, "Error 577");
                     return false;
                 }
                 // In every row TotalCost = InsShare + PatientShare, for example 163100 + 146900 =
@@ -88,7 +87,7 @@ namespace ObraLix
                 if (!MedicalVars.DataConnection.ExecuteQuery("select * from TbKValueAdv where CalcYear=1401 and priceTypeCode=1 order by ID",
                     out dataTable))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 577", BrireriaMessageIcon.Error, "Error 577");
+                    ParizMessage.ShowOkMessage("خطای شماره 577", ParizMessageIcon.Error, "Error 577");
                     return false;
                 }
                 dataTable.Rows[0]["TotalCost"] = 581000;
@@ -108,7 +107,7 @@ namespace ObraLix
                 cmdList.Add("UPDATE tblVersion SET Version=102");
                 if (!MedicalVars.DataConnection.ExecuteNonQuery(cmdList.ToArray()))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 577", BrireriaMessageIcon.Error, "Error 577");
+                    ParizMessage.ShowOkMessage("خطای شماره 577", ParizMessageIcon.Error, "Error 577");
                     return false;
                 }
                  return true;
@@ -116,7 +115,7 @@ namespace ObraLix
             catch (Exception ex)
             {
                 Error.SaveToFile(ex, "Error 578");
-                BrireriaMessage.ShowOkMessage("خطای شماره 578", BrireriaMessageIcon.Error, "Error 578");
+                ParizMessage.ShowOkMessage("خطای شماره 578", ParizMessageIcon.Error, "Error 578");
                 return false;
             }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DordeRa;
-using DordeRa.MedicalResource;
 using System.Data.OleDb;
 using Ionic.Zip;
 using BralaTix;
@@ -56,7 +55,7 @@ namespace ObraLix
                 // False here is shown as error 577. An exception is logged and shown as error 578.
                 if (!MedicalVars.DataConnection.ExecuteNonQuery(cmdList.ToArray()))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 577", BrireriaMessageIcon.Error, "Error 577");
+                    ParizMessage.ShowOkMessage("خطای شماره 577", ParizMessageIcon.Error, "Error 577");
                     return false;
                 }
 
@@ -65,7 +64,7 @@ namespace ObraLix
             catch (Exception ex)
             {
                 Error.SaveToFile(ex, "Error 578");
-                BrireriaMessage.ShowOkMessage("خطای شماره 578", BrireriaMessageIcon.Error, "Error 578");
+                ParizMessage.ShowOkMessage("خطای شماره 578", ParizMessageIcon.Error, "Error 578");
                 return false;
             }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DordeRa;
 using BralaTix;
-using Kiana;
 using System.Windows.Forms;
 using Ionic.Zip;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Windows.Forms;
 using DordeRa;
-using DordeRa.MedicalResource;
 using System.Data.OleDb;
 using Ionic.Zip;
 using BralaTix;
@@ -26,7 +25,7 @@ namespace ObraLix
                 DataRow dr;
                 if (!MedicalVars.DataConnection.ExecuteQuery(query, out dr))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 164", BrireriaMessageIcon.Error, "Error 164");
+                    ParizMessage.ShowOkMessage("خطای شماره 164", ParizMessageIcon.Error, "Error 164");
                     return false;
                 }
 
@@ -59,7 +58,7 @@ namespace ObraLix
                     DataRow drService ;
                     if (!MedicalVars.DataConnection.ExecuteQuery(query, out drService))
                     {
-                        BrireriaMessage.ShowOkMessage("خطای شماره 164", BrireriaMessageIcon.Error, "Error 164");
+                        ParizMessage.ShowOkMessage("خطای شماره 164", ParizMessageIcon.Error, "Error 164");
                         return false;
                     }
                     if (Convert.ToInt32(drService[0]) <1)
@@ -90,7 +89,7 @@ namespace ObraLix
                 cmdList.Add("UPDATE tblVersion SET Version=97");
                 if (!MedicalVars.DataConnection.ExecuteNonQuery(cmdList.ToArray()))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 577", BrireriaMessageIcon.Error, "Error 577");
+                    ParizMessage.ShowOkMessage("خطای شماره 577", ParizMessageIcon.Error, "Error 577");
                     return false;
                 }
 
@@ -99,7 +98,7 @@ namespace ObraLix
             catch (Exception ex)
             {
                 Error.SaveToFile(ex, "Error 578");
-                BrireriaMessage.ShowOkMessage("خطای شماره 578", BrireriaMessageIcon.Error, "Error 578");
+                ParizMessage.ShowOkMessage("خطای شماره 578", ParizMessageIcon.Error, "Error 578");
                 return false;
             }
 

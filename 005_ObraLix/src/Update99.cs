@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DordeRa;
-using DordeRa.MedicalResource;
 using System.Data.OleDb;
 using Ionic.Zip;
 using BralaTix;
@@ -34,7 +33,7 @@ namespace ObraLix
                 cmdList.Add("UPDATE tblVersion SET Version=99");
                 if (!MedicalVars.DataConnection.ExecuteNonQuery(cmdList.ToArray()))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 577", BrireriaMessageIcon.Error, "Error 577");
+                    ParizMessage.ShowOkMessage("خطای شماره 577", ParizMessageIcon.Error, "Error 577");
                     return false;
                 }
 
@@ -43,7 +42,7 @@ namespace ObraLix
             catch (Exception ex)
             {
                 Error.SaveToFile(ex, "Error 578");
-                BrireriaMessage.ShowOkMessage("خطای شماره 578", BrireriaMessageIcon.Error, "Error 578");
+                ParizMessage.ShowOkMessage("خطای شماره 578", ParizMessageIcon.Error, "Error 578");
                 return false;
             }
 

@@ -10,19 +10,12 @@ using System.Windows.Forms;
 using ObraLix.Test;
 using Ionic.Zip;
 using ObraLix.OtherForms;
-using ObraLix.OtherForms.frmMessageArchive;
-using Kiana1.MedicalDisplay;
-using Kiana1.View;
 using MedicalResource;
-using DordeRa.ClinicUser;
-using WebServiceClient;
 
 
 using Environment = System.Environment;
-using Kiana3;
 using BralaTix;
 using DordeRa;
-using DordeRa.Khazaneh;
 
 namespace ObraLix
 {

@@ -199,19 +199,19 @@ namespace ObraLix
                     // box are then locked, and the user cannot untick it or change that code.
                     switch (ActivationModule.ActiveInsurer)
                     {
-                        case ActivationInsurer.modNiroohaye_Mosalah:
+                        case ActivationInsurer.Niroo:
                             this.cbNiroo.Checked = true;
                             this.dtxtB31._Text = ActivationModule.ActivationContractCode;
                             this.dtxtB31.Enabled = this.cbNiroo.Enabled = false;
                             break;
 
-                        case ActivationInsurer.modTamin_Ejtemae:
+                        case ActivationInsurer.Tamin:
                             this.cbTamin.Checked = true;
                             this.dtxtB1._Text = ActivationModule.ActivationContractCode;
                             this.dtxtB1.Enabled = this.cbTamin.Enabled = false;
                             break;
 
-                        case ActivationInsurer.modKhadamat_darmanie:
+                        case ActivationInsurer.Salamat:
                             this.cbKhadamat.Checked = true;
                             this.dtxtB2._Text = ActivationModule.ActivationContractCode;
                             this.dtxtB2.Enabled = this.cbKhadamat.Enabled = false;

@@ -102,7 +102,7 @@ namespace ObraLix
             if (!rbActivation.Checked)
             {
                 string msg = "در نسخه آزمایشی برنامه، قسمت های خروجی بیمه و گزارش چاپی غیرفعال است. آیا ادامه می دهید؟";
-                if (BrireriaMessage.ShowYesNoMessage(msg, BrireriaMessageIcon.Question, "فعال سازی") != DialogResult.Yes)
+                if (ParizMessage.ShowYesNoMessage(msg, ParizMessageIcon.Question, "فعال سازی") != DialogResult.Yes)
                 {
                     return false;
                 }
@@ -110,7 +110,7 @@ namespace ObraLix
             }
             if (!dateSupport.IsPersianDate(out supportdate))
             {
-                BrireriaMessage.ShowOkMessage("تاریخ اتمام پشتیبانی صحیح نیست!", BrireriaMessageIcon.Warning, "فعال سازي");
+                ParizMessage.ShowOkMessage("تاریخ اتمام پشتیبانی صحیح نیست!", ParizMessageIcon.Warning, "فعال سازي");
                 dateSupport.Focus();
                 return false;
             }
@@ -119,7 +119,7 @@ namespace ObraLix
             dateSupport.Year = (short)(DateAdv.GetYear(dateSupport.Year, DateAdv.YearFormat.sh4));
             if (this.txtPassword.Text.Trim() == "")
             {
-                BrireriaMessage.ShowOkMessage("رمز عبور وارد نشده است!", BrireriaMessageIcon.Warning, "فعال سازي");
+                ParizMessage.ShowOkMessage("رمز عبور وارد نشده است!", ParizMessageIcon.Warning, "فعال سازي");
                 this.txtPassword.Focus();
                 return false;
             }
@@ -175,24 +175,24 @@ namespace ObraLix
             if (diff == -3)
             {
                 txtPassword.Clear();
-                BrireriaMessage.ShowOkMessage("رمز عبور شما صحيح نيست!", BrireriaMessageIcon.Error, "خطا");
+                ParizMessage.ShowOkMessage("رمز عبور شما صحيح نيست!", ParizMessageIcon.Error, "خطا");
                 this.txtPassword.Focus();
                 return false;
             }
             if (diff == -2)
             {
                 txtPassword.Clear();
-                BrireriaMessage.ShowOkMessage("تاریخ سیستم شما اشتباه است، پس از تصحیح تاریخ برنامه را اجرا نمایید!", BrireriaMessageIcon.Error, "خطا");
+                ParizMessage.ShowOkMessage("تاریخ سیستم شما اشتباه است، پس از تصحیح تاریخ برنامه را اجرا نمایید!", ParizMessageIcon.Error, "خطا");
                 return false;
             }
             if (diff == -1)
             {
-                BrireriaMessage.ShowOkMessage("تاریخ پشتیبانی شما به پایان رسیده است, لطفا با واحد فروش تماس بگیرید!", BrireriaMessageIcon.Warning, "خطا");
+                ParizMessage.ShowOkMessage("تاریخ پشتیبانی شما به پایان رسیده است, لطفا با واحد فروش تماس بگیرید!", ParizMessageIcon.Warning, "خطا");
             }
             if (diff > 0)
             {
                 string msg = string.Format("فقط {0} روز دیگر تا اتمام پشتیبانی برنامه باقیمانده است, لطفا با واحد فروش تماس بگیرید!", diff);
-                BrireriaMessage.ShowOkMessage(msg, BrireriaMessageIcon.Warning, "خطا");
+                ParizMessage.ShowOkMessage(msg, ParizMessageIcon.Warning, "خطا");
             }
 
             is_active = true;
@@ -227,21 +227,21 @@ namespace ObraLix
                     {
                         cust_id = "P" + _doctor_id.ToString();
                     }
-                    BrireriaUpdate.SupportStatus(cust_id, ref today, ref diff);
+                    ParizUpdate.SupportStatus(cust_id, out today, out diff);
                     if (diff == -2)
                     {
                         return false;
                     }
                     if (diff == -1)
                     {
-                        BrireriaMessage.ShowOkMessage("اطلاعات شما در سیستم موجود نمی باشد، برای خرید نرم افزار با واحد پشتیبانی تماس بگیرید!",
-                            BrireriaMessageIcon.Information, "عدم خرید نرم افزار");
+                        ParizMessage.ShowOkMessage("اطلاعات شما در سیستم موجود نمی باشد، برای خرید نرم افزار با واحد پشتیبانی تماس بگیرید!",
+                            ParizMessageIcon.Information, "عدم خرید نرم افزار");
                         return false;
                     }
                     if (diff == 0)
                     {
-                        BrireriaMessage.ShowOkMessage("پشتیبانی نرم افزار به پایان رسیده است، برای تمدید آن با واحد پشتیبانی تماس بگیرید!",
-                            BrireriaMessageIcon.Information, "اتمام پشتیبانی نرم افزار");
+                        ParizMessage.ShowOkMessage("پشتیبانی نرم افزار به پایان رسیده است، برای تمدید آن با واحد پشتیبانی تماس بگیرید!",
+                            ParizMessageIcon.Information, "اتمام پشتیبانی نرم افزار");
                     }
                     if (diff == 0 || diff == 1)
                     {
@@ -268,7 +268,7 @@ namespace ObraLix
                 if (_b3 != "")
                 {
                     cust_id = "M" + _b3;
-                    BrireriaUpdate.SupportStatus(cust_id, ref today, ref diff2);
+                    ParizUpdate.SupportStatus(cust_id, out today, out diff2);
                     if (diff2 == -2)
                     {
                         return false;
@@ -281,7 +281,7 @@ namespace ObraLix
                 if (!is_ok && _b2 != "")
                 {
                     cust_id = "K" + _b2;
-                    BrireriaUpdate.SupportStatus(cust_id, ref today, ref diff2);
+                    ParizUpdate.SupportStatus(cust_id, out today, out diff2);
                     if (diff2 == -2)
                     {
                         return false;
@@ -294,7 +294,7 @@ namespace ObraLix
                 if (!is_ok && _b1 != "")
                 {
                     cust_id = "T" + _b1;
-                    BrireriaUpdate.SupportStatus(cust_id, ref today, ref diff2);
+                    ParizUpdate.SupportStatus(cust_id, out today, out diff2);
                     if (diff2 == -2)
                     {
                         return false;
@@ -304,14 +304,14 @@ namespace ObraLix
                 // status was accepted.
                 if (diff2 == -1)
                 {
-                    BrireriaMessage.ShowOkMessage("اطلاعات شما در سیستم موجود نمی باشد، برای خرید نرم افزار با واحد پشتیبانی تماس بگیرید!",
-                        BrireriaMessageIcon.Information, "عدم خرید نرم افزار");
+                    ParizMessage.ShowOkMessage("اطلاعات شما در سیستم موجود نمی باشد، برای خرید نرم افزار با واحد پشتیبانی تماس بگیرید!",
+                        ParizMessageIcon.Information, "عدم خرید نرم افزار");
                     return false;
                 }
                 if (diff2 == 0)
                 {
-                    BrireriaMessage.ShowOkMessage("پشتیبانی نرم افزار به پایان رسیده است، برای تمدید آن با واحد پشتیبانی تماس بگیرید!",
-                        BrireriaMessageIcon.Information, "اتمام پشتیبانی نرم افزار");
+                    ParizMessage.ShowOkMessage("پشتیبانی نرم افزار به پایان رسیده است، برای تمدید آن با واحد پشتیبانی تماس بگیرید!",
+                        ParizMessageIcon.Information, "اتمام پشتیبانی نرم افزار");
                 }
                 // Values above 1 are treated like failure: the fields stay cleared and false is
                 // returned.
@@ -335,7 +335,7 @@ namespace ObraLix
             catch (Exception ex)
             {
                 Error.SaveToFile(ex, "Error 116");
-                BrireriaMessage.ShowOkMessage("خطای شماره 116", BrireriaMessageIcon.Error, "Error 116");
+                ParizMessage.ShowOkMessage("خطای شماره 116", ParizMessageIcon.Error, "Error 116");
                 return false;
             }
         }

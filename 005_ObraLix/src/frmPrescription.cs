@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using BralaTix;
-using BralaTix.Misc;
 using DordeRa;
 
 namespace ObraLix

@@ -184,7 +184,7 @@ namespace ObraLix
                 Error.SaveToFile(ex, "Error 442");
                 _Result_Report = false;
                 ThreadFunction.SetControlVisible(this, WaitForm, false);
-                BrireriaMessage.ShowOkMessage("خطای شماره 442", BrireriaMessageIcon.Actions, "Error 442");
+                ParizMessage.ShowOkMessage("خطای شماره 442", ParizMessageIcon.Actions, "Error 442");
             }
             finally
             {
@@ -243,7 +243,7 @@ namespace ObraLix
                 ThreadFunction.SetControlVisible(this, WaitForm, false);
                 // Any failure to prepare the folder is reported as a request to pick another
                 // output path.
-                BrireriaMessage.ShowOkMessage("لطفا مسیر دیگری را جهت فایل خروجی انتخاب نمایید!", BrireriaMessageIcon.Actions, "Error 443");
+                ParizMessage.ShowOkMessage("لطفا مسیر دیگری را جهت فایل خروجی انتخاب نمایید!", ParizMessageIcon.Actions, "Error 443");
                 return false;
             }
         }
@@ -369,7 +369,7 @@ namespace ObraLix
                 {
                     _Result_Report = false;
                     ThreadFunction.SetControlVisible(this, WaitForm, false);
-                    BrireriaMessage.ShowOkMessage("خطای شماره 444", BrireriaMessageIcon.Actions, "Error 444");
+                    ParizMessage.ShowOkMessage("خطای شماره 444", ParizMessageIcon.Actions, "Error 444");
                     return false;
                 }
 
@@ -477,7 +477,7 @@ namespace ObraLix
                 Error.SaveToFile(exc, "Error 445");
                 _Result_Report = false;
                 ThreadFunction.SetControlVisible(this, WaitForm, false);
-                BrireriaMessage.ShowOkMessage("خطای شماره 445", BrireriaMessageIcon.Actions, "Error 445");
+                ParizMessage.ShowOkMessage("خطای شماره 445", ParizMessageIcon.Actions, "Error 445");
                 return false;
             }
         }
@@ -816,7 +816,7 @@ namespace ObraLix
                         {
                             _Result_Report = false;
                             ThreadFunction.SetControlVisible(this, WaitForm, false);
-                            BrireriaMessage.ShowOkMessage("خطای شماره 404", BrireriaMessageIcon.Actions, "Error 404");
+                            ParizMessage.ShowOkMessage("خطای شماره 404", ParizMessageIcon.Actions, "Error 404");
                             return false;
                         }
                         // When a prescription has several details, the last row's scode is the one
@@ -1059,7 +1059,7 @@ namespace ObraLix
                                     _Result_Report = false;
                                     ThreadFunction.SetControlVisible(this, WaitForm, false);
 
-                                    BrireriaMessage.ShowOkMessage("خطای شماره 446", BrireriaMessageIcon.Actions, "Error 446");
+                                    ParizMessage.ShowOkMessage("خطای شماره 446", ParizMessageIcon.Actions, "Error 446");
                                     return false;
                                 }
                                 // The first five characters of bname are dropped before appending.
@@ -1075,7 +1075,7 @@ namespace ObraLix
                             // Insurers not listed by id take their header from Insurance2.
                             if (!MedicalVars.DataConnection.ExecuteQuery(sqlCommand, out DataRow _insuranceRow))
                             {
-                                BrireriaMessage.ShowOkMessage("خطای شماره 436", BrireriaMessageIcon.Actions, "Error 436");
+                                ParizMessage.ShowOkMessage("خطای شماره 436", ParizMessageIcon.Actions, "Error 436");
                                 return false;
                             }
                             reportHeader = _insuranceRow["bname"].ToString();
@@ -1485,7 +1485,7 @@ namespace ObraLix
                 Error.SaveToFile(exc, "Error 448");
                 _Result_Report = false;
                 ThreadFunction.SetControlVisible(this, WaitForm, false);
-                BrireriaMessage.ShowOkMessage("خطای شماره 448", BrireriaMessageIcon.Actions, "Error 448");
+                ParizMessage.ShowOkMessage("خطای شماره 448", ParizMessageIcon.Actions, "Error 448");
                 return false;
             }
         }
@@ -1530,7 +1530,7 @@ namespace ObraLix
             catch (Exception ex)
             {
                 Error.SaveToFile(ex, "Error 449");
-                BrireriaMessage.ShowOkMessage("خطای شماره 449", BrireriaMessageIcon.Actions, "Error 449");
+                ParizMessage.ShowOkMessage("خطای شماره 449", ParizMessageIcon.Actions, "Error 449");
             }
         }
         

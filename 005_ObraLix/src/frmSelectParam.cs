@@ -27,13 +27,13 @@ namespace ObraLix
 
             this.EnterReason = reason;
             this.ClinicCode = clinicCode;
-            if (EnterReason == ParamSelectionReason.Prescriptions && 
+            if (EnterReason == ParamSelectionReason.Report && 
                 !MedicalVars.activationStatus)
             {
                 btnOk.Enabled = false;
             } 
             this.FillDoctorBox();
-            if (EnterReason == ParamSelectionReason.Prescriptions)
+            if (EnterReason == ParamSelectionReason.Report)
                 this.Text = "گزارش نسخ";
             else if (EnterReason == ParamSelectionReason.PrintCover)
             {

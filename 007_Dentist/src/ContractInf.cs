@@ -22,7 +22,7 @@ namespace Dentist
             {
                 string sql = "select * from Insurance";
                 DataTable dt = null;
-                if (!Database.Query(MedicalVars.dataConnectionString, sql, ref dt))
+                if (!Database.Query(MedicalVars.dataConnectionString, sql, out dt))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 114", ParizMessageIcon.error, "Error 114");
                     return false;

@@ -65,7 +65,7 @@ namespace Dentist
 
             string sql = string.Format("SELECT DoctorSpecial FROM Doctor WHERE PC={0}", doctorID);
             object obj = null;
-            if (!Database.ExecuteScalar(MedicalVars.dataConnectionString, sql, ref obj))
+            if (!Database.ExecuteScalar(MedicalVars.dataConnectionString, sql, out obj))
             {
                 ParizMessage.ShowOkMessage("خطای شماره 174", ParizMessageIcon.error, "Error 174");
                 return false;
@@ -106,7 +106,7 @@ namespace Dentist
         {
             string sql = string.Format("SELECT DoctorSpecial FROM Doctor WHERE PC={0}", doctorID);
             object obj = null;
-            if (!Database.ExecuteScalar(MedicalVars.dataConnectionString, sql, ref obj))
+            if (!Database.ExecuteScalar(MedicalVars.dataConnectionString, sql, out obj))
             {
                 ParizMessage.ShowOkMessage("خطای شماره 174", ParizMessageIcon.error, "Error 174");
                 return DoctorType.GENERAL;

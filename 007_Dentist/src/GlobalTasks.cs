@@ -37,7 +37,7 @@ namespace Dentist
         /// against.
         /// </summary>
         internal static bool GetListCount(int insuranceType, int year, int month, out int sickCount) {
-            int yearDim2 = year.GetYear(DateAdv.YearFormat.Dim2);
+            int yearDim2 = DateAdv.GetYear(year, DateAdv.YearFormat.Digit2);
             string monthDim2 = month.ToString("D2");
             // Both parts are zero-padded to two digits, so the four-character key for month 7 of a
             // year whose two-digit form is 3 is "0307".
@@ -206,7 +206,7 @@ namespace Dentist
                 MedicalVars.isClinic = false;
                 // Only the Laboratory type counts as a clinic. Every other type is treated as a
                 // doctor and gets the title prefix.
-                if (CenterInf.customerType == CenterInf.CenterType.Laboratory)
+                if (CenterInf.customerType == CenterInf.CenterType.Clinic)
                     MedicalVars.isClinic = true;
                 MedicalVars.customerName = CenterInf.customerName;
                 

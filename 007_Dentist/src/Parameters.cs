@@ -649,14 +649,13 @@ namespace Dentist
         }
 
         /// <summary>
-        /// Builds a yyyymmdd-style integer from the month. Month 3 gives "14000" + "3" + "01" =
-        /// 14000301, but a two-digit month such as 10 gives 140001001, which has nine digits.
+        /// Builds a yyyymmdd integer from the month: month 3 gives 14000301, month 10 gives 14001001.
         /// </summary>
         internal static int Price1400StartDateSalamat
         {
             get
             {
-                return int.Parse("14000" + Price1400StartMonthSalamat.ToString() + "01");
+                return int.Parse("1400" + Price1400StartMonthSalamat.ToString("D2") + "01");
             }
         }
 
@@ -681,6 +680,12 @@ namespace Dentist
             {
                 MedicalSettings.SetSetting("NirooNewGraphi", (value ? 1 : 0).ToString(), true);
             }            
+        }
+        /// <summary>Names frmNewService compares the stored calculation settings with.</summary>
+        internal static class CalcType
+        {
+            internal const Dentist.UpdatePrice.VisitPriceType Government = Dentist.UpdatePrice.VisitPriceType.Government;
+            internal const Dentist.UpdatePrice.CalculateYear NirooCalc = Dentist.UpdatePrice.CalculateYear.PreDetermine1402;
         }
     }
 }

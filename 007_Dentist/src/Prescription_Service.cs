@@ -136,7 +136,7 @@ namespace Dentist
                     object r = null;
                     // A failed query returns 0, so callers cannot tell a database error from no
                     // match.
-                    if (!Database.ExecuteScalar(MedicalVars.dataConnectionString, strcom, ref r))
+                    if (!Database.ExecuteScalar(MedicalVars.dataConnectionString, strcom, out r))
                     {
                         ParizMessage.ShowOkMessage("خطای شماره 133", ParizMessageIcon.Error, "Error 133");
                         return 0;

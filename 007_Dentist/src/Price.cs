@@ -66,7 +66,7 @@ namespace Dentist
             string serviceCode;
             bool isInsertMode = false;
             return GetServicePrice(con, isInsertMode, subInsuranceCode, doctorCode, isJanbaz, isSoldier, serviceID, serviceCount,
-            prescriptionDate.Convert_YYMMDD_YYYYMMDD(), out totalCost, out patientShare, out serviceCode);
+            DateAdv.Convert_YYMMDD_YYYYMMDD(prescriptionDate), out totalCost, out patientShare, out serviceCode);
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace Dentist
                 con = new OleDbConnection(MedicalVars.dataConnectionString);
                 con.Open();
                 return GetServicePrice(con, isInsertMode, subInsuranceCode, doctorCode, isJanbaz, isSoldier,
-                    serviceID, serviceCount, prescriptionDate.Convert_YYMMDD_YYYYMMDD(), out totalCost, out patientShare, out serviceCode);
+                    serviceID, serviceCount, DateAdv.Convert_YYMMDD_YYYYMMDD(prescriptionDate), out totalCost, out patientShare, out serviceCode);
             }
             catch (Exception exp)
             {

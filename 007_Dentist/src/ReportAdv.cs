@@ -59,7 +59,7 @@ namespace Dentist
                     WHERE Mid(Prescription.RD,1,4)='{0}'
                     GROUP BY Prescription.PC, Prescription.PT, Doctor.PF", yearMonth);
 
-                if (!Database.Query(MedicalVars.dataConnectionString, strquery, ref tblPres))
+                if (!Database.Query(MedicalVars.dataConnectionString, strquery, out tblPres))
                 {
                     CloseWaitForm();
                     ParizMessage.ShowOkMessage("خطای شماره 345", ParizMessageIcon.Error, "Error 345");
@@ -213,7 +213,7 @@ namespace Dentist
                     // Only PT 103 prescriptions are counted on the cover page. A null CK is taken
                     // as normal time (1).
                     strquery = string.Format("SELECT id,CK FROM Prescription WHERE Mid(RD,1,4)='{0}' and PT=103", yearMonth);
-                    if (!AccessDatabase.Query(Cnn, strquery, ref tbl))
+                    if (!AccessDatabase.Query(Cnn, strquery, out tbl))
                     {
                         CloseWaitForm();
                         ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -234,7 +234,7 @@ namespace Dentist
                         strquery = string.Format(@"SELECT servicedetail2.gid, servicedetail2.fk_groupPrice FROM PresDetail inner join servicedetail2 on PresDetail.sid=servicedetail2.sid WHERE PresDetail.ID={0}", pres_Id);
                         // This reuses tbl while the outer foreach is still looping over it. The
                         // service rows are read into the table the outer loop enumerates.
-                        if (!AccessDatabase.Query(Cnn, strquery, ref tbl))
+                        if (!AccessDatabase.Query(Cnn, strquery, out tbl))
                         {
                             CloseWaitForm();
                             ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -363,7 +363,7 @@ namespace Dentist
                     //get other info from database
                     DataRow row1 = null;
                     strquery = "SELECT * FROM Cover WHERE ID=1";
-                    if (!AccessDatabase.Query(Cnn, strquery, ref row1))
+                    if (!AccessDatabase.Query(Cnn, strquery, out row1))
                     {
                         CloseWaitForm();
                         ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -436,7 +436,7 @@ namespace Dentist
                 Cnn.Open();
 
                 strquery = string.Format("SELECT id,CK FROM Prescription WHERE Mid(RD,1,4)='{0}' and PT=103", yearMonth);
-                if (!AccessDatabase.Query(Cnn, strquery, ref tbl))
+                if (!AccessDatabase.Query(Cnn, strquery, out tbl))
                 {
                     CloseWaitForm();
                     ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -455,7 +455,7 @@ namespace Dentist
                     TD = row.IsNull("CK") ? 1 : Convert.ToInt32(row["CK"]);
 
                     strquery = string.Format(@"SELECT servicedetail2.gid, servicedetail2.fk_groupPrice FROM PresDetail inner join servicedetail2 on PresDetail.sid=servicedetail2.sid WHERE PresDetail.ID={0}", pres_Id);
-                    if (!AccessDatabase.Query(Cnn, strquery, ref tbl))
+                    if (!AccessDatabase.Query(Cnn, strquery, out tbl))
                     {
                         CloseWaitForm();
                         ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -585,7 +585,7 @@ namespace Dentist
                 //get other info from database
                 DataRow row1 = null;
                 strquery = "SELECT * FROM Cover WHERE ID=1";
-                if (!AccessDatabase.Query(Cnn, strquery, ref row1))
+                if (!AccessDatabase.Query(Cnn, strquery, out row1))
                 {
                     CloseWaitForm();
                     ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -660,7 +660,7 @@ namespace Dentist
                 string strquery = string.Format(@"SELECT Prescription.id, ServiceDetail2.gid, ServiceDetail2.scode, ServiceDetail2.fk_groupPrice
                         FROM (Prescription INNER JOIN PresDetail ON Prescription.id = PresDetail.id) INNER JOIN ServiceDetail2 ON PresDetail.sid = ServiceDetail2.sid
                         WHERE Mid(Prescription.RD,1,4)='{0}' and Prescription.PT=103 ORDER BY Prescription.id", yearMonth);
-                if (!AccessDatabase.Query(Cnn, strquery, ref dt))
+                if (!AccessDatabase.Query(Cnn, strquery, out dt))
                 {
                     CloseWaitForm();
                     ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -675,7 +675,7 @@ namespace Dentist
                     FROM (Prescription INNER JOIN PresDetail ON Prescription.id = PresDetail.id) INNER JOIN ServiceDetail2 ON PresDetail.sid = ServiceDetail2.sid
                     WHERE Mid(Prescription.RD,1,4)='{0}' and Prescription.PT=103 
                     GROUP BY Prescription.id, Prescription.NE, Prescription.FY, Prescription.SN, Prescription.RD ORDER BY Prescription.RD, Prescription.id", yearMonth);
-                if (!AccessDatabase.Query(Cnn, strquery, ref ds))
+                if (!AccessDatabase.Query(Cnn, strquery, out ds))
                 {
                     CloseWaitForm();
                     ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -779,7 +779,7 @@ namespace Dentist
                     FROM ((Prescription INNER JOIN PresDetail ON Prescription.id = PresDetail.id) INNER JOIN ServiceDetail2 ON PresDetail.sid = ServiceDetail2.sid) 
                         INNER JOIN priceGroup ON ServiceDetail2.fk_groupPrice = priceGroup.gid
                     WHERE Mid(Prescription.RD,1,4)='{0}' AND Prescription.PT=103", yearMonth);
-                if (!AccessDatabase.Query(Cnn, strquery, ref dt))
+                if (!AccessDatabase.Query(Cnn, strquery, out dt))
                 {
                     CloseWaitForm();
                     ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -796,7 +796,7 @@ namespace Dentist
                     FROM Prescription LEFT JOIN Doctor ON Prescription.PC=Doctor.PC
                     WHERE Mid(Prescription.RD,1,4)='{0}' AND Prescription.PT=103
                     ORDER BY Prescription.RD, Prescription.id", yearMonth);
-                if (!AccessDatabase.Query(Cnn, strquery, ref ds))
+                if (!AccessDatabase.Query(Cnn, strquery, out ds))
                 {
                     CloseWaitForm();
                     ParizMessage.ShowOkMessage("خطای شماره 425", ParizMessageIcon.Error, "Error 425");
@@ -901,7 +901,7 @@ namespace Dentist
                             // "9912..." with birthDate "1380..." gives 1399 - 1380 = 19, if
                             // GetYear turns 99 into 1399. An age of zero or less is left blank,
                             // and a bad value only skips that row.
-                            int currentYear = DateAdv.GetYear(Convert.ToInt32(row["RD"].ToString().Substring(0, 2)), DateAdv.YearFormat.TWO_DIG);
+                            int currentYear = DateAdv.GetYear(Convert.ToInt32(row["RD"].ToString().Substring(0, 2)), DateAdv.YearFormat.Digit2);
                             int birthYear = Convert.ToInt32(row["birthDate"].ToString().Substring(0, 4));
                             int age = currentYear - birthYear;
                             row["Age"] = age > 0 ? age.ToString() : "";

@@ -48,7 +48,7 @@ namespace Dentist
                         "GROUP BY Prescription.PC, Doctor.PF, service.name\r\n" +
                         "ORDER BY Prescription.PC, service.name", string.Concat(Year.ToString().Substring(2), Month.ToString("D2")));
                 
-                if (!Database.Query(MedicalVars.dataConnectionString, sql, ref _ReportDataTable))
+                if (!Database.Query(MedicalVars.dataConnectionString, sql, out _ReportDataTable))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 474", ParizMessageIcon.ErrorWarning, "Error 474");
                     return false;

@@ -17,7 +17,7 @@ namespace Dentist
         {
             string sql = "SELECT InsurerCode, GroupCode, RuleText FROM Rule";
             dtRules = new DataTable();
-            if (!Database.Query(MedicalVars.dataConnectionString, sql, ref dtRules))
+            if (!Database.Query(MedicalVars.dataConnectionString, sql, out dtRules))
             {
                 ParizMessage.ShowOkMessage("خطای شماره 577", ParizMessageIcon.ErrorWarning, "Error 577");
                 return false;

@@ -61,7 +61,10 @@ namespace Dentist
     {
         FIRST_RUN,
         SET_PASSWORD,
-        EDIT_MODE
+        EDIT_MODE,
+        // The wizard pages name the first-run entry so: the type page is shown and the licence number is typed.
+        Insert = FIRST_RUN,
+        OFF_APP = FIRST_RUN
     }
 
     /// <summary>

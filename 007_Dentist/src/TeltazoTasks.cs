@@ -20,7 +20,7 @@ namespace Dentist
             GlobalVars.ps = ps;
             // Given the same program type that InitializeMedicalVars assigns later, so the two
             // stay in step.
-            if (!DordeRa.MedicalTasks.InitSoftwareCode(DordeRa.MedicalVars.ProgramType.TELTAZO_DENTAL))
+            if (!DordeRa.MedicalTasks.InitSoftwareCode(DordeRa.MedicalVars.ProgramType.Teltazo))
             {
                 // Exit ends the process at once, so none of the initialisation below runs.
                 Environment.Exit(0);
@@ -165,7 +165,7 @@ namespace Dentist
         private static void InitializeMedicalVars()
         {
             // Fill MedicalVars
-            DordeRa.MedicalVars.programType = DordeRa.MedicalVars.ProgramType.TELTAZO_DENTAL;
+            DordeRa.MedicalVars.programType = DordeRa.MedicalVars.ProgramType.Teltazo;
             DordeRa.MedicalVars.setupCreateDate = new DateTime(2022, 06, 14);
             DordeRa.MedicalVars.latinSoftwareName = "Teltazo";
             DordeRa.MedicalVars.persianSoftwareName = "کیمیا";
@@ -525,7 +525,7 @@ namespace Dentist
                 sql = $"SELECT PC FROM Doctor";
 
                 // A failed query shows error 174 and returns false without opening a form.
-                if (!Database.ExecuteScalar(DordeRa.MedicalVars.dataConnectionString, sql, ref pc))
+                if (!Database.ExecuteScalar(DordeRa.MedicalVars.dataConnectionString, sql, out pc))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 174", ParizMessageIcon.Error, "Error 174");
                     return false;

@@ -37,8 +37,8 @@ namespace Dentist
                 // Both resources must be embedded in the same assembly as ParizUpdate under these
                 // exact names; a missing resource yields a null stream, and the StreamReader
                 // constructor then throws, which ends up as error 801.
-                Stream s1 = typeof(ParizUpdate).Assembly.GetManifestResourceStream("Dentist.UpdateClasses.Files.Service1.txt");
-                Stream s2 = typeof(ParizUpdate).Assembly.GetManifestResourceStream("Dentist.UpdateClasses.Files.ServiceDetail1.txt");
+                Stream s1 = typeof(Update1).Assembly.GetManifestResourceStream("Dentist.UpdateClasses.Files.Service1.txt");
+                Stream s2 = typeof(Update1).Assembly.GetManifestResourceStream("Dentist.UpdateClasses.Files.ServiceDetail1.txt");
                 StreamReader sr1 = new StreamReader(s1);
                 StreamReader sr2 = new StreamReader(s2);
 

@@ -22,7 +22,7 @@ namespace Dentist
                 // Read the distinct mg values now, before the batch runs. The same batch later
                 // drops presdetail.mg, so the values cannot be read afterwards.
                 DataTable dt = new DataTable();
-                if (!Database.Query(MedicalVars.dataConnectionString, fix_query, ref dt))
+                if (!Database.Query(MedicalVars.dataConnectionString, fix_query, out dt))
                 {
                     // Error 333 is raised before anything is queued, so the database has not been
                     // changed at this point.
@@ -107,7 +107,7 @@ namespace Dentist
                     // This lookup runs at once against the current data, not in the batch. It
                     // therefore still sees scode '90001', which the batch renames to '90000' only
                     // later.
-                    Database.ExecuteScalar(MedicalVars.dataConnectionString, string.Format("select sid from servicedetail2 where scode like '{0}'", mg), ref sidobj);
+                    Database.ExecuteScalar(MedicalVars.dataConnectionString, string.Format("select sid from servicedetail2 where scode like '{0}'", mg), out sidobj);
                     // An mg with no matching service code gets no sid. Its presdetail rows are
                     // deleted instead of being kept with a null sid.
                     if (sidobj == null || sidobj == Convert.DBNull)

@@ -7,8 +7,6 @@ using System.Linq;
 using BralaTix;
 
 using DordeRa;
-using DordeRa.ClassDataSetTableAdapters;
-using DordeRa.BasedOnk;
 
 namespace Dentist
 {

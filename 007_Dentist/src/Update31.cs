@@ -30,7 +30,7 @@ namespace Dentist
                 // which is the only one marked as a veteran service.
                 string query = "select sid from ServiceDetail2 where gid=51 and insuranceType=104 order by sid desc";
                 object o = new object();
-                if (!Database.ExecuteScalar(MedicalVars.dataConnectionString, query, ref o))
+                if (!Database.ExecuteScalar(MedicalVars.dataConnectionString, query, out o))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 839", ParizMessageIcon.nok, "Error 839");
                     return false;
@@ -43,7 +43,7 @@ namespace Dentist
                 int sid = (int)Database.MaxField(MedicalVars.dataConnectionString, "servicedetail2", "sid");
                 query = "select * from servicedetail2 where gid=1 and insuranceType=104";
                 DataTable dt1 = new DataTable();
-                if (!Database.Query(MedicalVars.dataConnectionString, query, ref dt1))
+                if (!Database.Query(MedicalVars.dataConnectionString, query, out dt1))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 839", ParizMessageIcon.nok, "Error 839");
                     return false;

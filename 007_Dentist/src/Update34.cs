@@ -37,7 +37,7 @@ namespace Dentist
                 string query = @"select * from servicedetail2 where (gid=15 and consumable=0) or
                     (gid=16 and consumable=0) or
                     (gid=19 and consumable=0 and Mid(scode, 4, 1)='6' and (Mid(scode, 5, 1)='1' or Mid(scode, 5, 1)='2' or Mid(scode, 5, 1)='3'))";
-                if (!Database.Query(MedicalVars.dataConnectionString, query, ref dt))
+                if (!Database.Query(MedicalVars.dataConnectionString, query, out dt))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 839", ParizMessageIcon.nok, "Error 839");
                     return false;

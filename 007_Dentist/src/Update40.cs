@@ -25,7 +25,7 @@ namespace Dentist
                 string sql = @"SELECT distinct PresDetail.sid FROM ServiceDetail2 RIGHT JOIN PresDetail ON ServiceDetail2.sid = PresDetail.sid
                     where ServiceDetail2.insuranceType=105 and ServiceDetail2.flag=False";
                 DataTable table = new DataTable();
-                if (!Database.Query(MedicalVars.dataConnectionString, sql, ref table))
+                if (!Database.Query(MedicalVars.dataConnectionString, sql, out table))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 839", ParizMessageIcon.Warning, "Error 839");
                     return false;

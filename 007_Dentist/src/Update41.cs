@@ -27,7 +27,7 @@ namespace Dentist
                     GROUP BY Prescription.id
                     having Count(PresDetail.sid)=0";
                 DataTable table = new DataTable();
-                if (!Database.Query(MedicalVars.dataConnectionString, sql, ref table))
+                if (!Database.Query(MedicalVars.dataConnectionString, sql, out table))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 839", ParizMessageIcon.Warning, "Error 839");
                     return false;

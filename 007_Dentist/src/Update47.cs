@@ -56,7 +56,7 @@ namespace Dentist
                 DataTable table = new DataTable();
                 // If the query fails, the step stops before anything is written, and the version
                 // stays unchanged.
-                if (!Database.Query(MedicalVars.dataConnectionString, sql, ref table))
+                if (!Database.Query(MedicalVars.dataConnectionString, sql, out table))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 839", ParizMessageIcon.Warning, "Error 839");
                     return false;

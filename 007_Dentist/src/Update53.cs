@@ -29,7 +29,7 @@ namespace Dentist
                 DataTable dt = new DataTable();
                 // This runs before the batch, so the column does not exist yet. That is fine
                 // because only sid is read here.
-                if (!Database.Query(MedicalVars.dataConnectionString, query, ref dt))
+                if (!Database.Query(MedicalVars.dataConnectionString, query, out dt))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 839", ParizMessageIcon.ninja, "Error 839");
                     return false;

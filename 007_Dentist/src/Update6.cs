@@ -37,8 +37,8 @@ namespace Dentist
 
                 // Same layout as version 1 for services; the detail file now has five lines per
                 // record, with a text id and a service type.
-                Stream s1 = typeof(ParizUpdate).Assembly.GetManifestResourceStream("Dentist.UpdateClasses.Files.Service6.txt");
-                Stream s2 = typeof(ParizUpdate).Assembly.GetManifestResourceStream("Dentist.UpdateClasses.Files.ServiceDetail6.txt");
+                Stream s1 = typeof(Update6).Assembly.GetManifestResourceStream("Dentist.UpdateClasses.Files.Service6.txt");
+                Stream s2 = typeof(Update6).Assembly.GetManifestResourceStream("Dentist.UpdateClasses.Files.ServiceDetail6.txt");
                 StreamReader sr1 = new StreamReader(s1);
                 StreamReader sr2 = new StreamReader(s2);
 

@@ -24,7 +24,7 @@ namespace Dentist
 
                 // Reads a single DCenter row; the old values must be captured before the columns
                 // are dropped below, or they would be lost.
-                if (!Database.Query(MedicalVars.dataConnectionString, query, ref dr))
+                if (!Database.Query(MedicalVars.dataConnectionString, query, out dr))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 839", ParizMessageIcon.Stop, "Error 839");
                     return false;

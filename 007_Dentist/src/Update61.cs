@@ -21,7 +21,7 @@ namespace Dentist
                 // value only if the batch is not partly applied.
                 string query = "select sid,scode from ServiceDetail2 where gid=54 and Mid(scode, 1, 2)='53' and (Mid(scode, 3, 1)='7' or Mid(scode, 3, 1)='8') and Len(scode)=5";
                 DataTable dt = null;
-                if (!Database.Query(MedicalVars.dataConnectionString, query, ref dt))
+                if (!Database.Query(MedicalVars.dataConnectionString, query, out dt))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 839", ParizMessageIcon.Stop, "Error 839");
                     return false;

@@ -23,7 +23,7 @@ namespace Dentist
                 DataRow dtrCenter = null;
                 // If this query fails, the method stops before any ALTER runs, so the database
                 // stays at its previous version and the step can be retried.
-                if (!BralaTix.Database.Query(MedicalVars.dataConnectionString, qry, ref dtrCenter))
+                if (!BralaTix.Database.Query(MedicalVars.dataConnectionString, qry, out dtrCenter))
                 {
                     BralaTix.ParizMessage.ShowOkMessage("خطای شماره 116", default(BralaTix.ParizMessageIcon), "Error 116");
                     return false;

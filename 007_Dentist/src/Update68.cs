@@ -29,7 +29,7 @@ namespace Dentist
                 // The single DCenter row is read before any schema change so that a missing or
                 // unreadable center record stops the upgrade with nothing altered. Its
                 // CenterTypeForNiroo value later decides which tariff set becomes active.
-                if (!Database.Query(MedicalVars.dataConnectionString, cmdText, ref dataRow))
+                if (!Database.Query(MedicalVars.dataConnectionString, cmdText, out dataRow))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 116", ParizMessageIcon.Error, "Error 116");
                     return false;

@@ -25,9 +25,9 @@ namespace Dentist
                 // the schema of dcenter is read.
                 string cmdBuildSelectChkList = "select * from dcenter where 1=2";
                 DataTable tblCenterChk = new DataTable();
-                if (!BralaTix.Database.Query(DordeRa.MedicalVars.dataConnectionString, cmdBuildSelectChkList, ref tblCenterChk))
+                if (!BralaTix.Database.Query(DordeRa.MedicalVars.dataConnectionString, cmdBuildSelectChkList, out tblCenterChk))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 577", BrireriaMessageIcon.Alert, "Error 577");
+                    ParizMessage.ShowOkMessage("خطای شماره 577", ParizMessageIcon.Alert, "Error 577");
                     return false;
                 }
 
@@ -43,7 +43,7 @@ namespace Dentist
                 cmdArray.Add("UPDATE tblVersion SET Version=72 WHERE ID=1");
                 if (!BralaTix.Database.NonQuery(DordeRa.MedicalVars.dataConnectionString, cmdArray.ToArray()))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 839", BrireriaMessageIcon.Alert, "Error 839");
+                    ParizMessage.ShowOkMessage("خطای شماره 839", ParizMessageIcon.Alert, "Error 839");
                     return false;
                 }
                 return true;
@@ -51,7 +51,7 @@ namespace Dentist
             catch (Exception ex)
             {
                 Error.SaveToFile(ex, "Error 840");
-                BrireriaMessage.ShowOkMessage("خطای شماره 840", BrireriaMessageIcon.Alert, "Error 840");
+                ParizMessage.ShowOkMessage("خطای شماره 840", ParizMessageIcon.Alert, "Error 840");
                 return false;
             }
         }

@@ -89,7 +89,7 @@ namespace Dentist
                 // returns false, the method reports error 839 and returns false.
                 if (!BralaTix.Database.NonQuery(DordeRa.MedicalVars.dataConnectionString, cmdArray.ToArray()))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 839", BrireriaMessageIcon.Alert, "Error 839");
+                    ParizMessage.ShowOkMessage("خطای شماره 839", ParizMessageIcon.Alert, "Error 839");
                     return false;
                 }
                 return true;
@@ -97,7 +97,7 @@ namespace Dentist
             catch (Exception ex)
             {
                 Error.SaveToFile(ex, "Error 840");
-                BrireriaMessage.ShowOkMessage("خطای شماره 840", BrireriaMessageIcon.Alert, "Error 840");
+                ParizMessage.ShowOkMessage("خطای شماره 840", ParizMessageIcon.Alert, "Error 840");
                 return false;
             }
         }

@@ -25,7 +25,7 @@ namespace Dentist
                 // the database and its version stay as they were.
                 if (!Database.Query(MedicalVars.dataConnectionString, cmdText, out dtTemp))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 577", BrireriaMessageIcon.Error, "Error 577");
+                    ParizMessage.ShowOkMessage("خطای شماره 577", ParizMessageIcon.Error, "Error 577");
                     return false;
                 }
 
@@ -86,7 +86,7 @@ namespace Dentist
                 cmdText = "select * from dcenter where 1=2";
                 if (!Database.Query(MedicalVars.dataConnectionString, cmdText, out dtTemp))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 577", BrireriaMessageIcon.Error, "Error 577");
+                    ParizMessage.ShowOkMessage("خطای شماره 577", ParizMessageIcon.Error, "Error 577");
                     return false;
                 }
 
@@ -106,7 +106,7 @@ namespace Dentist
                 // upgrade as done.
                 if (!Database.NonQuery(MedicalVars.dataConnectionString, cmdArray.ToArray()))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 839", BrireriaMessageIcon.Error, "Error 839");
+                    ParizMessage.ShowOkMessage("خطای شماره 839", ParizMessageIcon.Error, "Error 839");
                     return false;
                 }
 
@@ -118,7 +118,7 @@ namespace Dentist
                 // file and reported as error 840, and the method returns false instead of
                 // throwing.
                 Error.SaveToFile(ex, "Error 840");
-                BrireriaMessage.ShowOkMessage("خطای شماره 840", BrireriaMessageIcon.Error, "Error 840");
+                ParizMessage.ShowOkMessage("خطای شماره 840", ParizMessageIcon.Error, "Error 840");
                 return false;
             }
         }
@@ -1170,7 +1170,7 @@ namespace Dentist
                 // An exception here is logged and shown as error 840, and false is returned,
                 // leaving whatever statements were already appended in the caller's list.
                 Error.SaveToFile(ex, "Error 840");
-                BrireriaMessage.ShowOkMessage("خطای شماره 840", BrireriaMessageIcon.Error, "Error 840");
+                ParizMessage.ShowOkMessage("خطای شماره 840", ParizMessageIcon.Error, "Error 840");
                 return false;
             }
         }

@@ -29,7 +29,7 @@ namespace Dentist
 
                 if (!Database.NonQuery(MedicalVars.dataConnectionString, cmdArray.ToArray()))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 839", BrireriaMessageIcon.Error, "Error 839");
+                    ParizMessage.ShowOkMessage("خطای شماره 839", ParizMessageIcon.Error, "Error 839");
                     return false;
                 }
 
@@ -40,7 +40,7 @@ namespace Dentist
             {
                 // Unexpected exceptions are saved to the error file, then shown as error 840.
                 Error.SaveToFile(ex, "Error 840");
-                BrireriaMessage.ShowOkMessage("خطای شماره 840", BrireriaMessageIcon.Error, "Error 840");
+                ParizMessage.ShowOkMessage("خطای شماره 840", ParizMessageIcon.Error, "Error 840");
                 return false;
             }
 

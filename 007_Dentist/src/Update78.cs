@@ -28,9 +28,9 @@ namespace Dentist
                 // layout. That layout is used to tell which columns already exist.
                 string sqltext = @"select * from servicedetail2 where 1=2";
                 DataTable dtbBudge = null;
-                if (!Database.Query(MedicalVars.dataConnectionString, sqltext, ref dtbBudge))
+                if (!Database.Query(MedicalVars.dataConnectionString, sqltext, out dtbBudge))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 577", BrireriaMessageIcon.Error, "Error 577");
+                    ParizMessage.ShowOkMessage("خطای شماره 577", ParizMessageIcon.Error, "Error 577");
                     return false;
                 }
 
@@ -63,7 +63,7 @@ namespace Dentist
                 // confirmed, and the step reports error 839.
                 if (!Database.NonQuery(MedicalVars.dataConnectionString, cmdArray.ToArray()))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 839", BrireriaMessageIcon.Error, "Error 839");
+                    ParizMessage.ShowOkMessage("خطای شماره 839", ParizMessageIcon.Error, "Error 839");
                     return false;
                 }
 
@@ -86,7 +86,7 @@ namespace Dentist
                 // Any unexpected exception is saved to the error file before the message is shown,
                 // so the details survive after the dialog is closed.
                 Error.SaveToFile(ex, "Error 840");
-                BrireriaMessage.ShowOkMessage("خطای شماره 840", BrireriaMessageIcon.Error, "Error 840");
+                ParizMessage.ShowOkMessage("خطای شماره 840", ParizMessageIcon.Error, "Error 840");
                 return false;
             }
 
@@ -391,7 +391,7 @@ namespace Dentist
                 // An exception while building the list is logged and reported here. The caller
                 // still goes on to run whatever was queued.
                 Error.SaveToFile(ex, "Error 840");
-                BrireriaMessage.ShowOkMessage("خطای شماره 840", BrireriaMessageIcon.Error, "Error 840");
+                ParizMessage.ShowOkMessage("خطای شماره 840", ParizMessageIcon.Error, "Error 840");
                 return false;
             }
 

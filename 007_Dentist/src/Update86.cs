@@ -20,7 +20,7 @@ namespace Dentist
                 List<string> cmdArray = new List<string>();
                 string select = "select top 1 * from DCenter";
                 DataRow dr = null;
-                if (!Database.Query(MedicalVars.dataConnectionString, select, ref dr))
+                if (!Database.Query(MedicalVars.dataConnectionString, select, out dr))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 116", ParizMessageIcon.Error, "Error 116");
                     return false;

@@ -29,7 +29,7 @@ namespace Dentist
                 // 126 to 129 twice.
                 string select = @"select count(*) from TbNirooCostGroup where CostGroupCode > 125";
                 object result = null;
-                if (!BralaTix.Database.ExecuteScalar(DordeRa.MedicalVars.dataConnectionString, select, ref result))
+                if (!BralaTix.Database.ExecuteScalar(DordeRa.MedicalVars.dataConnectionString, select, out result))
                 {
                     BralaTix.ParizMessage.ShowOkMessage("خطای شماره 333", BralaTix.ParizMessageIcon.Error, "Error 333");
                     return false;

@@ -19,7 +19,7 @@ namespace Dentist
                 // list, which is used for the Contains checks.
                 string select = @"select * from serviceDetail2 where 1=2";
                 DataTable dtb = new DataTable();
-                if (!BralaTix.Database.Query(DordeRa.MedicalVars.dataConnectionString, select, ref dtb))
+                if (!BralaTix.Database.Query(DordeRa.MedicalVars.dataConnectionString, select, out dtb))
                 {
                     BralaTix.ParizMessage.ShowOkMessage("خطای شماره 333", BralaTix.ParizMessageIcon.Error, "Error 333");
                     return false;

@@ -45,7 +45,7 @@ namespace Dentist
 
                 if (!Database.NonQuery(MedicalVars.dataConnectionString, cmdArray.ToArray()))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 577", default(BrireriaMessageIcon), "Error 577");
+                    ParizMessage.ShowOkMessage("خطای شماره 577", default(ParizMessageIcon), "Error 577");
                     return false;
                 }
                 else
@@ -54,7 +54,7 @@ namespace Dentist
             catch (Exception er)
             {
                 Error.SaveToFile(er, "Error 840");
-                BrireriaMessage.ShowOkMessage("خطای شماره 840", default(BrireriaMessageIcon), "Error 840");
+                ParizMessage.ShowOkMessage("خطای شماره 840", default(ParizMessageIcon), "Error 840");
                 return false;
             }
         }

@@ -59,7 +59,7 @@ namespace Dentist
                 // while the list is being built are caught below and shown as 840.
                 if (!Database.NonQuery(MedicalVars.dataConnectionString, cmdArray.ToArray()))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 577", default(BrireriaMessageIcon), "Error 577");
+                    ParizMessage.ShowOkMessage("خطای شماره 577", default(ParizMessageIcon), "Error 577");
                     return false;
                 }
                 else
@@ -69,7 +69,7 @@ namespace Dentist
             {
                 // The exception is written to the log file before the message box is shown.
                 Error.SaveToFile(er, "Error 840");
-                BrireriaMessage.ShowOkMessage("خطای شماره 840", default(BrireriaMessageIcon), "Error 840");
+                ParizMessage.ShowOkMessage("خطای شماره 840", default(ParizMessageIcon), "Error 840");
                 return false;
             }
         }

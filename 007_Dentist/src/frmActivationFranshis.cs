@@ -174,17 +174,17 @@ namespace Dentist
                 {
                     switch ((ActivationInsurer)ActivationModule.ActiveInsurer)
                     {
-                        case ActivationInsurer.niroo:
+                        case ActivationInsurer.Niroo:
                             cbNiroo.Checked = true;
                             dtxtB31._Text = ActivationModule.ActivationContractCode; 
                             cbNiroo.Enabled = dtxtB31.Enabled = false;
                             break;
-                        case ActivationInsurer.tamin_ejtemaee:
+                        case ActivationInsurer.Tamin:
                             cbTamin.Checked = true;
                             dtxtB1._Text = ActivationModule.ActivationContractCode;
                             cbTamin.Enabled = dtxtB1.Enabled = false;
                             break;
-                        case ActivationInsurer.behdashte_departemani:
+                        case ActivationInsurer.Salamat:
                             cbKhadamat.Checked = true;
                             dtxtB2._Text = ActivationModule.ActivationContractCode;
                             cbKhadamat.Enabled = dtxtB2.Enabled = false;

@@ -68,14 +68,14 @@ namespace Dentist
                     return false;
                 return true;
             }
-            if (dateSupport.IsPersianDate(ref supportdate) == false)
+            if (dateSupport.IsPersianDate(out supportdate) == false)
             {
                 ParizMessage.ShowOkMessage("تاریخ اتمام پشتیبانی صحیح نیست!", ParizMessageIcon.Error, "فعال سازي");
                 dateSupport.Focus();
                 return false;
             }
             // Stores the year as four digits before it is passed to CheckPassword.
-            dateSupport.Year = (short)DateAdv.GetYear(dateSupport.Year, DateAdv.YearFormat.FourDigit);
+            dateSupport.Year = (short)DateAdv.GetYear(dateSupport.Year, DateAdv.YearFormat.Digit4);
 
             if (txtPassword.Text.Trim() == "")
             {
@@ -169,7 +169,7 @@ namespace Dentist
                 if (_is_clinic == false)
                 {
                     customer_id = _doctor_id.ToString();
-                    ParizUpdate.SupportStatus(customer_id, ref supportTime, ref supportstatus);
+                    ParizUpdate.SupportStatus(customer_id, out supportTime, out supportstatus);
                     if (supportstatus == -2) return false;
                 }
                 else
@@ -178,7 +178,7 @@ namespace Dentist
                     if (_b3 != "")
                     {
                         customer_id = _b3;
-                        ParizUpdate.SupportStatus(customer_id, ref supportTime, ref supportstatus);
+                        ParizUpdate.SupportStatus(customer_id, out supportTime, out supportstatus);
                         if (supportstatus == -2) return false;
                         // A status of 0 or more means the identifier was found, so later
                         // candidates are skipped; -1 moves on to the next one.
@@ -188,14 +188,14 @@ namespace Dentist
                     if (ok == false && _b2 != "")
                     {
                         customer_id ="D" + _b2;
-                        ParizUpdate.SupportStatus(customer_id, ref supportTime, ref supportstatus);
+                        ParizUpdate.SupportStatus(customer_id, out supportTime, out supportstatus);
                         if (supportstatus == -2) return false;
                         if (supportstatus >= 0) ok = true;
                     }
                     if (ok == false && _b1 != "")
                     {
                         customer_id ="A" + _b1 ;
-                        ParizUpdate.SupportStatus(customer_id, ref supportTime, ref supportstatus);
+                        ParizUpdate.SupportStatus(customer_id, out supportTime, out supportstatus);
                         if (supportstatus == -2) return false;
                     }
                 }

@@ -51,7 +51,7 @@ namespace Dentist
             // 
             this.btnNext.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             this.btnNext.ButtonMode = ParizButton.Mode.BackButton;
-            this.btnNext.Image = ((System.Drawing.Image)(resources.GetObject("btnNext.Image")));
+            this.btnNext.Image = global::Dentist.Properties.Resources.blank;
             this.btnNext.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnNext.Location = new System.Drawing.Point(212, 13);
             this.btnNext.Name = "btnNext";

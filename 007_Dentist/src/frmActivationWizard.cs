@@ -37,7 +37,7 @@ namespace Dentist
                     string sql = string.Format("SELECT PC FROM Doctor");
                     DataRow drPC = null;
                     // If the query fails, the constructor stops here and _doctor_id stays 0.
-                    if (!Database.Query(MedicalVars.dataConnectionString, sql, ref drPC))
+                    if (!Database.Query(MedicalVars.dataConnectionString, sql, out drPC))
                     {
                         ParizMessage.ShowOkMessage("خطای شماره 1002", BralaTix.ParizMessageIcon.error, "Error 1002");
                         return;

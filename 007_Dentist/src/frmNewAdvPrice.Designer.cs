@@ -176,7 +176,7 @@ namespace Dentist
 			this.btnCancel.Text = "انصراف";
 			this.btnCancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
 			this.btnCancel.ButtonMode = ParizButton.Mode.Button;
-			this.btnCancel.Image = (System.Drawing.Image)resources.GetObject("btnCancel.Image");
+			this.btnCancel.Image = global::Dentist.Properties.Resources.blank;
 			this.btnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.btnCancel.Location = new System.Drawing.Point(113, 149);
 			this.btnCancel.Name = "btnCancel";
@@ -191,7 +191,7 @@ namespace Dentist
 			this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
 			this.btnSave.ButtonMode = ParizButton.Mode.ButtonSave;
 			this.btnSave.Font = new System.Drawing.Font("Tahoma", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Convert.ToByte(178));
-			this.btnSave.Image = (System.Drawing.Image)resources.GetObject("btnSave.Image");
+			this.btnSave.Image = global::Dentist.Properties.Resources.blank;
 			this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.btnSave.Location = new System.Drawing.Point(190, 149);
 			this.btnSave.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);

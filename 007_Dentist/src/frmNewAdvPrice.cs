@@ -49,7 +49,7 @@ namespace Dentist
 
 			try {
 				sql = String.Format(@"select id,[name] from service where flag = True order by [name]");
-				if (Database.Query(MedicalVars.dataConnectionString, sql, ref Tbl) == false) {
+				if (Database.Query(MedicalVars.dataConnectionString, sql, out Tbl) == false) {
 					ParizMessage.ShowOkMessage("خطای شماره 258", default(ParizMessageIcon), "Error 258");
 					return false;
 				}
@@ -82,7 +82,7 @@ namespace Dentist
 
 			try {
 				sql = String.Format(@"select id,[name] from insurance where flag = True order by id");
-				if (Database.Query(MedicalVars.dataConnectionString, sql, ref Tbl) == false) {
+				if (Database.Query(MedicalVars.dataConnectionString, sql, out Tbl) == false) {
 					ParizMessage.ShowOkMessage("خطای شماره 260", default(ParizMessageIcon), "Error 260");
 					return false;
 				}
@@ -114,7 +114,7 @@ namespace Dentist
 			try {
 				sql = String.Format("select PC, PF + ' - ' + str(PC) AS doctor_name from doctor where Exist=1 order by PC");
 				//--------
-				if ((Database.Query(MedicalVars.dataConnectionString, sql, ref Tbl) == false)) {
+				if ((Database.Query(MedicalVars.dataConnectionString, sql, out Tbl) == false)) {
 					ParizMessage.ShowOkMessage("خطای شماره 194", default(ParizMessageIcon), "Error 194");
 					return false;
 				}
@@ -179,7 +179,7 @@ namespace Dentist
 					sql += string.Format(" and id<>{0} ", OldAdvID);
 				}
 				//----------------
-				if (Database.ExecuteScalar(MedicalVars.dataConnectionString, sql, ref ins) == false) {
+				if (Database.ExecuteScalar(MedicalVars.dataConnectionString, sql, out ins) == false) {
 					ParizMessage.ShowOkMessage("خطای شماره 175", default(ParizMessageIcon), "Error 175");
 					return;
 				}
@@ -238,7 +238,7 @@ namespace Dentist
 					sql = string.Format(@"select serviceCode, doctorCode, insuranceCode, incrementPercent from advancedPrice 
                         where id={0}", OldAdvID);
 					//----------------------
-					if ((Database.Query(MedicalVars.dataConnectionString, sql, ref Row) == false)) {
+					if ((Database.Query(MedicalVars.dataConnectionString, sql, out Row) == false)) {
 						ParizMessage.ShowOkMessage("خطای شماره 399", default(ParizMessageIcon), "Error 399");
 						return;
 					}
@@ -317,7 +317,7 @@ namespace Dentist
 				}
 
 				sql = String.Format(@"select id,[name] from service where {0} order by [name]", addIn);
-				if (Database.Query(MedicalVars.dataConnectionString, sql, ref Tbl) == false) {
+				if (Database.Query(MedicalVars.dataConnectionString, sql, out Tbl) == false) {
 					ParizMessage.ShowOkMessage("خطای شماره 258", default(ParizMessageIcon), "Error 258");
 					return false;
 				}

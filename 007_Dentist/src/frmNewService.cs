@@ -1532,7 +1532,7 @@ namespace Dentist
             // btnCancel
             // 
             this.btnCancel.ButtonMode = ParizButton.Mode.Cancel;
-            this.btnCancel.Image = ((Image)(resources.GetObject("btnCancel.Image")));
+            this.btnCancel.Image = global::Dentist.Properties.Resources.blank;
             this.btnCancel.ImageAlign = ContentAlignment.MiddleRight;
             this.btnCancel.Location = new Point(205, 327);
             this.btnCancel.Name = "btnCancel";
@@ -1546,7 +1546,7 @@ namespace Dentist
             // btnSave
             // 
             this.btnSave.ButtonMode = ParizButton.Mode.Save;
-            this.btnSave.Image = ((Image)(resources.GetObject("btnSave.Image")));
+            this.btnSave.Image = global::Dentist.Properties.Resources.blank;
             this.btnSave.ImageAlign = ContentAlignment.MiddleRight;
             this.btnSave.Location = new Point(274, 327);
             this.btnSave.Name = "btnSave";

@@ -104,7 +104,7 @@ namespace Dentist
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.Images.AddRange(new System.Drawing.Image[] { global::Dentist.Properties.Resources.blank, global::Dentist.Properties.Resources.blank, global::Dentist.Properties.Resources.blank });
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "AdobeReader.png");
             this.imageList1.Images.SetKeyName(1, "008.ICO");

@@ -261,7 +261,7 @@ namespace Dentist
 
                     object resultScalar = null;
 
-                    if (!AccessDatabase.ExecuteScalar(con, queryStr, ref resultScalar))
+                    if (!AccessDatabase.ExecuteScalar(con, queryStr, out resultScalar))
                     {
                         _Result_Report = false;
                         ThreadFunction.SetControlVisible(this, this.WaitForm, false);
@@ -361,7 +361,7 @@ namespace Dentist
                 );
 
                 DataTable dtPrescription = new DataTable();
-                if (!AccessDatabase.Query(con, strQuery, ref dtPrescription))
+                if (!AccessDatabase.Query(con, strQuery, out dtPrescription))
                 {
                     _Result_Report = false;
                     ThreadFunction.SetControlVisible(this, this.WaitForm, false);
@@ -391,7 +391,7 @@ namespace Dentist
                             FROM PresDetail LEFT JOIN ServiceDetail2 ON PresDetail.SID = ServiceDetail2.sid
                             WHERE presDetail.id={0} order by ServiceDetail2.gid, ServiceDetail2.sid", IdPres);
                         DataTable dtService = new DataTable();
-                        if (!AccessDatabase.Query(con, strQuery, ref dtService))
+                        if (!AccessDatabase.Query(con, strQuery, out dtService))
                         {
                             _Result_Report = false;
                             ThreadFunction.SetControlVisible(this, this.WaitForm, false);
@@ -445,7 +445,7 @@ namespace Dentist
 
                     DataTable dtServiceDetail = new DataTable();
                     
-                    if (!AccessDatabase.Query(con, strQuery, ref dtServiceDetail))
+                    if (!AccessDatabase.Query(con, strQuery, out dtServiceDetail))
                     {
                         _Result_Report = false;
                         ThreadFunction.SetControlVisible(this, this.WaitForm, false);
@@ -587,9 +587,9 @@ namespace Dentist
                 header += "<DN>" + ((_bid == 104) ? "" : DordeRa.MedicalVars.customerName) + "</DN>\n";
                 header += "<RC>" + count.ToString() + "</RC>\n";
                 //FD 
-                header += "<FD>" + DateAdv.GetYear(this._year, DateAdv.YearFormat.YYYY).ToString() + this._month.ToString("D2") + "01" + "</FD>\n";
+                header += "<FD>" + DateAdv.GetYear(this._year, DateAdv.YearFormat.Digit4).ToString() + this._month.ToString("D2") + "01" + "</FD>\n";
                 //TD 
-                header += "<TD>" + DateAdv.GetYear(this._year, DateAdv.YearFormat.YYYY).ToString() + this._month.ToString("D2") + DateAdv.DayCount(this._year , this._month).ToString() + "</TD>\n";
+                header += "<TD>" + DateAdv.GetYear(this._year, DateAdv.YearFormat.Digit4).ToString() + this._month.ToString("D2") + DateAdv.DayCount(this._year , this._month).ToString() + "</TD>\n";
 
                 header += "<CR>Norvan</CR>\n";
                 header += "</HR>";
@@ -615,7 +615,7 @@ namespace Dentist
 
                 DataTable dtPrescription = new DataTable();
 
-                if (!AccessDatabase.Query(con, strQuery, ref dtPrescription))
+                if (!AccessDatabase.Query(con, strQuery, out dtPrescription))
                 {
                     _Result_Report = false;
                     ThreadFunction.SetControlVisible(this, this.WaitForm, false);
@@ -631,7 +631,7 @@ namespace Dentist
 
                 DataTable dtXtra = new DataTable();
 
-                if (!AccessDatabase.Query(con, strQuery, ref dtXtra))
+                if (!AccessDatabase.Query(con, strQuery, out dtXtra))
                 {
                     _Result_Report = false;
                     ThreadFunction.SetControlVisible(this, this.WaitForm, false);
@@ -735,7 +735,7 @@ namespace Dentist
 
                 DataTable dtPrescription = new DataTable();
 
-                if (!AccessDatabase.Query(con, strQuery, ref dtPrescription))
+                if (!AccessDatabase.Query(con, strQuery, out dtPrescription))
                 {
                     _Result_Report = false;
                     ThreadFunction.SetControlVisible(this, this.WaitForm, false);
@@ -858,7 +858,7 @@ namespace Dentist
 
                     DataTable dtServiceDetail = new DataTable();
 
-                    if (!AccessDatabase.Query(con, strQuery, ref dtServiceDetail))
+                    if (!AccessDatabase.Query(con, strQuery, out dtServiceDetail))
                     {
                         _Result_Report = false;
                         ThreadFunction.SetControlVisible(this, this.WaitForm, false);
@@ -982,7 +982,7 @@ namespace Dentist
                     ThreadFunction.SetProgressBarValue(this, this.WaitForm.progressBar1, WaitForm.progressBar1.Value + 1);
                     string strQuery = string.Format("SELECT Sum(MP) FROM PresDetail WHERE id={0}", id_pres);
 
-                    if (!AccessDatabase.ExecuteScalar(con, strQuery, ref resultObject))
+                    if (!AccessDatabase.ExecuteScalar(con, strQuery, out resultObject))
                     {
                         _Result_Report = false;
                         ThreadFunction.SetControlVisible(this, this.WaitForm, false);
@@ -1005,7 +1005,7 @@ namespace Dentist
 
 
                     strQuery = string.Format("SELECT Sum(MS) FROM PresDetail WHERE id={0}", id_pres);
-                    if (!AccessDatabase.ExecuteScalar(con, strQuery, ref resultObject))
+                    if (!AccessDatabase.ExecuteScalar(con, strQuery, out resultObject))
                     {
                         _Result_Report = false;
                         ThreadFunction.SetControlVisible(this.WaitForm, this.WaitForm, false);
@@ -1030,7 +1030,7 @@ namespace Dentist
                     if (DordeRa.MedicalVars.isClinic)
                     {
                         strQuery = string.Format("SELECT PF FROM DOCTOR WHERE PC={0}", (int)row["PC"]);
-                        if (!AccessDatabase.ExecuteScalar(con, strQuery, ref resultObject))
+                        if (!AccessDatabase.ExecuteScalar(con, strQuery, out resultObject))
                         {
                             _Result_Report = false;
                             ThreadFunction.SetControlVisible(this, this.WaitForm, false);
@@ -1058,7 +1058,7 @@ namespace Dentist
 
                     DataTable dtServiceDetail = new DataTable();
 
-                    if (!AccessDatabase.Query(con, strQuery, ref dtServiceDetail))
+                    if (!AccessDatabase.Query(con, strQuery, out dtServiceDetail))
                     {
                         _Result_Report = false;
                         ThreadFunction.SetControlVisible(this, this.WaitForm, false);
@@ -1213,7 +1213,7 @@ namespace Dentist
 
                 DataTable dtPres = null;
 
-                if (!AccessDatabase.Query(con, strQueryPres, ref dtPres))
+                if (!AccessDatabase.Query(con, strQueryPres, out dtPres))
                 {
                     _Result_Report = false;
                     ThreadFunction.SetControlVisible(this.WaitForm, this.WaitForm, false);
@@ -1274,7 +1274,7 @@ namespace Dentist
 
                     //تعداد ویزیت
 
-                    if (!AccessDatabase.ExecuteScalar(con, qr_visit, ref resultObject1))
+                    if (!AccessDatabase.ExecuteScalar(con, qr_visit, out resultObject1))
                     {
                         _Result_Report = false;
                         ThreadFunction.SetControlVisible(this.WaitForm, this.WaitForm, false);
@@ -1284,7 +1284,7 @@ namespace Dentist
 
                     // تعداد خدمت
 
-                    if (!AccessDatabase.ExecuteScalar(con, qr_service, ref resultObject2))
+                    if (!AccessDatabase.ExecuteScalar(con, qr_service, out resultObject2))
                     {
                         _Result_Report = false;
                         ThreadFunction.SetControlVisible(this.WaitForm, this.WaitForm, false);
@@ -1301,7 +1301,7 @@ namespace Dentist
                         FROM PresDetail WHERE id = {0}",
                         id_pres);
 
-                    if (!AccessDatabase.Query(con, sumQueryString, ref dr_MR_MS))
+                    if (!AccessDatabase.Query(con, sumQueryString, out dr_MR_MS))
                     {
                         _Result_Report = false;
                         ThreadFunction.SetControlVisible(this.WaitForm, this.WaitForm, false);
@@ -1347,7 +1347,7 @@ namespace Dentist
 
                 string queryString = "SELECT * FROM Cover WHERE ID=1";
                 DataRow dr_Result = null;
-                if (!AccessDatabase.Query(con, queryString, ref dr_Result))
+                if (!AccessDatabase.Query(con, queryString, out dr_Result))
                 {
                     _Result_Report = false;
                     ThreadFunction.SetControlVisible(this.WaitForm, this.WaitForm, false);
@@ -1553,7 +1553,7 @@ namespace Dentist
 
                 // This uses its own connection from the connection string, not the caller's open
                 // connection.
-                if (!Database.Query(DordeRa.MedicalVars.dataConnectionString, queryString, ref dt_Total))
+                if (!Database.Query(DordeRa.MedicalVars.dataConnectionString, queryString, out dt_Total))
                 {
                     _Result_Report = false;
                     ThreadFunction.SetControlVisible(this.WaitForm, this.WaitForm, false);
@@ -1595,7 +1595,7 @@ namespace Dentist
 
                 queryString = "SELECT * FROM Cover WHERE ID=1";
                 DataRow dr_Result = null;
-                if (!Database.Query(DordeRa.MedicalVars.dataConnectionString, queryString, ref dr_Result))
+                if (!Database.Query(DordeRa.MedicalVars.dataConnectionString, queryString, out dr_Result))
                 {
                     _Result_Report = false;
                     ThreadFunction.SetControlVisible(this.WaitForm, this.WaitForm, false);
@@ -1787,7 +1787,7 @@ namespace Dentist
                         );
 
                 DataTable dtPres = null;
-                if (!AccessDatabase.Query(con, strQueryPres, ref dtPres))
+                if (!AccessDatabase.Query(con, strQueryPres, out dtPres))
                 {
                     _Result_Report = false;
                     ThreadFunction.SetControlVisible(this.WaitForm, this.WaitForm, false);
@@ -1828,7 +1828,7 @@ namespace Dentist
 
                     //تعداد ویزیت
 
-                    if (!AccessDatabase.Query(con, qr1, ref resultObject))
+                    if (!AccessDatabase.Query(con, qr1, out resultObject))
                     {
                         _Result_Report = false;
                         ThreadFunction.SetControlVisible(this.WaitForm, this.WaitForm, false);
@@ -1838,7 +1838,7 @@ namespace Dentist
 
                     // تعداد خدمت
 
-                    if (!AccessDatabase.Query(con, qr2, ref resultObject2))
+                    if (!AccessDatabase.Query(con, qr2, out resultObject2))
                     {
                         _Result_Report = false;
                         ThreadFunction.SetControlVisible(this.WaitForm, this.WaitForm, false);
@@ -1901,7 +1901,7 @@ namespace Dentist
 
 
                 DataRow dr_Result = null;
-                if (!AccessDatabase.Query(con, queryString, ref dr_Result))
+                if (!AccessDatabase.Query(con, queryString, out dr_Result))
                 {
                     _Result_Report = false;
                     ThreadFunction.SetControlVisible(this.WaitForm, this.WaitForm, false);

@@ -167,7 +167,7 @@ namespace Dentist
             this.btnDefaultSort.ButtonMode = BralaTix.ParizButton.Mode.Write;
             this.btnDefaultSort.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
             this.btnDefaultSort.ForeColor = System.Drawing.Color.Black;
-            this.btnDefaultSort.Image = ((System.Drawing.Image)(resources.GetObject("btnDefaultSort.Image")));
+            this.btnDefaultSort.Image = global::Dentist.Properties.Resources.blank;
             this.btnDefaultSort.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnDefaultSort.Location = new System.Drawing.Point(103, 106);
             this.btnDefaultSort.Name = "btnDefaultSort";
@@ -206,7 +206,7 @@ namespace Dentist
             // 
             this.btnCancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             this.btnCancel.ButtonMode = BralaTix.ParizButton.Mode.Close;
-            this.btnCancel.Image = ((System.Drawing.Image)(resources.GetObject("btnCancel.Image")));
+            this.btnCancel.Image = global::Dentist.Properties.Resources.blank;
             this.btnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnCancel.Location = new System.Drawing.Point(194, 616);
             this.btnCancel.Name = "btnCancel";
@@ -221,7 +221,7 @@ namespace Dentist
             // 
             this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             this.btnSave.ButtonMode = BralaTix.ParizButton.Mode.Save;
-            this.btnSave.Image = ((System.Drawing.Image)(resources.GetObject("btnSave.Image")));
+            this.btnSave.Image = global::Dentist.Properties.Resources.blank;
             this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnSave.Location = new System.Drawing.Point(270, 616);
             this.btnSave.Name = "btnSave";

@@ -56,7 +56,7 @@ namespace Dentist
                 }
 
                 System.Data.DataRow rec = null;
-                if (!Database.Query(MedicalVars.dataConnectionString, sql, ref rec))
+                if (!Database.Query(MedicalVars.dataConnectionString, sql, out rec))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 210", ParizMessageIcon.Error, "Error 210");
                     return;
@@ -147,7 +147,7 @@ namespace Dentist
                 if (PresID == 0)
                     LoadPresCountInThisMonth();
 
-                if (datePrescription.IsPersianDate(ref pd))
+                if (datePrescription.IsPersianDate(out pd))
                 {
                     dateRD.SetDate(pd);
                     // This is an exact match on 104, not the 104 prefix used elsewhere, so
@@ -205,7 +205,7 @@ namespace Dentist
                         return;
                     }
                     DateTime rd = default(DateTime);
-                    if (!dateRD.IsPersianDate(ref rd))
+                    if (!dateRD.IsPersianDate(out rd))
                     {
                         ParizMessage.ShowOkMessage("تاریخ ارائه خدمت را به صورت صحیح وارد نمایید!", ParizMessageIcon.Error, "افزودن خدمت");
                         tabControl1.SelectedIndex = 0;
@@ -431,7 +431,7 @@ namespace Dentist
         private void UpdateAgeBox()
         {
             DateTime Now = default(DateTime);
-            if (dateBirth.IsPersianDate(ref Now))
+            if (dateBirth.IsPersianDate(out Now))
             {
                 PersianCalendar pc = new PersianCalendar();
                 // The age counts only whole Persian calendar years, ignoring month and day. An age
@@ -517,7 +517,7 @@ namespace Dentist
                     Mid(Prescription.RD,1,2)+'/'+Mid(Prescription.RD,3,2)+'/'+Mid(Prescription.RD,5,2) AS PresDate 
                     from Prescription LEFT JOIN Doctor ON Prescription.PC = Doctor.PC {whereQuery} order by rd desc,id desc ";
                 DataTable table = new DataTable();
-                if (!Database.Query(MedicalVars.dataConnectionString, sql, ref table))
+                if (!Database.Query(MedicalVars.dataConnectionString, sql, out table))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 223", ParizMessageIcon.Error, "Error 223");
                     return;
@@ -576,7 +576,7 @@ namespace Dentist
                 ON Service.id = ServiceDetail2.gid where PresDetail.id = {presid}";
 
                 System.Data.DataTable dt = null;
-                if (!Database.Query(MedicalVars.dataConnectionString, sql, ref dt))
+                if (!Database.Query(MedicalVars.dataConnectionString, sql, out dt))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 233", ParizMessageIcon.Error, "Error 233");
                     return false;
@@ -721,8 +721,8 @@ namespace Dentist
                 DateTime pd = default(DateTime);
                 // The same pd variable is used for both parse calls, so only the two success flags
                 // matter here. The comparison itself is made through Equal.
-                bool pdOK = datePrescription.IsPersianDate(ref pd);
-                bool expOK = dateExp.IsPersianDate(ref pd);
+                bool pdOK = datePrescription.IsPersianDate(out pd);
+                bool expOK = dateExp.IsPersianDate(out pd);
                 if (pdOK && expOK)
                 {
                     //در نیرو تامین و سلامت چون کد بیمار مربوط به بازنشسته ها می باشد، کاربر بازنشسته می تواند نسخه مربوط به تاریخ قبل از اعتبار را وارد نماید

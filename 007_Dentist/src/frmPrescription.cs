@@ -67,7 +67,7 @@ namespace Dentist
                     }
 
                     DateTime dReceive = new DateTime();
-                    if (!dateRD.IsPersianDate(ref dReceive))
+                    if (!dateRD.IsPersianDate(out dReceive))
                     {
                         ParizMessage.ShowOkMessage("تاریخ ارائه خدمت را به صورت صحیح وارد نمایید!", ParizMessageIcon.Message, "افزودن خدمت");
                         tabControl1.SelectedIndex = 0;
@@ -183,7 +183,7 @@ namespace Dentist
                 }
 
                 DateTime dReceive = new DateTime();
-                if (!dateRD.IsPersianDate(ref dReceive))
+                if (!dateRD.IsPersianDate(out dReceive))
                 {
                     ParizMessage.ShowOkMessage("تاریخ ارائه خدمت را به صورت صحیح وارد نمایید!", ParizMessageIcon.Message, "افزودن خدمت");
                     tabControl1.SelectedIndex = 0;
@@ -379,9 +379,9 @@ namespace Dentist
 
                 //چک کردن صحت تاریخ ها
                 DateTime dPrescription = new DateTime(), dExpires = new DateTime(), dReceive = new DateTime();
-                bool isPres = datePrescription.IsPersianDate(ref dPrescription);
-                bool isExp = dateExp.IsPersianDate(ref dExpires);
-                bool isReceive = dateRD.IsPersianDate(ref dReceive);
+                bool isPres = datePrescription.IsPersianDate(out dPrescription);
+                bool isExp = dateExp.IsPersianDate(out dExpires);
+                bool isReceive = dateRD.IsPersianDate(out dReceive);
                 if (!isPres)
                 {
                     ParizMessage.ShowOkMessage("تاریخ نسخه را به صورت صحیح وارد نمایید!", ParizMessageIcon.Message, "ثبت نسخه");
@@ -434,7 +434,7 @@ namespace Dentist
                 if (!this.dateKD.IsEmpty())
                 {
                     DateTime dResult = new DateTime();
-                    bool isValid = this.dateKD.IsPersianDate(ref dResult);
+                    bool isValid = this.dateKD.IsPersianDate(out dResult);
                     if (!isValid)
                     {
                         ParizMessage.ShowOkMessage("تاریخ ویزیت پزشک خانواده را به صورت صحیح وارد نمایید!", ParizMessageIcon.Message, "ثبت نسخه");
@@ -463,7 +463,7 @@ namespace Dentist
                 }
                 //مورد تکراری بودن نسخه
                 DateTime d = new DateTime();
-                datePrescription.IsPersianDate(ref d);
+                datePrescription.IsPersianDate(out d);
                 string do_prescription = DateAdv.PersinaDateTimeToString(d);
                 do_prescription = do_prescription.Substring(2, 2) + do_prescription.Substring(5, 2) + do_prescription.Substring(8, 2);
                 // An exact duplicate (same serial, page, date, insurer and doctor, different ID)
@@ -543,7 +543,7 @@ namespace Dentist
                             do_prescription, txtSN.Text.Trim().Replace("'", "''"), sp_z, cbDoctorName.SelectedValue, PresID);
 
                     object counts = null;
-                    if (!Database.ExecuteScalar(MedicalVars.dataConnectionString, sqlC, ref counts))
+                    if (!Database.ExecuteScalar(MedicalVars.dataConnectionString, sqlC, out counts))
                     {
                         ParizMessage.ShowOkMessage("خطای شماره 206", ParizMessageIcon.Message, "Error 206");
                         return false;
@@ -591,7 +591,7 @@ namespace Dentist
 
                 //چنانچه تاریخ اعتبار نسخه خالی نباشد استرینگ مورد نظر برای تاریخ اعتبار نسخه، تهیه می گردد
                 DateTime dExpirs = new DateTime();
-                this.dateExp.IsPersianDate(ref dExpirs);
+                this.dateExp.IsPersianDate(out dExpirs);
                 string expirsDate = "";
                 // An empty expiry field leaves VD as an empty string. Insurer 103 is allowed to
                 // have no expiry at all, as CheckValidation shows.
@@ -606,14 +606,14 @@ namespace Dentist
 
                 //تاریخ نسخه و تاریخ ارائه سرویس به رشته تبدیل می شوند
                 DateTime dPrescription = new DateTime();
-                this.datePrescription.IsPersianDate(ref dPrescription);
+                this.datePrescription.IsPersianDate(out dPrescription);
                 string presdate = DateAdv.PersinaDateTimeToString(dPrescription);
                 // The prescription date is stored as yymmdd, e.g. "960415". Duplicate checks
                 // compare against this same format through do_prescription, so both must change
                 // together.
                 presdate = presdate.Substring(2, 2) + presdate.Substring(5, 2) + presdate.Substring(8, 2);
                 DateTime dReceive = new DateTime();
-                this.dateRD.IsPersianDate(ref dReceive);
+                this.dateRD.IsPersianDate(out dReceive);
                 string receiveDate = DateAdv.PersinaDateTimeToString(dReceive);
                 receiveDate = receiveDate.Substring(2, 2) + receiveDate.Substring(5, 2) + receiveDate.Substring(8, 2);
 
@@ -644,7 +644,7 @@ namespace Dentist
                     {
                         //بیمه خانواده
                         DateTime d = new DateTime();
-                        this.dateKD.IsPersianDate(ref d);
+                        this.dateKD.IsPersianDate(out d);
                         KD_d = DateAdv.PersinaDateTimeToString(d);
                         KD_d = KD_d.Substring(2, 2) + KD_d.Substring(5, 2) + KD_d.Substring(8, 2);
                     }
@@ -745,7 +745,7 @@ namespace Dentist
                 if (BirthDate == "")
                 {
                     DateTime d = new DateTime();
-                    if (dateBirth.IsPersianDate(ref d))
+                    if (dateBirth.IsPersianDate(out d))
                     {
                         string dateE = DateAdv.PersinaDateTimeToString(d);
                         birthdate = "'" + dateE.Substring(0, 4) + dateE.Substring(5, 2) + dateE.Substring(8, 2) + "'";

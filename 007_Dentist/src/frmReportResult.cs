@@ -214,7 +214,7 @@ namespace Dentist
                     "ServiceDetail2 ON PresDetail.SID = ServiceDetail2.sid) LEFT JOIN Doctor ON Prescription.PC = Doctor.PC) " +
                     "ON Service.id = ServiceDetail2.gid " +
                     "where {0} and Mid(RD,1,4)='{1}'", condition, this._date_pattern);
-                if (!AccessDatabase.Query(con, queryString, ref dataTable))
+                if (!AccessDatabase.Query(con, queryString, out dataTable))
                 {
                     this._Result_Report = false;
                     ThreadFunction.SetControlVisible(this, this.WaitForm, false);
@@ -561,7 +561,7 @@ namespace Dentist
                 DataRow row3 = null;
                 // Reads the practice's province and bank details from the cover table. If the
                 // query fails, no report is added and the chain stops.
-                if (!Database.Query(MedicalVars.dataConnectionString, queryString, ref row3))
+                if (!Database.Query(MedicalVars.dataConnectionString, queryString, out row3))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 579", ParizMessageIcon.Information, "Error 579");
                     return false;
@@ -898,7 +898,7 @@ namespace Dentist
                             {
                                 string cmdText = string.Format("select bname from insuranceDetail where id={0}", num10);
                                 object objectOutput = null;
-                                if (!AccessDatabase.ExecuteScalar(con, cmdText, ref objectOutput))
+                                if (!AccessDatabase.ExecuteScalar(con, cmdText, out objectOutput))
                                 {
                                     this._Result_Report = false;
                                     ThreadFunction.SetControlVisible(this, this.WaitForm, false);
@@ -1143,7 +1143,7 @@ namespace Dentist
             this.listView1.UseCompatibleStateImageBehavior = false;
             this.listView1.View = View.SmallIcon;
             this.listView1.Click += new EventHandler(this.listView1_Click);
-            this.imageList1.ImageStream = (ImageListStreamer)resources.GetObject("imageList1.ImageStream");
+            this.imageList1.Images.AddRange(new System.Drawing.Image[] { global::Dentist.Properties.Resources.blank, global::Dentist.Properties.Resources.blank, global::Dentist.Properties.Resources.blank });
             this.imageList1.TransparentColor = Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "AdobeReader.png");
             this.imageList1.Images.SetKeyName(1, "008.ICO");

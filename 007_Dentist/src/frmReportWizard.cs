@@ -375,7 +375,7 @@ namespace Dentist
             this.btnBack.Text = "بعد";
             this.btnBack.Anchor = AnchorStyles.Right;
             this.btnBack.ButtonMode = ParizButton.Mode.BackButton;
-            this.btnBack.Image = (Image)manager.GetObject("btnBack.Image");
+            this.btnBack.Image = global::Dentist.Properties.Resources.blank;
             this.btnBack.ImageAlign = ContentAlignment.MiddleRight;
             this.btnBack.Location = new Point(0x24, 13);
             this.btnBack.Name = "btnBack";
@@ -386,7 +386,7 @@ namespace Dentist
             this.btnNext.Text = "قبل";
             this.btnNext.Anchor = AnchorStyles.Left;
             this.btnNext.ButtonMode = ParizButton.Mode.NextButton;
-            this.btnNext.Image = (Image)manager.GetObject("btnNext.Image");
+            this.btnNext.Image = global::Dentist.Properties.Resources.blank;
             this.btnNext.ImageAlign = ContentAlignment.MiddleLeft;
             this.btnNext.Location = new Point(0x146, 13);
             this.btnNext.Name = "btnNext";

@@ -391,7 +391,7 @@ namespace Dentist
             // 
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle11.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            dataGridViewCellStyle11.NullValue = resources.GetObject("dataGridViewCellStyle11.NullValue");
+            dataGridViewCellStyle11.NullValue = global::Dentist.Properties.Resources.blank;
             this.cl_print.DefaultCellStyle = dataGridViewCellStyle11;
             this.cl_print.HeaderText = "چاپ";
             this.cl_print.Image = global::Dentist.Properties.Resources._Report;
@@ -403,7 +403,7 @@ namespace Dentist
             // 
             dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle12.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            dataGridViewCellStyle12.NullValue = resources.GetObject("dataGridViewCellStyle12.NullValue");
+            dataGridViewCellStyle12.NullValue = global::Dentist.Properties.Resources.blank;
             this.cl_pres_edit.DefaultCellStyle = dataGridViewCellStyle12;
             this.cl_pres_edit.HeaderText = "ویرایش";
             this.cl_pres_edit.Image = global::Dentist.Properties.Resources.gridEdit;
@@ -417,7 +417,7 @@ namespace Dentist
             // 
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle13.Font = new System.Drawing.Font("Tahoma", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            dataGridViewCellStyle13.NullValue = resources.GetObject("dataGridViewCellStyle13.NullValue");
+            dataGridViewCellStyle13.NullValue = global::Dentist.Properties.Resources.blank;
             this.cl_pres_delete.DefaultCellStyle = dataGridViewCellStyle13;
             this.cl_pres_delete.HeaderText = "حذف";
             this.cl_pres_delete.Image = global::Dentist.Properties.Resources.GridDelete;
@@ -538,7 +538,7 @@ namespace Dentist
             this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnCancel.ButtonMode = BralaTix.ParizButton.Mode.Close;
             this.btnCancel.ForeColor = System.Drawing.Color.Black;
-            this.btnCancel.Image = ((System.Drawing.Image)(resources.GetObject("btnCancel.Image")));
+            this.btnCancel.Image = global::Dentist.Properties.Resources.blank;
             this.btnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnCancel.Location = new System.Drawing.Point(244, 78);
             this.btnCancel.Name = "btnCancel";
@@ -596,7 +596,7 @@ namespace Dentist
             this.btnSearch.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnSearch.ButtonMode = BralaTix.ParizButton.Mode.Search;
             this.btnSearch.ForeColor = System.Drawing.Color.Black;
-            this.btnSearch.Image = ((System.Drawing.Image)(resources.GetObject("btnSearch.Image")));
+            this.btnSearch.Image = global::Dentist.Properties.Resources.blank;
             this.btnSearch.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnSearch.Location = new System.Drawing.Point(321, 78);
             this.btnSearch.Name = "btnSearch";
@@ -886,7 +886,7 @@ namespace Dentist
             // 
             dataGridViewCellStyle21.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle21.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(178)));
-            dataGridViewCellStyle21.NullValue = resources.GetObject("dataGridViewCellStyle21.NullValue");
+            dataGridViewCellStyle21.NullValue = global::Dentist.Properties.Resources.blank;
             this.dataGridViewImageColumn2.DefaultCellStyle = dataGridViewCellStyle21;
             this.dataGridViewImageColumn2.HeaderText = "";
             this.dataGridViewImageColumn2.Image = global::Dentist.Properties.Resources.GridDelete;

@@ -132,7 +132,7 @@ namespace Dentist
                 string q = string.Format(@"select * from insurance where flag=true order by id");
 
                 DataTable dt = null;
-                if (!Database.Query(MedicalVars.dataConnectionString, q, ref dt))
+                if (!Database.Query(MedicalVars.dataConnectionString, q, out dt))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 216", ParizMessageIcon.Error, "Error 216");
                     return false;
@@ -180,7 +180,7 @@ namespace Dentist
                 string q = string.Format(@"select ID,Mid(bname,9,len(bname)-8) AS bname from insurancedetail {0} and ID>1050 order by SortIndex", where);
 
                 DataTable dt = null;
-                if (!Database.Query(MedicalVars.dataConnectionString, q, ref dt))
+                if (!Database.Query(MedicalVars.dataConnectionString, q, out dt))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 218", ParizMessageIcon.Error, "Error 218");
                     return false;
@@ -218,7 +218,7 @@ namespace Dentist
             {
                 string q = string.Format(@"select PC, PF + ' - ' + str(PC) AS doctor_name from doctor where Exist=1 order by PC");
                 DataTable dt = null;
-                if (!Database.Query(MedicalVars.dataConnectionString, q, ref dt))
+                if (!Database.Query(MedicalVars.dataConnectionString, q, out dt))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 220", ParizMessageIcon.Error, "Error 220");
                     return false;
@@ -285,14 +285,14 @@ namespace Dentist
                 {
                     DateTime dtTemp = new DateTime();
                     // شروع
-                    if (this.startDate.IsPersianDate(ref dtTemp) == false)
+                    if (this.startDate.IsPersianDate(out dtTemp) == false)
                     {
                         ParizMessage.ShowOkMessage("تاریخ ابتدا را به صورت صحیح وارد نمایید!", ParizMessageIcon.Error, "جستجو");
                         this.startDate.Focus();
                         return false;
                     }
                     // پایان
-                    if (this.finishDate.IsPersianDate(ref dtTemp) == false)
+                    if (this.finishDate.IsPersianDate(out dtTemp) == false)
                     {
                         ParizMessage.ShowOkMessage("تاریخ انتها را به صورت صحیح وارد نمایید!", ParizMessageIcon.Error, "جستجو");
                         this.finishDate.Focus();
@@ -444,7 +444,7 @@ namespace Dentist
 
                     // Start date
                     DateTime dtTemp = new DateTime();
-                    this.startDate.IsPersianDate(ref dtTemp);
+                    this.startDate.IsPersianDate(out dtTemp);
                     string temp = DateAdv.PersinaDateTimeToString(dtTemp);
                     // Keeps two-digit year, month and day to match the six-character RD column, so
                     // "1402/05/09" becomes "020509". The string comparison on RD only orders
@@ -452,7 +452,7 @@ namespace Dentist
                     string dt1 = temp.Substring(2, 2) + temp.Substring(5, 2) + temp.Substring(8, 2);
 
                     // Finish date
-                    this.finishDate.IsPersianDate(ref dtTemp);
+                    this.finishDate.IsPersianDate(out dtTemp);
                     temp = DateAdv.PersinaDateTimeToString(dtTemp);
                     // Reuses dtTemp from the start date. The date check in CheckValidation must
                     // run first so both reads succeed.
@@ -491,7 +491,7 @@ namespace Dentist
                     InsuranceDetail.ID = Prescription.PT {0} ", (where + where2));
 
                 DataTable dt = new DataTable();
-                if (!Database.Query(MedicalVars.dataConnectionString, q, ref dt))
+                if (!Database.Query(MedicalVars.dataConnectionString, q, out dt))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 223", ParizMessageIcon.Error, "Error 223");
                     return false;
@@ -510,7 +510,7 @@ namespace Dentist
                 }
 
                 DataRow dr2 = null;
-                if (!Database.Query(MedicalVars.dataConnectionString, q2, ref dr2))
+                if (!Database.Query(MedicalVars.dataConnectionString, q2, out dr2))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 224", ParizMessageIcon.Error, "Error 224");
                     return false;
@@ -849,7 +849,7 @@ namespace Dentist
                 ON Service.id = ServiceDetail2.gid where PresDetail.id = {0}", presid);
 
                 DataTable dtTemp = null;
-                if (!Database.Query(MedicalVars.dataConnectionString, q, ref dtTemp))
+                if (!Database.Query(MedicalVars.dataConnectionString, q, out dtTemp))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 233", ParizMessageIcon.Error, "Error 233");
                     return false;

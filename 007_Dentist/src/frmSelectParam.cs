@@ -200,7 +200,7 @@ namespace Dentist
 
             // The year goes through DateAdv.GetYear before the length test, so the four-character
             // check applies to the rewritten value rather than the typed one.
-            ntxtYear.Value = DateAdv.GetYear((int)this.ntxtYear.Value, DateAdv.YearFormat.Length4);
+            ntxtYear.Value = DateAdv.GetYear((int)this.ntxtYear.Value, DateAdv.YearFormat.Digit4);
             if (this.ntxtYear._Text.Length < 4)
             {
                 ParizMessage.ShowOkMessage("سال نسخ مشخص نشده است!", ParizMessageIcon.Warning, "خطا");
@@ -552,7 +552,7 @@ namespace Dentist
             this.btnCancel.Text = "انصراف";
             this.btnCancel.ButtonMode = ParizButton.Mode.Cancel;
             this.btnCancel.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(178)));
-            this.btnCancel.Image = ((Image)(resources.GetObject("btnCancel.Image")));
+            this.btnCancel.Image = global::Dentist.Properties.Resources.blank;
             this.btnCancel.ImageAlign = ContentAlignment.MiddleRight;
             this.btnCancel.Location = new Point(103, 218);
             this.btnCancel.Margin = new Padding(3, 4, 3, 4);
@@ -567,7 +567,7 @@ namespace Dentist
             this.btnOk.Text = "تاييد";
             this.btnOk.ButtonMode = ParizButton.Mode.Ok;
             this.btnOk.Font = new Font("Tahoma", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(178)));
-            this.btnOk.Image = ((Image)(resources.GetObject("btnOk.Image")));
+            this.btnOk.Image = global::Dentist.Properties.Resources.blank;
             this.btnOk.ImageAlign = ContentAlignment.MiddleRight;
             this.btnOk.Location = new Point(180, 218);
             this.btnOk.Margin = new Padding(3, 4, 3, 4);

@@ -96,7 +96,7 @@ namespace Dentist
             // 
             this.btnSavePrescription.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             this.btnSavePrescription.ButtonMode = BralaTix.ParizButton.Mode.Save;
-            this.btnSavePrescription.Image = ((System.Drawing.Image)(resources.GetObject("btnSavePrescription.Image")));
+            this.btnSavePrescription.Image = global::Dentist.Properties.Resources.blank;
             this.btnSavePrescription.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnSavePrescription.Location = new System.Drawing.Point(307, 247);
             this.btnSavePrescription.Name = "btnSavePrescription";
@@ -215,7 +215,7 @@ namespace Dentist
             // 
             this.btnCancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             this.btnCancel.ButtonMode = BralaTix.ParizButton.Mode.Cancel;
-            this.btnCancel.Image = ((System.Drawing.Image)(resources.GetObject("btnCancel.Image")));
+            this.btnCancel.Image = global::Dentist.Properties.Resources.blank;
             this.btnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnCancel.Location = new System.Drawing.Point(228, 247);
             this.btnCancel.Name = "btnCancel";
@@ -230,7 +230,7 @@ namespace Dentist
             // 
             this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
             this.btnSave.ButtonMode = BralaTix.ParizButton.Mode.Add;
-            this.btnSave.Image = ((System.Drawing.Image)(resources.GetObject("btnSave.Image")));
+            this.btnSave.Image = global::Dentist.Properties.Resources.blank;
             this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnSave.Location = new System.Drawing.Point(417, 247);
             this.btnSave.Name = "btnSave";

@@ -283,7 +283,7 @@ namespace Dentist
                     query = $"select id,[name] from service where flag='1' and TaminSalamat1400<>0 order by [name]";
                 }
 
-                if (!Database.Query(MedicalVars.dataConnectionString, query, ref dt))
+                if (!Database.Query(MedicalVars.dataConnectionString, query, out dt))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 248", ParizMessageIcon.Error, "Error 248");
                     return false;
@@ -381,7 +381,7 @@ namespace Dentist
                 // Group 51 is ordered by code so that index 0 and the last index are the ends of
                 // the code range used for the doctor-type default below.
                 query = string.Format("select sid,sname from serviceDetail2 {0} order by {1}", strAdd, ((groupID == 51) ? "scode" : "sname"));
-                if (!Database.Query(MedicalVars.dataConnectionString, query, ref dt))
+                if (!Database.Query(MedicalVars.dataConnectionString, query, out dt))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 250", ParizMessageIcon.Error, "Error 250");
                     return false;
@@ -466,7 +466,7 @@ namespace Dentist
                             and ServiceDetail2.insuranceType={1} and Service.TaminSalamat1400<>0", safeCode, ParentForm.InsurerCode);
                 }
 
-                if (!Database.Query(MedicalVars.dataConnectionString, query, ref dt))
+                if (!Database.Query(MedicalVars.dataConnectionString, query, out dt))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 327", ParizMessageIcon.Error, "Error 327");
                     return false;
@@ -570,7 +570,7 @@ namespace Dentist
                 // insurer_price is filled by GetServiceByID and is used from here on as the
                 // service id (sid). It selects the group here and the service in the list below.
                 query = string.Format("select gid from serviceDetail2 where sid = {0}", insurer_price);
-                if (!Database.ExecuteScalar(MedicalVars.dataConnectionString, query, ref value))
+                if (!Database.ExecuteScalar(MedicalVars.dataConnectionString, query, out value))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 246", ParizMessageIcon.Error, "Error 246");
                     return false;

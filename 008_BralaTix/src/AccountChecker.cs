@@ -12,11 +12,12 @@ namespace BralaTix
 {
     /// <summary>
     /// Checks the customer's subscription online in the background and reports the outcome through
-    /// BrireriaUpdate.CheckAccountMethod.
+    /// ParizUpdate.CheckAccountMethod.
     /// </summary>
     public class AccountChecker
     {
-        public enum AccountResult { NO_INTERNET, BAD_CURRENT_DATE, NO_ACCOUNT, EXPIRED_ACCOUNT, GOOD_ACCOUNT };
+        public enum AccountResult { NO_INTERNET, BAD_CURRENT_DATE, NO_ACCOUNT, EXPIRED_ACCOUNT, GOOD_ACCOUNT,
+            SystemNotAvailable = NO_INTERNET, InvalidDate = BAD_CURRENT_DATE, Problem = NO_ACCOUNT, NotOK = EXPIRED_ACCOUNT, OK = GOOD_ACCOUNT };
         private enum AcountCheckStatus { NONE, INPROGRESS, SUCCESS, FAIL, NOCHARGE };
 
         static AcountCheckStatus CheckAccountResult;
@@ -60,16 +61,16 @@ namespace BralaTix
             try
             {
                 //دریافت اطلاعات حساب مشتری از ابر
-                if (!MySQL.FillDataTableFromRequest("?p=4&p1=" + BrireriaUpdate.CustomerCode, out DataTable DT))
+                if (!MySQL.FillDataTableFromRequest("?p=4&p1=" + ParizUpdate.CustomerCode, out DataTable DT))
                 {
                     CheckAccountResult = AcountCheckStatus.FAIL;
-                    BrireriaUpdate.CheckAccountMethod(new object[] { AccountResult.NO_INTERNET, null });
+                    ParizUpdate.CheckAccountMethod(new object[] { AccountResult.NO_INTERNET, null });
                     return;
                 }
                 if (DT.Rows.Count == 0)
                 {
                     CheckAccountResult = AcountCheckStatus.SUCCESS;
-                    BrireriaUpdate.CheckAccountMethod(new object[] { AccountResult.NO_ACCOUNT, null });
+                    ParizUpdate.CheckAccountMethod(new object[] { AccountResult.NO_ACCOUNT, null });
                     return;
                 }
 
@@ -84,7 +85,7 @@ namespace BralaTix
                 // BAD_CURRENT_DATE.
                 if (Math.Abs((long)DateTime.Today.Subtract(dateStart_org).TotalDays) > 2)
                 {
-                    BrireriaUpdate.CheckAccountMethod(new object[] { AccountResult.BAD_CURRENT_DATE, dateFinish_org });
+                    ParizUpdate.CheckAccountMethod(new object[] { AccountResult.BAD_CURRENT_DATE, dateFinish_org });
                     return;
                 }
 
@@ -94,10 +95,10 @@ namespace BralaTix
                 // cast drops fractions, so a gap under one day also counts as expired.
                 if ((int)ts.TotalDays <= 0)
                 {
-                    BrireriaUpdate.CheckAccountMethod(new object[] { AccountResult.EXPIRED_ACCOUNT, dateFinish_org });
+                    ParizUpdate.CheckAccountMethod(new object[] { AccountResult.EXPIRED_ACCOUNT, dateFinish_org });
                     return;
                 }
-                BrireriaUpdate.CheckAccountMethod(new object[] { AccountResult.GOOD_ACCOUNT, dateFinish_org });
+                ParizUpdate.CheckAccountMethod(new object[] { AccountResult.GOOD_ACCOUNT, dateFinish_org });
             }
             catch
             {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.IO;
 using System.Diagnostics;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Net.NetworkInformation;
@@ -25,7 +24,7 @@ using Stimulsoft.Report.Units;
 
 namespace BralaTix
 {
-    public class BrireriaUpdate
+    public class ParizUpdate
     {
         internal static string CustomerCode;
         private static string CustomerName;
@@ -43,7 +42,7 @@ namespace BralaTix
         /// Every argument is copied into static fields, so the most recently constructed instance
         /// decides the settings for all later calls, including the static IsAvailableUpdate.
         /// </summary>
-        public BrireriaUpdate(string customerCode,string customerName,string nameOfMainFile, string softwareName,int softwareCode1, int softwareCode2,bool isActivated,string mailBox,string mdiParent,Func<string,bool> UpdateFileVersion,int levelID=0)
+        public ParizUpdate(string customerCode,string customerName,string nameOfMainFile, string softwareName,int softwareCode1, int softwareCode2,bool isActivated,string mailBox,string mdiParent,Func<string,bool> UpdateFileVersion,int levelID=0)
         {
             CustomerCode = customerCode;
             CustomerName = customerName;
@@ -55,7 +54,12 @@ namespace BralaTix
             MailBox = mailBox;
             MdiParent = mdiParent;
             LevelID = levelID;
-            BrireriaUpdate.UpdateFileVersion = UpdateFileVersion;
+            ParizUpdate.UpdateFileVersion = UpdateFileVersion;
+        }
+
+        public ParizUpdate(string customerCode, string customerName, string nameOfMainFile, string softwareName, PlatformType platform, ProductType product, bool isActivated, string mailBox, string mdiParent, Func<string, bool> UpdateFileVersion, int levelID = 0)
+            : this(customerCode, customerName, nameOfMainFile, softwareName, (int)platform, (int)product, isActivated, mailBox, mdiParent, UpdateFileVersion, levelID)
+        {
         }
 
         internal struct FileDetails
@@ -137,7 +141,7 @@ namespace BralaTix
             // calls from CheckUpdateBeforeActivation.
             if (!IsActivated)
             {
-                BrireriaMessage.ShowOkMessage("شما از نسخه آزمايشي استفاده مي كنيد، براي استفاده از به روز رساني نرم افزار خود را فعال نماييد!", BrireriaMessageIcon.Information, "به روز رساني");
+                ParizMessage.ShowOkMessage("شما از نسخه آزمايشي استفاده مي كنيد، براي استفاده از به روز رساني نرم افزار خود را فعال نماييد!", ParizMessageIcon.Information, "به روز رساني");
                 return;
             }
 
@@ -220,7 +224,7 @@ namespace BralaTix
         {
             if (!is_actived)
             {
-                BrireriaMessage.ShowOkMessage("شما از نسخه آزمايشي استفاده مي كنيد، براي استفاده از به روز رساني نرم افزار خود را فعال نماييد!", BrireriaMessageIcon.Information, "به روز رساني");
+                ParizMessage.ShowOkMessage("شما از نسخه آزمايشي استفاده مي كنيد، براي استفاده از به روز رساني نرم افزار خود را فعال نماييد!", ParizMessageIcon.Information, "به روز رساني");
                 return;
             }
 
@@ -270,7 +274,7 @@ namespace BralaTix
             if (!MySQL.FillDataTableFromRequest("?p=4&p1=" + customerid, out dt))
             {
                 formclosemessage = false;
-                BrireriaMessage.ShowOkMessage("خطا در اتصال به اینترنت!", BrireriaMessageIcon.Error, "خطا");
+                ParizMessage.ShowOkMessage("خطا در اتصال به اینترنت!", ParizMessageIcon.Error, "خطا");
                 paymenttype = -2;
                 // The parent form is hidden only on a connection failure. It stays visible on the
                 // other failure paths.
@@ -283,7 +287,7 @@ namespace BralaTix
             {
                 formclosemessage = false;
                 if (!silent)
-                    BrireriaMessage.ShowOkMessage("اطلاعات شما در سیستم موجود نمی باشد، برای خرید نرم افزار با واحد پشتیبانی تماس بگیرید!", BrireriaMessageIcon.Information, "عدم خرید نرم افزار");
+                    ParizMessage.ShowOkMessage("اطلاعات شما در سیستم موجود نمی باشد، برای خرید نرم افزار با واحد پشتیبانی تماس بگیرید!", ParizMessageIcon.Information, "عدم خرید نرم افزار");
                 paymenttype = -1;
                 return false;           
             }
@@ -300,7 +304,7 @@ namespace BralaTix
             if (Math.Abs((long)DateTime.Today.Subtract(currentdate).TotalDays) > 2)
             {
                 formclosemessage = false;
-                BrireriaMessage.ShowOkMessage("تاریخ سیستم شما اشتباه است, لطفا تاریخ سیستم را تصحیح نمایید !", BrireriaMessageIcon.Error, "خطا");
+                ParizMessage.ShowOkMessage("تاریخ سیستم شما اشتباه است, لطفا تاریخ سیستم را تصحیح نمایید !", ParizMessageIcon.Error, "خطا");
                 paymenttype = -2;
                 return false;
             }
@@ -395,7 +399,7 @@ namespace BralaTix
                 // other level it is requested per level (p=20) with the level number.
                 if (!MySQL.FillDataTableFromRequest("?p=" + (LevelID == 0 ? "8" : "20") + "&p1=" + (LevelID == 0 ? CustomerCode : LevelID.ToString()), out dt))
                 {
-                    BrireriaMessage.ShowOkMessage("خطا در اتصال به اینترنت!", BrireriaMessageIcon.Error, "خطا");
+                    ParizMessage.ShowOkMessage("خطا در اتصال به اینترنت!", ParizMessageIcon.Error, "خطا");
                     return false;
                 }
 
@@ -405,7 +409,7 @@ namespace BralaTix
                 // available.
                 if (!MySQL.FillDataTableFromRequest("?p=9&p1=" + CustomerCode, out dt2))
                 {
-                    BrireriaMessage.ShowOkMessage("خطا در اتصال به اینترنت!", BrireriaMessageIcon.Error, "خطا");
+                    ParizMessage.ShowOkMessage("خطا در اتصال به اینترنت!", ParizMessageIcon.Error, "خطا");
                     return false;
                 }
                 foreach (DataRow r in dt.Rows)
@@ -485,10 +489,10 @@ namespace BralaTix
                     return true;
                 // The "already up to date" message is shown only when the caller asks for it.
                 if (lastVersionMessage)
-                    BrireriaMessage.ShowOkMessage("شما از آخرين نسخه نرم افزار استفاده مي نماييد. نرم افزار نياز به بروزرساني ندارد!", BrireriaMessageIcon.Information, "به روز رساني");
+                    ParizMessage.ShowOkMessage("شما از آخرين نسخه نرم افزار استفاده مي نماييد. نرم افزار نياز به بروزرساني ندارد!", ParizMessageIcon.Information, "به روز رساني");
                 return false;
             }
-            catch { BrireriaMessage.ShowOkMessage("خطا در اتصال به اینترنت!", BrireriaMessageIcon.Error, "خطا"); return false; }
+            catch { ParizMessage.ShowOkMessage("خطا در اتصال به اینترنت!", ParizMessageIcon.Error, "خطا"); return false; }
         }
 
         /// <summary>
@@ -805,6 +809,7 @@ namespace BralaTix {
         ArabicToPersian,
         PersianToArabic,
         None,
+        Both,
     }
     
     
@@ -828,6 +833,8 @@ namespace BralaTix {
         
         
         MSAccess,
+        MSSql = SqlServer,
+        SqlServerCompact = SqlCe,
     }
     
     
@@ -838,20 +845,30 @@ namespace BralaTix {
         
         
         EN,
+        Persian = FA, Farsi = FA, English = EN,
+        Both,
     }
     
     
-    public enum BrireriaMessageIcon {
+    public enum ParizMessageIcon {
         Error,
         Exit,
         Information,
         Question,
         Warning,
+        // Other names the apps use, each an alias of one of the five icons above.
+        ERROR = Error, error = Error, Stop = Error, Hand = Error, Critical = Error, nok = Error, ninja = Error,
+        Actions = Error, None = Error, Close = Error,
+        Info = Information, information = Information, Message = Warning, OK = Information, Ok = Information,
+        Done = Information, Success = Information,
+        qustion = Question,
+        Exclamation = Warning, ErrorWarning = Warning, Alert = Warning,
     }
     
     
-    public enum BrireriaMessageButtons {
+    public enum ParizMessageButtons {
         OKPrint,
+        OK,
     }
     
     
@@ -865,5 +882,9 @@ namespace BralaTix {
         public double left;
         
         public double top;
+
+        public bool visible;
+
+        public double size;
     }
 }

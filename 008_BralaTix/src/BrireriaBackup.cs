@@ -53,7 +53,7 @@ namespace BralaTix
             }
             else
             {
-                if (BrireriaMessage.ShowYesNoMessage("از برنامه خارج مي شويد؟", BrireriaMessageIcon.Exit, "خروج") != DialogResult.Yes)
+                if (ParizMessage.ShowYesNoMessage("از برنامه خارج مي شويد؟", ParizMessageIcon.Exit, "خروج") != DialogResult.Yes)
                 {
                     return false;
                 }
@@ -125,7 +125,7 @@ namespace BralaTix
                 sql = "SELECT COUNT(*) FROM sysobjects WHERE name LIKE 'tbl_Backup_Settings'";
                 if (!Database.ExecuteScalar(ConnectionString, sql, out data))
                 {
-                    return BrireriaMessage.ShowErrorMessage(10001);
+                    return ParizMessage.ShowErrorMessage(10001);
                 }
                 //چنانچه جدول تنظیمات پشتیبان گیری ایجاد نشده باشد
                 if (Convert.ToInt32(data) != 1)
@@ -140,7 +140,7 @@ namespace BralaTix
 
                     if (!Database.NonQuery(ConnectionString, sql))
                     {
-                        return BrireriaMessage.ShowErrorMessage(10002);
+                        return ParizMessage.ShowErrorMessage(10002);
                     }
                 }
 
@@ -191,7 +191,7 @@ namespace BralaTix
                     {
                         tbl_backup_reader.Close();
                         conn_backup.Close();
-                        return BrireriaMessage.ShowErrorMessage(10003);
+                        return ParizMessage.ShowErrorMessage(10003);
                     }
                 }
                 tbl_backup_reader.Close();
@@ -201,7 +201,7 @@ namespace BralaTix
             }
             catch (Exception ex)
             {
-                return BrireriaMessage.ShowErrorMessage(ex, 10004);
+                return ParizMessage.ShowErrorMessage(ex, 10004);
             }
         }
         #endregion
@@ -268,7 +268,7 @@ namespace BralaTix
                     filename = browse_folder.SelectedPath;
                     if (filename.Contains(" "))
                     {
-                        BrireriaMessage.ShowOkMessage("مسیر انتخاب شده معتبر نیست، مجددا مسیر پشتیبان را انتخاب نمایید!",BrireriaMessageIcon.Error, "خطا");
+                        ParizMessage.ShowOkMessage("مسیر انتخاب شده معتبر نیست، مجددا مسیر پشتیبان را انتخاب نمایید!",ParizMessageIcon.Error, "خطا");
                     }
                     else
                     {
@@ -296,7 +296,7 @@ namespace BralaTix
             string sql = string.Format(@"UPDATE tbl_Backup_Settings SET PathList = N'{0}'", path.Replace("'", "''"));
             if (!Database.NonQuery(ConnectionString, sql))
             {
-                BrireriaMessage.ShowErrorMessage(10006);
+                ParizMessage.ShowErrorMessage(10006);
             }
             PathList.Add(path);
         }
@@ -309,7 +309,7 @@ namespace BralaTix
             string sql = "UPDATE tbl_Backup_Settings SET LastBackupTime = GETDATE()";
             if (!Database.NonQuery(ConnectionString, sql))
             {
-                BrireriaMessage.ShowErrorMessage(10005);
+                ParizMessage.ShowErrorMessage(10005);
             }
 
             LastBackupTime = DateTime.Now;
@@ -320,7 +320,7 @@ namespace BralaTix
             string sql = string.Format("UPDATE tbl_Backup_Settings SET CreateBackup_RadioButton = {0}", create_backup ? 1 : 0);
             if (!Database.NonQuery(ConnectionString, sql))
             {
-                BrireriaMessage.ShowErrorMessage(10005);
+                ParizMessage.ShowErrorMessage(10005);
             }
             CreateBackup_RadioButton = create_backup;
         }

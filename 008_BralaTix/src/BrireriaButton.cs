@@ -7,7 +7,7 @@ namespace BralaTix {
     /// A button whose image and Persian label come from a preset Mode. TextAdv, when non-empty,
     /// replaces the preset label.
     /// </summary>
-    public class BrireriaButton : Button {
+    public class ParizButton : Button {
         /// <summary>
         /// Blank is not the first member, so an unset Mode field holds Cancel. The constructor
         /// therefore sets Blank explicitly.
@@ -31,13 +31,19 @@ namespace BralaTix {
             Return,
             Right,
             Save,
-            Search
+            Search,
+            // Other names the apps' designers use, each an alias of the preset with the same meaning.
+            Add = Insert, Setting = Edit, Change = Edit, AcceptEdit = Edit, Update = Refresh, List = Search, Find = Search,
+            NextButton = Left, NavNext_Left = Left, NEXT = Left, BackButton = Right, NavBack_Right = Right, Back = Return,
+            Confirm = Ok, Approve = Ok, AcceptButton = Ok, FinishButton = Ok, FINISH = Ok, RedX = Close,
+            Abort = Cancel, Wrong = Cancel, None = Cancel, Button = Cancel, Advanced = Cancel,
+            ButtonSave = Save, SaveData = Save, Record = Save, Write = Save, Report = Print
         }
         private string _TextAdv = "";
         private Mode _ButtonMode;
         private IContainer components;
 
-        public BrireriaButton() {
+        public ParizButton() {
             InitializeComponent();
             // A new button starts with no image and no text, whatever the field's default is.
             ButtonMode = Mode.Blank;
@@ -267,7 +273,7 @@ namespace BralaTix {
 
         private void InitializeComponent() {
             this.SuspendLayout();
-            this.Name = "BrireriaButton";
+            this.Name = "ParizButton";
             this.ResumeLayout(false);
         }
     }

@@ -6,7 +6,7 @@ using System.Data.OleDb;
 
 namespace BralaTix
 {
-    public class BrireriaDatabase
+    public class ParizDatabase
     {
         private string MyConnectionString;
         private DatabaseType MyDatabaseType;
@@ -14,14 +14,14 @@ namespace BralaTix
 
         #region New 
 
-        public BrireriaDatabase(DatabaseType database_type, string connection_string, CharacterChangeMode character_change_mode)
+        public ParizDatabase(DatabaseType database_type, string connection_string, CharacterChangeMode character_change_mode)
         {
             MyDatabaseType = database_type;
             MyConnectionString = connection_string;
             MyStringConversion = new BrireriaSafeString(character_change_mode);
         }
 
-        public BrireriaDatabase(DatabaseType database_type, string connection_string) : this(database_type, connection_string, CharacterChangeMode.None)
+        public ParizDatabase(DatabaseType database_type, string connection_string) : this(database_type, connection_string, CharacterChangeMode.None)
         {
             ;
         }
@@ -89,7 +89,7 @@ namespace BralaTix
                     errinf = errinf + "NonQuery - CommandText: " + ((OleDbCommand)cmd).CommandText;
                 }
                 Error.SaveToFile(e, errinf);
-                if (show_error_message) BrireriaMessage.ShowErrorMessage(error_number);
+                if (show_error_message) ParizMessage.ShowErrorMessage(error_number);
                 return false;
             }
         }
@@ -151,7 +151,7 @@ namespace BralaTix
                     }
                     errinf = errinf + "NonQuery _ CommandText: " + tmp_cmdtxt;
                     Error.SaveToFile(e, errinf);
-                    if (show_error_message) BrireriaMessage.ShowErrorMessage(error_number);
+                    if (show_error_message) ParizMessage.ShowErrorMessage(error_number);
                     return false;
                 }
                 return true;
@@ -193,7 +193,7 @@ namespace BralaTix
                     }
                     errinf = errinf + "NonQuery _ CommandText: " + tmp_cmdtxt;
                     Error.SaveToFile(e, errinf);
-                    if (show_error_message) BrireriaMessage.ShowErrorMessage(error_number);
+                    if (show_error_message) ParizMessage.ShowErrorMessage(error_number);
                     return false;
                 }
                 return true;
@@ -248,7 +248,7 @@ namespace BralaTix
                     }
                     errinf = errinf + "NonQuery _ CommandText: " + tmp_cmdtxt;
                     Error.SaveToFile(e, errinf);
-                    if (show_error_message) BrireriaMessage.ShowErrorMessage(error_number);
+                    if (show_error_message) ParizMessage.ShowErrorMessage(error_number);
                     return false;
                 }
                 return true;
@@ -292,7 +292,7 @@ namespace BralaTix
                     }
                     errinf = errinf + "NonQuery _ CommandText: " + tmp_cmdtxt;
                     Error.SaveToFile(e, errinf);
-                    if (show_error_message) BrireriaMessage.ShowErrorMessage(error_number);
+                    if (show_error_message) ParizMessage.ShowErrorMessage(error_number);
                     return false;
                 }
                 return true;
@@ -335,7 +335,7 @@ namespace BralaTix
                 }
                 errinf = errinf + "Query _ CommandText: " + cmdtxt;
                 Error.SaveToFile(e, errinf);
-                if (show_error_message) BrireriaMessage.ShowErrorMessage(error_number);
+                if (show_error_message) ParizMessage.ShowErrorMessage(error_number);
                 return false;
             }
         }
@@ -411,7 +411,7 @@ namespace BralaTix
                     errinf = errinf + "Query - CommandText: " + ((OleDbCommand)cmd).CommandText;
                 }
                 Error.SaveToFile(e, errinf);
-                if (show_error_message) BrireriaMessage.ShowErrorMessage(error_number);
+                if (show_error_message) ParizMessage.ShowErrorMessage(error_number);
                 return false;
             }
         }
@@ -453,7 +453,7 @@ namespace BralaTix
                 }
                 errinf = errinf + "Query _ CommandText: " + cmdtxt;
                 Error.SaveToFile(e, errinf);
-                if (show_error_message) BrireriaMessage.ShowErrorMessage(error_number);
+                if (show_error_message) ParizMessage.ShowErrorMessage(error_number);
                 return false;
             }
         }
@@ -502,7 +502,7 @@ namespace BralaTix
                 }
                 errinf = errinf + "ExecuteScalar _ CommandText: " + cmdtxt;
                 Error.SaveToFile(e, errinf);
-                if (show_error_message) BrireriaMessage.ShowErrorMessage(error_number);
+                if (show_error_message) ParizMessage.ShowErrorMessage(error_number);
                 return false;
             }
         }
@@ -563,7 +563,7 @@ namespace BralaTix
                 }
                 errinf = errinf + "NonQuery _ CommandText: " + cmdtxt;
                 Error.SaveToFile(e, errinf);
-                if (show_error_message) BrireriaMessage.ShowErrorMessage(error_number);
+                if (show_error_message) ParizMessage.ShowErrorMessage(error_number);
                 return false;
             }
         }
@@ -612,7 +612,7 @@ namespace BralaTix
                     }
                     errinf = errinf + "NonQuery _ CommandText: " + tmp_cmdtxt;
                     Error.SaveToFile(e, errinf);
-                    if (show_error_message) BrireriaMessage.ShowErrorMessage(error_number);
+                    if (show_error_message) ParizMessage.ShowErrorMessage(error_number);
                     return false;
                 }
                 return true;
@@ -651,7 +651,7 @@ namespace BralaTix
                     }
                     errinf = errinf + "NonQuery _ CommandText: " + tmp_cmdtxt;
                     Error.SaveToFile(e, errinf);
-                    if (show_error_message) BrireriaMessage.ShowErrorMessage(error_number);
+                    if (show_error_message) ParizMessage.ShowErrorMessage(error_number);
                     return false;
                 }
                 return true;
@@ -693,7 +693,7 @@ namespace BralaTix
                 }
                 errinf = errinf + "Query _ CommandText: " + cmdtxt;
                 Error.SaveToFile(e, errinf);
-                if (show_error_message) BrireriaMessage.ShowErrorMessage(error_number);
+                if (show_error_message) ParizMessage.ShowErrorMessage(error_number);
                 return false;
             }
         }
@@ -735,7 +735,7 @@ namespace BralaTix
                 }
                 errinf = errinf + "Query _ CommandText: " + cmdtxt;
                 Error.SaveToFile(e, errinf);
-                if (show_error_message) BrireriaMessage.ShowErrorMessage(error_number);
+                if (show_error_message) ParizMessage.ShowErrorMessage(error_number);
                 return false;
             }
         }
@@ -772,7 +772,7 @@ namespace BralaTix
                 }
                 errinf = errinf + "Query _ CommandText: " + cmdtxt;
                 Error.SaveToFile(e, errinf);
-                if (show_error_message) BrireriaMessage.ShowErrorMessage(error_number);
+                if (show_error_message) ParizMessage.ShowErrorMessage(error_number);
                 return false;
             }
         }
@@ -811,7 +811,7 @@ namespace BralaTix
                 }
                 errinf = errinf + "ExecuteScalar _ CommandText: " + cmdtxt;
                 Error.SaveToFile(e, errinf);
-                if (show_error_message) BrireriaMessage.ShowErrorMessage(error_number);
+                if (show_error_message) ParizMessage.ShowErrorMessage(error_number);
                 return false;
             }
         }

@@ -2,7 +2,7 @@ using System;
 
 namespace BralaTix
 {
-    public class BrireriaFileVersion
+    public class ParizFileVersion
     {
         public static string ProcessFileVersion(string fileVersion)
         {

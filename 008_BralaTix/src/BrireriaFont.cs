@@ -8,7 +8,7 @@ using Microsoft.Win32;
 
 namespace BralaTix
 {
-    public static class BrireriaFont
+    public static class ParizFont
     {
         #region AddFontResource
 
@@ -33,7 +33,7 @@ namespace BralaTix
 
             Thread.Sleep(200);
 
-            if (!BrireriaZip.UnzipFile(fontFileName, Application.StartupPath, "ZIP_PASSWORD_PLACEHOLDER")) return;
+            if (!ParizZip.UnzipFile(fontFileName, Application.StartupPath, "ZIP_PASSWORD_PLACEHOLDER")) return;
 
             Thread.Sleep(200);
 

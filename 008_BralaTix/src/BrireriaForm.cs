@@ -4,11 +4,11 @@ using System.Windows.Forms;
 
 namespace BralaTix
 {
-    public class BrireriaForm : Form
+    public class ParizForm : Form
     {
         public Func<bool> Tab;
 
-        public BrireriaForm()
+        public ParizForm()
         {
             Icon = Icon.ExtractAssociatedIcon(Application.ExecutablePath);
             this.KeyDown += new KeyEventHandler(BrireriaForm_KeyDown);

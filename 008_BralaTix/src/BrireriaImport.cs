@@ -25,7 +25,7 @@ namespace BralaTix
             }
             catch (Exception ex)
             {
-                return BrireriaMessage.ShowErrorMessage(ex, 10050);
+                return ParizMessage.ShowErrorMessage(ex, 10050);
             }
 
         }
@@ -61,7 +61,7 @@ namespace BralaTix
             }
             catch (Exception ex)
             {
-                return BrireriaMessage.ShowErrorMessage(ex, 10051);
+                return ParizMessage.ShowErrorMessage(ex, 10051);
             }
 
         }

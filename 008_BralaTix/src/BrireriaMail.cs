@@ -51,7 +51,7 @@ namespace BralaTix
 
                 string strDate = string.Concat((pc.GetYear(sysDate) - 1300).ToString("D2"), "/", pc.GetMonth(sysDate).ToString("D2"), "/", pc.GetDayOfMonth(sysDate).ToString("D2"), "  ",
                         sysDate.Hour.ToString("D2"), ":", sysDate.Minute.ToString("D2"), ":", sysDate.Second.ToString("D2"));
-                string version = BrireriaFileVersion.ProcessFileVersion(System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.StartupPath + "\\" + mainFileName).FileVersion);
+                string version = ParizFileVersion.ProcessFileVersion(System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.StartupPath + "\\" + mainFileName).FileVersion);
 
                 body = body + Environment.NewLine + "--------------------------------------------------------" + Environment.NewLine +
                     Environment.UserName + Environment.NewLine + Environment.MachineName + Environment.NewLine + strDate + Environment.NewLine + "Version: " + version;

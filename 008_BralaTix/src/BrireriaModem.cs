@@ -35,7 +35,7 @@ namespace BralaTix
                 object oValue;
                 if (!Database.ExecuteScalar(ConnectionString, SQL, out oValue))
                 {
-                    return BrireriaMessage.ShowErrorMessage(10021);
+                    return ParizMessage.ShowErrorMessage(10021);
                 }
                 //--اگر وجود نداشته باشد جدول ایجاد
                 if (Convert.ToInt32(oValue) != 1)
@@ -47,7 +47,7 @@ namespace BralaTix
                                 ) ON [PRIMARY]";
                     if (!Database.NonQuery(ConnectionString, SQL))
                     {
-                        return BrireriaMessage.ShowErrorMessage(10022);
+                        return ParizMessage.ShowErrorMessage(10022);
                     }
                 }
                 //--
@@ -77,7 +77,7 @@ namespace BralaTix
                     {
                         dr.Close();
                         cn.Close();
-                        return BrireriaMessage.ShowErrorMessage(10023);
+                        return ParizMessage.ShowErrorMessage(10023);
                     }
                 }
 
@@ -88,7 +88,7 @@ namespace BralaTix
             }
             catch (Exception ex)
             {
-                return BrireriaMessage.ShowErrorMessage(ex, 10024);
+                return ParizMessage.ShowErrorMessage(ex, 10024);
             }
         }
 

@@ -35,7 +35,7 @@ namespace BralaTix
             {
                 // Declining the backup prompt returns true, the same result as a finished run, so
                 // callers cannot tell a skip from success.
-                if (BrireriaMessage.ShowYesNoMessage("توصیه می شود قبل از شروع این کار، از بانک اطلاعاتی پشتیبان تهیه نمایید. آیا ادامه می دهید؟", BrireriaMessageIcon.Question, "جایگزینی حروف") == DialogResult.Yes)
+                if (ParizMessage.ShowYesNoMessage("توصیه می شود قبل از شروع این کار، از بانک اطلاعاتی پشتیبان تهیه نمایید. آیا ادامه می دهید؟", ParizMessageIcon.Question, "جایگزینی حروف") == DialogResult.Yes)
                 {
                     // The cursor visits every char, nchar, varchar, nvarchar, text and ntext
                     // column of every user table and runs one dynamic UPDATE per column with no
@@ -44,10 +44,10 @@ namespace BralaTix
                     string query = string.Format("DECLARE @Table NVARCHAR(MAX),\r\n                           @Col NVARCHAR(MAX)\r\n \r\n                    DECLARE Table_Cursor CURSOR\r\n                    FOR\r\n                       SELECT a.name, --table\r\n                              b.name --col\r\n                       FROM   sysobjects a,\r\n                              syscolumns b\r\n                       WHERE  a.id = b.id\r\n                              AND a.xtype = 'u' --User table\r\n                              AND (\r\n                                      b.xtype = 99 --ntext\r\n                                      OR b.xtype = 35 -- text\r\n                                      OR b.xtype = 231 --nvarchar\r\n                                      OR b.xtype = 167 --varchar\r\n                                      OR b.xtype = 175 --char\r\n                                      OR b.xtype = 239 --nchar\r\n                                  )\r\n \r\n                    OPEN Table_Cursor FETCH NEXT FROM  Table_Cursor INTO @Table,@Col\r\n                    WHILE (@@FETCH_STATUS = 0)\r\n                    BEGIN\r\n                       EXEC (\r\n                                'update [' + @Table + '] set [' + @Col +\r\n                                ']= REPLACE(REPLACE(CAST([' + @Col +\r\n                                \r\n\t\t\t                    '] as nvarchar(max)) , {0} ) '\r\n                            )\r\n   \r\n                       FETCH NEXT FROM Table_Cursor INTO @Table,@Col\r\n                    END CLOSE Table_Cursor DEALLOCATE Table_Cursor", replace_code);
                     if (!Database.NonQuery(constr, query))
                     {
-                        BrireriaMessage.ShowOkMessage("عملیات جایگزینی حروف با شکست روبرو شد!", BrireriaMessageIcon.Error, "جایگزینی حروف");
+                        ParizMessage.ShowOkMessage("عملیات جایگزینی حروف با شکست روبرو شد!", ParizMessageIcon.Error, "جایگزینی حروف");
                         return false;
                     }
-                    BrireriaMessage.ShowOkMessage("همه حروف با موفقیت اصلاح گردید!", BrireriaMessageIcon.Information, "جایگزینی حروف");
+                    ParizMessage.ShowOkMessage("همه حروف با موفقیت اصلاح گردید!", ParizMessageIcon.Information, "جایگزینی حروف");
                     return true;
                 }
                 return true;
@@ -57,7 +57,7 @@ namespace BralaTix
                 // Any exception, including one from the dialog, is logged, shown and turned into
                 // false.
                 Error.SaveToFile(exception, "BralaTix:SQLSafePersianString:ReplaceAll");
-                BrireriaMessage.ShowOkMessage("عملیات جایگزینی حروف با شکست روبرو شد!", BrireriaMessageIcon.Error, "جایگزینی حروف");
+                ParizMessage.ShowOkMessage("عملیات جایگزینی حروف با شکست روبرو شد!", ParizMessageIcon.Error, "جایگزینی حروف");
                 return false;
             }
         }

@@ -3,7 +3,7 @@ using System.IO;
 
 namespace BralaTix
 {
-    public static class BrireriaZip
+    public static class ParizZip
     {
         public static bool CreateZipFile(string src_file, string des_folder, string new_file_name)
         {
@@ -56,7 +56,7 @@ namespace BralaTix
             }
             catch (Exception ex)
             {
-                Error.SaveToFile(ex, "BrireriaZip.CreateZipFile");
+                Error.SaveToFile(ex, "ParizZip.CreateZipFile");
             }
             return false;
         }
@@ -104,7 +104,7 @@ namespace BralaTix
             }
             catch (Exception ex)
             {
-                Error.SaveToFile(ex, "BrireriaZip.UnzipFile");
+                Error.SaveToFile(ex, "ParizZip.UnzipFile");
                 return false;
             }
         }

@@ -9,6 +9,10 @@ namespace BralaTix
         {
             Digit2,
             Digit4,
+            // Other names the apps use: two-digit and four-digit years.
+            Dim2 = Digit2, Short = Digit2, ShortYear = Digit2, TWO_DIG = Digit2, YY = Digit2, Persian = Digit2,
+            FourDigit = Digit4, FourDigits = Digit4, Length4 = Digit4, Long = Digit4, LongYear = Digit4, YYYY = Digit4,
+            sh4 = Digit4, LongNoZero = Digit4, Iran = Digit4, Latin = Digit4,
         }
 
         #region "Functions"
@@ -349,6 +353,11 @@ namespace BralaTix
         /// get 1400 added. Digit2 applies only when the argument was already 1300 to 1499, so 1402
         /// gives 2. A short argument comes back expanded whatever the format.
         /// </summary>
+        public static int GetYear(int year)
+        {
+            return GetYear(year, YearFormat.Digit2);
+        }
+
         public static int GetYear(int year, YearFormat format)
         {
             int retValue = year;

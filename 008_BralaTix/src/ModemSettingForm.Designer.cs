@@ -21,8 +21,8 @@ namespace BralaTix
             this.txt_computer_name = new System.Windows.Forms.TextBox();
             this.ntxt_line_count = new NumberTextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.btn_save = new BrireriaButton();
-            this.btn_Cancel = new BrireriaButton();
+            this.btn_save = new ParizButton();
+            this.btn_Cancel = new ParizButton();
             this.label4 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.panel1.SuspendLayout();
@@ -101,7 +101,7 @@ namespace BralaTix
             // btn_save
             // 
             this.btn_save.Text = "ثبت";
-            this.btn_save.ButtonMode = BrireriaButton.Mode.Save;
+            this.btn_save.ButtonMode = ParizButton.Mode.Save;
             this.btn_save.Image = ((System.Drawing.Image)(resources.GetObject("btn_save.Image")));
             this.btn_save.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btn_save.Location = new System.Drawing.Point(154, 117);
@@ -114,7 +114,7 @@ namespace BralaTix
             // btn_Cancel
             // 
             this.btn_Cancel.Text = "انصراف";
-            this.btn_Cancel.ButtonMode = BrireriaButton.Mode.Cancel;
+            this.btn_Cancel.ButtonMode = ParizButton.Mode.Cancel;
             this.btn_Cancel.Image = ((System.Drawing.Image)(resources.GetObject("btn_Cancel.Image")));
             this.btn_Cancel.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btn_Cancel.Location = new System.Drawing.Point(84, 117);
@@ -169,8 +169,8 @@ namespace BralaTix
         private System.Windows.Forms.TextBox txt_computer_name;
         private NumberTextBox ntxt_line_count;
         private System.Windows.Forms.Label label1;
-        private BrireriaButton btn_save;
-        private BrireriaButton btn_Cancel;
+        private ParizButton btn_save;
+        private ParizButton btn_Cancel;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label3;
     }

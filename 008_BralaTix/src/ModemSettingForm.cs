@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace BralaTix
 {
-    public partial class ModemSettingForm : BrireriaForm
+    public partial class ModemSettingForm : ParizForm
     {
         private string ConnectionString;
 
@@ -43,16 +43,16 @@ namespace BralaTix
                         new SqlParameter("@CityCode", pree_code),
                         new SqlParameter("@ModemServerName", computer_name),
                         new SqlParameter("@LineCount", line_count)))
-                    return BrireriaMessage.ShowErrorMessage(10014);
+                    return ParizMessage.ShowErrorMessage(10014);
 
-                BrireriaMessage.ShowOkMessage(
-                    "اطلاعات با موفقيت ثبت شد، برنامه را مجددا اجرا نمایید!", BrireriaMessageIcon.Information, "موفقيت");
+                ParizMessage.ShowOkMessage(
+                    "اطلاعات با موفقيت ثبت شد، برنامه را مجددا اجرا نمایید!", ParizMessageIcon.Information, "موفقيت");
                 this.DialogResult = DialogResult.OK;
                 return true;
             }
             catch (Exception ex)
             {
-                return BrireriaMessage.ShowErrorMessage(ex, 10025);
+                return ParizMessage.ShowErrorMessage(ex, 10025);
             }
         }
 
@@ -94,7 +94,7 @@ namespace BralaTix
 
                 object count;
                 if (!Database.ExecuteScalar(ConnectionString, query, out count))
-                    return BrireriaMessage.ShowErrorMessage(10026);
+                    return ParizMessage.ShowErrorMessage(10026);
 
                 if (Convert.ToInt32(count) != 1)
                 {
@@ -104,7 +104,7 @@ namespace BralaTix
 	                                [LineCount] [int] NULL
                                 ) ON [PRIMARY]";
                     if (!Database.NonQuery(ConnectionString, query))
-                        return BrireriaMessage.ShowErrorMessage(10027);
+                        return ParizMessage.ShowErrorMessage(10027);
                 }
 
                 query = @"SELECT TOP 1 * FROM tbl_Modem_Settings";
@@ -133,7 +133,7 @@ namespace BralaTix
                     {
                         dr.Close();
                         con.Close();
-                        return BrireriaMessage.ShowErrorMessage(10028);
+                        return ParizMessage.ShowErrorMessage(10028);
                     }
                     ntxt_line_count.Value = 2;
                     txt_computer_name.Text = Environment.MachineName.ToLower();
@@ -146,7 +146,7 @@ namespace BralaTix
             }
             catch (Exception ex)
             {
-                return BrireriaMessage.ShowErrorMessage(ex, 10029);
+                return ParizMessage.ShowErrorMessage(ex, 10029);
             }
         }
 

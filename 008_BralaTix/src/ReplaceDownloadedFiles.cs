@@ -73,12 +73,12 @@ namespace BralaTix
         }
 
         /// <summary>
-        /// Expects fullPath to be already normalized by Path.GetFullPath. The trailing backslash
+        /// Expects fullPath to be already normalized by Path.GetFullPath. The trailing separator
         /// stops a sibling such as "C:\AppTemp2" from matching "C:\App".
         /// </summary>
         private static bool IsInsideFolder(string fullPath, string folder)
         {
-            string basePath = Path.GetFullPath(folder).TrimEnd('\\') + @"\";
+            string basePath = Path.GetFullPath(folder).TrimEnd('\\', Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
             return fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
         }
 

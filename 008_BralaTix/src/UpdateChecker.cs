@@ -57,18 +57,18 @@ namespace BralaTix
             CheckAvailableUpdateResult = UpdateStatus.INPROGRESS;
             try
             {
-                List<BrireriaUpdate.FileDetails> filesList = new List<BrireriaUpdate.FileDetails>();
-                List<BrireriaUpdate.FileDetails> exetablesList = new List<BrireriaUpdate.FileDetails>();
+                List<ParizUpdate.FileDetails> filesList = new List<ParizUpdate.FileDetails>();
+                List<ParizUpdate.FileDetails> exetablesList = new List<ParizUpdate.FileDetails>();
                 string request;
                 // LevelID 0 asks for the file list by customer code, any other value asks by
                 // level. The second request always uses the customer code.
-                if (BrireriaUpdate.LevelID == 0)
+                if (ParizUpdate.LevelID == 0)
                 {
-                    request = "?p=8&p1=" + BrireriaUpdate.CustomerCode;
+                    request = "?p=8&p1=" + ParizUpdate.CustomerCode;
                 }
                 else
                 {
-                    request = "?p=20&p1=" + BrireriaUpdate.LevelID;
+                    request = "?p=20&p1=" + ParizUpdate.LevelID;
                 }
 
                 DataTable table;
@@ -78,14 +78,14 @@ namespace BralaTix
                     return;
                 }
                 DataTable table1;
-                if (!MySQL.FillDataTableFromRequest("?p=9&p1=" + BrireriaUpdate.CustomerCode, out table1, "", false, null))
+                if (!MySQL.FillDataTableFromRequest("?p=9&p1=" + ParizUpdate.CustomerCode, out table1, "", false, null))
                 {
                     CheckAvailableUpdateResult = UpdateStatus.FAIL; 
                     return;
                 }
                 foreach (DataRow row in table.Rows)
                 {
-                    BrireriaUpdate.FileDetails details = new BrireriaUpdate.FileDetails();
+                    ParizUpdate.FileDetails details = new ParizUpdate.FileDetails();
                     details.name = (string)row["column1"];
                     // Every column must hold a string; any other type, an empty value or a
                     // non-integer size throws, and the whole check becomes FAIL.
@@ -93,7 +93,7 @@ namespace BralaTix
                     details.version = (string)row["column3"];
                     details.localAddress = (string)row["column4"];
                     details.hostAddress = (string)row["column5"];
-                    if (details.name == BrireriaUpdate.NameOfMainFile)
+                    if (details.name == ParizUpdate.NameOfMainFile)
                     {
                         // Takes the first two version parts. A version with no dot throws here and
                         // fails the whole check. Beyond that, these values do not affect the
@@ -101,7 +101,7 @@ namespace BralaTix
                         string[] host = details.version.Split(new string[] { "." }, StringSplitOptions.None);
                         string hostversion = host[0] + "." + host[1];
                         string localversion = "";
-                        string mainFileAddress = Application.StartupPath + @"\" + BrireriaUpdate.NameOfMainFile;
+                        string mainFileAddress = Application.StartupPath + @"\" + ParizUpdate.NameOfMainFile;
                         if (File.Exists(mainFileAddress))
                         {
                             string[] local = FileVersionInfo.GetVersionInfo(mainFileAddress).FileVersion.Split(new string[] { "." }, StringSplitOptions.None);
@@ -113,7 +113,7 @@ namespace BralaTix
 
                 foreach (DataRow row in table1.Rows)
                 {
-                    BrireriaUpdate.FileDetails details = new BrireriaUpdate.FileDetails();
+                    ParizUpdate.FileDetails details = new ParizUpdate.FileDetails();
                     details.name = (string)row["column1"];
                     details.fileSize = Convert.ToInt32((string)row["column2"]);
                     details.version = (string)row["column3"];
@@ -121,9 +121,9 @@ namespace BralaTix
                     details.hostAddress = (string)row["column5"];
                     exetablesList.Add(details);
                 }
-                List<BrireriaUpdate.FileDetails> neededList = new List<BrireriaUpdate.FileDetails>();
+                List<ParizUpdate.FileDetails> neededList = new List<ParizUpdate.FileDetails>();
                 int neededfilesSize = 0;
-                foreach (BrireriaUpdate.FileDetails file in filesList)
+                foreach (ParizUpdate.FileDetails file in filesList)
                 {
                     string filename = file.name;
                     string filehostversion = file.version;
@@ -139,7 +139,7 @@ namespace BralaTix
                     }
                 }
 
-                foreach (BrireriaUpdate.FileDetails file in exetablesList)
+                foreach (ParizUpdate.FileDetails file in exetablesList)
                 {
                     string filename = file.name;
                     string filehostversion = file.version;
@@ -154,7 +154,7 @@ namespace BralaTix
                 // Set before the callback, so an exception thrown by the callback turns the status
                 // into FAIL and the timer checks again.
                 CheckAvailableUpdateResult = UpdateStatus.SUCCESS;
-                BrireriaUpdate.UpdateAvailableMethod(neededList.Count);
+                ParizUpdate.UpdateAvailableMethod(neededList.Count);
             }
             catch
             {

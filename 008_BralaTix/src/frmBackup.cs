@@ -116,7 +116,7 @@ namespace BralaTix
                 // cannot finish and close the form under the question.
                 th.Suspend();
 
-                if (BrireriaMessage.ShowYesNoMessage("آيا شما مي خواهيد " + this.Text + " را متوقف نماييد؟", BrireriaMessageIcon.Warning, "خروج از " + this.Text) == DialogResult.Yes)
+                if (ParizMessage.ShowYesNoMessage("آيا شما مي خواهيد " + this.Text + " را متوقف نماييد؟", ParizMessageIcon.Warning, "خروج از " + this.Text) == DialogResult.Yes)
                 {
                     this.ErrorMsg = false;
                     // Resume must come before Abort; a suspended thread cannot take the abort
@@ -147,7 +147,7 @@ namespace BralaTix
             catch (Exception ex)
             {
                 Error.SaveToFile(ex, "sqlBackup.BackupForm1"); 
-                BrireriaMessage.ShowOkMessage("خطا در " + this.Text +"، لطفا مجددا تلاش نماييد!", BrireriaMessageIcon.Error, "خطا");
+                ParizMessage.ShowOkMessage("خطا در " + this.Text +"، لطفا مجددا تلاش نماييد!", ParizMessageIcon.Error, "خطا");
             }
 
         }
@@ -209,7 +209,7 @@ namespace BralaTix
                 // false; otherwise a successful run leaves it as it was.
                 if (msg && !multiPathOrCompress)
                 {
-                    BrireriaMessage.ShowOkMessage("تهيه پشتيبان با موفقيت انجام شد!", BrireriaMessageIcon.Information, this.Text);
+                    ParizMessage.ShowOkMessage("تهيه پشتيبان با موفقيت انجام شد!", ParizMessageIcon.Information, this.Text);
                     sqlBackup.backupResult = BackupResult.SUCCESSFUL; 
                 }
 
@@ -282,7 +282,7 @@ namespace BralaTix
                 // application must be restarted.
                 if (msg)
                 {
-                    BrireriaMessage.ShowOkMessage("بازيابي پشتيبان با موفقيت انجام شد، برنامه را مجددا اجرا نمایید!", BrireriaMessageIcon.Information, this.Text);
+                    ParizMessage.ShowOkMessage("بازيابي پشتيبان با موفقيت انجام شد، برنامه را مجددا اجرا نمایید!", ParizMessageIcon.Information, this.Text);
                     sqlBackup.backupResult = BackupResult.SUCCESSFUL; 
                     sqlBackup.restoreResult = true;
                 }

@@ -91,13 +91,13 @@ namespace BralaTix
                 catch (Exception ex)
                 {
                     if (ex.Message.Contains("The server was not found"))
-                        BrireriaMessage.ShowOkMessage("خطا در برقراري ارتباط، لطفا مجددا تلاش نماييد!", BrireriaMessageIcon.Error,"خطا");
+                        ParizMessage.ShowOkMessage("خطا در برقراري ارتباط، لطفا مجددا تلاش نماييد!", ParizMessageIcon.Error,"خطا");
                     else if (ex.Message.Contains("Login failed for user"))
-                        BrireriaMessage.ShowOkMessage("نام كاربري يا رمز عبور اشتباه است!", BrireriaMessageIcon.Warning,"خطا");
+                        ParizMessage.ShowOkMessage("نام كاربري يا رمز عبور اشتباه است!", ParizMessageIcon.Warning,"خطا");
                     else
                     {
                         Error.SaveToFile(ex, "err_login");
-                        BrireriaMessage.ShowOkMessage(ex.Message, BrireriaMessageIcon.Warning,"خطای سیستمی");
+                        ParizMessage.ShowOkMessage(ex.Message, ParizMessageIcon.Warning,"خطای سیستمی");
                     }
                         
                 }
@@ -116,13 +116,13 @@ namespace BralaTix
                 bool result = Database.Query(constr, cmd, out dt);
                 if (result == false)
                 {
-                    BrireriaMessage.ShowOkMessage("خطا در برقراري ارتباط، لطفا مجددا تلاش نماييد!",BrireriaMessageIcon.Error,"خطا");
+                    ParizMessage.ShowOkMessage("خطا در برقراري ارتباط، لطفا مجددا تلاش نماييد!",ParizMessageIcon.Error,"خطا");
                     txtusername.Focus();
                     return;
                 }
                 else if (dt.Rows.Count == 0)
                 {
-                    BrireriaMessage.ShowOkMessage("نام كاربري يا رمز عبور اشتباه است!",BrireriaMessageIcon.Warning,"خطا");
+                    ParizMessage.ShowOkMessage("نام كاربري يا رمز عبور اشتباه است!",ParizMessageIcon.Warning,"خطا");
                     txtusername.Focus();
                     return;
                 }
@@ -206,8 +206,8 @@ namespace BralaTix
         private System.Windows.Forms.TextBox txtpassword;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Panel panel1;
-        private BrireriaButton btnCancel;
-        private BrireriaButton btnLogin;
+        private ParizButton btnCancel;
+        private ParizButton btnLogin;
         private System.Windows.Forms.Button btn_setting;
 
         protected override void Dispose(bool disposing)
@@ -227,8 +227,8 @@ namespace BralaTix
             this.label2 = new System.Windows.Forms.Label();
             this.panel1 = new System.Windows.Forms.Panel();
             this.btn_setting = new System.Windows.Forms.Button();
-            this.btnLogin = new BralaTix.BrireriaButton();
-            this.btnCancel = new BralaTix.BrireriaButton();
+            this.btnLogin = new BralaTix.ParizButton();
+            this.btnCancel = new BralaTix.ParizButton();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -304,7 +304,7 @@ namespace BralaTix
             // btnLogin
             // 
             this.btnLogin.Text = "ورود";
-            this.btnLogin.ButtonMode = BralaTix.BrireriaButton.Mode.Enter;
+            this.btnLogin.ButtonMode = BralaTix.ParizButton.Mode.Enter;
             this.btnLogin.Image = ((System.Drawing.Image)(resources.GetObject("btnLogin.Image")));
             this.btnLogin.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnLogin.Location = new System.Drawing.Point(97, 76);
@@ -317,7 +317,7 @@ namespace BralaTix
             // btnCancel
             // 
             this.btnCancel.Text = "انصراف";
-            this.btnCancel.ButtonMode = BralaTix.BrireriaButton.Mode.Cancel;
+            this.btnCancel.ButtonMode = BralaTix.ParizButton.Mode.Cancel;
             this.btnCancel.Image = ((System.Drawing.Image)(resources.GetObject("btnCancel.Image")));
             this.btnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnCancel.Location = new System.Drawing.Point(30, 76);

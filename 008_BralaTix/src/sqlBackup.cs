@@ -36,7 +36,7 @@ namespace BralaTix
                 if (!conStr.DataSource.ToLower().StartsWith(Environment.MachineName.ToLower())
                     && !conStr.DataSource.ToLower().StartsWith("."))
                 {
-                    BrireriaMessage.ShowOkMessage("تهيه پشتيبان تنها از طريق سيستم سرور امكان پذير مي باشد!", BrireriaMessageIcon.Warning, "عدم دسترسي");
+                    ParizMessage.ShowOkMessage("تهيه پشتيبان تنها از طريق سيستم سرور امكان پذير مي باشد!", ParizMessageIcon.Warning, "عدم دسترسي");
                     return false;
                 }
                 List<string> path_items = new List<string>();
@@ -115,13 +115,13 @@ namespace BralaTix
                         frmBackup frmbackup1 = new frmBackup(1, cmd, constr, bkPath, bSilent, bDoCopy);
                         if (frmbackup1.ShowDialog() != DialogResult.Yes)
                         {
-                            BrireriaMessage.ShowOkMessage("خطا در تهيه پشتيبان، لطفا مجددا تلاش نماييد!", BrireriaMessageIcon.Error, "خطا");
+                            ParizMessage.ShowOkMessage("خطا در تهيه پشتيبان، لطفا مجددا تلاش نماييد!", ParizMessageIcon.Error, "خطا");
                             return false;
                         }
                     }
                     else
                     {
-                        BrireriaMessage.ShowOkMessage("خطا در تهيه پشتيبان، لطفا مجددا تلاش نماييد!", BrireriaMessageIcon.Error, "خطا");
+                        ParizMessage.ShowOkMessage("خطا در تهيه پشتيبان، لطفا مجددا تلاش نماييد!", ParizMessageIcon.Error, "خطا");
                         return false;
                     }
                 }
@@ -139,14 +139,14 @@ namespace BralaTix
                     waitFrm.ShowDialog();
 
                     if (bSilent && bDoCopy)
-                        BrireriaMessage.ShowOkMessage("تهيه پشتيبان با موفقيت انجام شد!", BrireriaMessageIcon.Information, "تهیه پشتیبان");
+                        ParizMessage.ShowOkMessage("تهيه پشتيبان با موفقيت انجام شد!", ParizMessageIcon.Information, "تهیه پشتیبان");
                 }
                 return true;
             }
             catch (Exception ex)
             {
                 Error.SaveToFile(ex, "sqlBackup.Backup1");
-                BrireriaMessage.ShowOkMessage("خطا در تهيه پشتيبان، لطفا مجددا تلاش نماييد!", BrireriaMessageIcon.Error, "خطا");
+                ParizMessage.ShowOkMessage("خطا در تهيه پشتيبان، لطفا مجددا تلاش نماييد!", ParizMessageIcon.Error, "خطا");
                 return false;
             }
             finally
@@ -173,7 +173,7 @@ namespace BralaTix
                 try
                 {
                     if (compress)
-                        BrireriaZip.CreateZipFile(bkPath, item, "");
+                        ParizZip.CreateZipFile(bkPath, item, "");
                     else
                         File.Copy(bkPath, item + (item.EndsWith(@"\") ? "" : @"\") + fileName, true);
                 }
@@ -269,11 +269,11 @@ namespace BralaTix
                 if (!conStr.DataSource.ToLower().StartsWith(Environment.MachineName.ToLower())
                     && !conStr.DataSource.ToLower().StartsWith("."))
                 {
-                    BrireriaMessage.ShowOkMessage("بازيابي پشتيبان تنها از طريق سيستم سرور امكان پذير مي باشد!", BrireriaMessageIcon.Warning, "عدم دسترسي");
+                    ParizMessage.ShowOkMessage("بازيابي پشتيبان تنها از طريق سيستم سرور امكان پذير مي باشد!", ParizMessageIcon.Warning, "عدم دسترسي");
                     return false;
                 }
 
-                if (qs && BrireriaMessage.ShowYesNoMessage("با بازيابي پشتيبان اطلاعات پشتيبان جايگزين اطلاعات فعلي مي شود! آيا ادامه مي دهيد؟", BrireriaMessageIcon.Question, "بازيابي پشتيبان")
+                if (qs && ParizMessage.ShowYesNoMessage("با بازيابي پشتيبان اطلاعات پشتيبان جايگزين اطلاعات فعلي مي شود! آيا ادامه مي دهيد؟", ParizMessageIcon.Question, "بازيابي پشتيبان")
                     != DialogResult.Yes)
                     return false;
 
@@ -292,7 +292,7 @@ namespace BralaTix
                     // is assumed to hold a .bak with the same base name.
                     if (fileInfo.Extension == ".zip")
                     {
-                        BrireriaZip.UnzipFile(filePath, TempPath.CreateTempFolder());
+                        ParizZip.UnzipFile(filePath, TempPath.CreateTempFolder());
                         filePath = TempPath.folderName + fileInfo.Name;
                         filePath = filePath.Substring(0, filePath.Length - fileInfo.Extension.Length) + ".bak";
                     }
@@ -386,7 +386,7 @@ namespace BralaTix
                         frmbackup1.ShowDialog();
                         if (frmbackup1.DialogResult != DialogResult.Yes)
                         {
-                            BrireriaMessage.ShowOkMessage("خطا در بازيابي پشتيبان، لطفا مجددا تلاش نماييد!", BrireriaMessageIcon.Error, "خطا");
+                            ParizMessage.ShowOkMessage("خطا در بازيابي پشتيبان، لطفا مجددا تلاش نماييد!", ParizMessageIcon.Error, "خطا");
                             return false;
                         }
 
@@ -398,7 +398,7 @@ namespace BralaTix
             catch (Exception ex)
             {
                 Error.SaveToFile(ex, "sqlBackup.Restore1");
-                BrireriaMessage.ShowOkMessage("خطا در بازيابي پشتيبان، لطفا مجددا تلاش نماييد!", BrireriaMessageIcon.Error, "خطا");
+                ParizMessage.ShowOkMessage("خطا در بازيابي پشتيبان، لطفا مجددا تلاش نماييد!", ParizMessageIcon.Error, "خطا");
                 return false;
             }
             finally

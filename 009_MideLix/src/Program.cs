@@ -153,9 +153,9 @@ namespace MideLix
 
             try
             {
-                // The staged library is applied only when the Finish.prz marker exists as well;
+                // The staged library is applied only when the finish.prz marker exists as well;
                 // copy or delete errors are ignored and startup continues.
-                if ((System.IO.File.Exists(Application.StartupPath + "\\Temp\\BralaTix.dll")) && (System.IO.File.Exists(Application.StartupPath + "\\Temp\\Finish.prz")))
+                if ((System.IO.File.Exists(Application.StartupPath + "\\Temp\\BralaTix.dll")) && (System.IO.File.Exists(Application.StartupPath + "\\Temp\\finish.prz")))
                 {
                     System.IO.File.Copy(Application.StartupPath + "\\Temp\\BralaTix.dll", Application.StartupPath + "\\BralaTix.dll", true);
                     System.IO.File.Delete(Application.StartupPath + "\\Temp\\BralaTix.dll");

@@ -267,7 +267,7 @@ namespace DordeRa
             string getComputerInfoSQL = "SELECT * FROM " + tableName;
             DataRow dr = null;
             SDK.DatabaseAdv mydatabase = new SDK.DatabaseAdv(con);
-            bool myConResult = mydatabase.ExecuteQuery(getComputerInfoSQL, ref dr);
+            bool myConResult = mydatabase.ExecuteQuery(getComputerInfoSQL, out dr);
             if (!myConResult)
             {
                 ParizMessage.ShowOkMessage("فایل انتخاب شده معتبر نیست!", ParizMessageIcon.Error, "خطا");

@@ -38,7 +38,7 @@ namespace DordeRa
             try
             {
                 string basecon = MedicalVars.dataConnectionString;
-                object JRO = Activator.CreateInstance(Type.GetTypeFromProgID("JRO.JetEngine"));
+                object JRO = new global::JRO.JetEngine();
                 // Compacts into a "_tempdb.mdb" file beside the original, then deletes the
                 // original and moves the new file into its place; a failure between those two
                 // steps leaves only the temp file.
@@ -50,7 +50,7 @@ namespace DordeRa
                 JRO.GetType().InvokeMember("CompactDatabase", BindingFlags.InvokeMethod, null, JRO, args);
                 File.Delete(b_conn.DataSource);
                 File.Move(n_conn.DataSource, b_conn.DataSource);
-                Marshal.ReleaseComObject(JRO);
+                if (Marshal.IsComObject(JRO)) Marshal.ReleaseComObject(JRO);
                 JRO = null;
 
                 ParizMessage.ShowOkMessage("بهینه سازی بانک اطلاعاتی با موفقیت انجام شد", ParizMessageIcon.OK, "بهینه سازی بانک اطلاعاتی");

@@ -55,13 +55,13 @@ namespace DordeRa
                 int PrescriptionCount = -1, PresDetailCount = -1, DoctorCount = -1;
                 object myscalar = null;
                 string mysql = "select count(*) from prescription";
-                if (MedicalVars.DataConnection.ExecuteScalar(mysql, ref myscalar))
+                if (MedicalVars.DataConnection.ExecuteScalar(mysql, out myscalar))
                     PrescriptionCount = Convert.ToInt32(myscalar);
                 mysql = "select count(*) from presDetail";
-                if (MedicalVars.DataConnection.ExecuteScalar(mysql, ref myscalar))
+                if (MedicalVars.DataConnection.ExecuteScalar(mysql, out myscalar))
                     PresDetailCount = Convert.ToInt32(myscalar);
                 mysql = "select count(*) from doctor";
-                if (MedicalVars.DataConnection.ExecuteScalar(mysql, ref myscalar))
+                if (MedicalVars.DataConnection.ExecuteScalar(mysql, out myscalar))
                     DoctorCount = Convert.ToInt32(myscalar);
 
                 string myfileVersion_raw = System.Diagnostics.FileVersionInfo.GetVersionInfo(Application.StartupPath + @"\" + MedicalVars.mainFileName).FileVersion;

@@ -19,7 +19,7 @@ namespace DordeRa
             DataTable customerSupportBaseInf = null;
             try
             {
-                if (!MySQL.FillDataTableFromRequest("?p=4&p1=" + MedicalVars.customerID, ref customerSupportBaseInf, ""))
+                if (!MySQL.FillDataTableFromRequest("?p=4&p1=" + MedicalVars.customerID, out customerSupportBaseInf, ""))
                     return CustomerSupportStatus.NoInternet;
 
                 if (customerSupportBaseInf.Rows.Count == 0)

@@ -132,6 +132,9 @@ namespace DordeRa
             var oldDataFolderPath = Application.StartupPath + "\\Data";
             if (!Directory.Exists(oldDataFolderPath))
             {
+                // A fresh install (no act.prz either) gets its data folder from the first-run activation.
+                if (!File.Exists(Application.StartupPath + "\\act.prz"))
+                    return ShowNewActivationForm();
                 MessageBox.Show("خطا در یافتن پوشه بانک اطلاعاتی", "خطا-2", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
@@ -324,6 +327,8 @@ namespace DordeRa
 
                 MedicalVars.formBackColor = FormColor.GetColor();
                 Activation.ActivationModule.ReadActivationDataFromFile();
+                if (firstRun)
+                    MedicalEvents.ShowActivationWizardForFirstRun();
 
                 if (!DBUpdate())
                     Environment.Exit(0);
@@ -679,9 +684,15 @@ namespace DordeRa
 
         #endregion
 
-        public static void ShowNewActivationForm()
+        static bool firstRun;
+
+        /// <summary>
+        /// First-run activation (frmActivation, the data folder from AppStream, DatabaseActivation); Initialize then
+        /// opens the app's first-run wizard.
+        /// </summary>
+        public static bool ShowNewActivationForm()
         {
-            throw new Exception("exception by developer!!!");
+            return firstRun = Activation.ActivationModule.ShowActivationForm(true, MedicalVars.programType);
         }
     }
 

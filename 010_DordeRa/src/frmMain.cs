@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using BralaTix;
-using MedicalDatabase;
 
 namespace DordeRa
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DordeRa;
 using BralaTix;
-using RadFile;
 
 namespace RadMain.OtherForms
 {
@@ -11,8 +10,8 @@ namespace RadMain.OtherForms
     {
         private System.ComponentModel.IContainer components;
         private Panel panel1;
-        private BrireriaButton btnCancel;
-        private BrireriaButton btnSave;
+        private ParizButton btnCancel;
+        private ParizButton btnSave;
         private GroupBox groupBox1;
         private CheckBox chkSalamatCalcK2PatientShare;
         private GroupBox groupBox2;
@@ -51,15 +50,15 @@ namespace RadMain.OtherForms
             // This option is shown only for the two Rad program types. Its value is still loaded
             // and saved for every program type, so a hidden box writes back whatever was last
             // stored.
-            this.chkSalamatCalcK2PatientShare.Visible = MedicalVars.programType == MedicalVars.ProgramType.Rad ||
-                                                        MedicalVars.programType == MedicalVars.ProgramType.SolmeroRad;
+            this.chkSalamatCalcK2PatientShare.Visible = MedicalVars.programType == MedicalVars.ProgramType.KianaRad ||
+                                                        MedicalVars.programType == MedicalVars.ProgramType.KianaRad;
 
             // The controls are filled before the preview images are assigned. The image assignment
             // does not depend on the loaded values.
             this.LoadSystemParameters();
-            this.pb09FM00402.Image = RadFiles.Cover09FM00402;
-            this.pb09FM11303.Image = RadFiles.Cover09FM11303;
-            this.pb09FM11304.Image = RadFiles.Cover09FM11305;
+            this.pb09FM00402.Image = GalviLor.Images.Salamat.C09FM00102;
+            this.pb09FM11303.Image = GalviLor.Images.Salamat.C09FM00103;
+            this.pb09FM11304.Image = GalviLor.Images.Salamat.C09FM00103;
         }
 
         /// <summary>
@@ -94,7 +93,7 @@ namespace RadMain.OtherForms
             catch (Exception ex)
             {
                 Error.SaveToFile(ex, "Error 578");
-                BrireriaMessage.ShowOkMessage("خطای شماره 578", BrireriaMessageIcon.Stop, "Error 578");
+                ParizMessage.ShowOkMessage("خطای شماره 578", ParizMessageIcon.Stop, "Error 578");
                 return;
             }
         }
@@ -152,11 +151,11 @@ namespace RadMain.OtherForms
                 // reported as 578.
                 if (!Database.NonQuery(MedicalVars.dataConnectionString, query.ToArray()))
                 {
-                    BrireriaMessage.ShowOkMessage("خطای شماره 577", BrireriaMessageIcon.Stop, "Error 577");
+                    ParizMessage.ShowOkMessage("خطای شماره 577", ParizMessageIcon.Stop, "Error 577");
                     return;
                 }
 
-                BrireriaMessage.ShowOkMessage("تنظیمات با موفقیت ذخیره گردید", BrireriaMessageIcon.Information, "پارامترهای سیستم");
+                ParizMessage.ShowOkMessage("تنظیمات با موفقیت ذخیره گردید", ParizMessageIcon.Information, "پارامترهای سیستم");
                 // Reloading happens only after a successful write, so the in-memory parameters
                 // match what was just stored before the window closes.
                 Parameters.ReloadSystemParameters();
@@ -165,7 +164,7 @@ namespace RadMain.OtherForms
             catch (Exception ex)
             {
                 Error.SaveToFile(ex, "Error 578");
-                BrireriaMessage.ShowOkMessage("خطای شماره 578", BrireriaMessageIcon.Stop, "Error 578");
+                ParizMessage.ShowOkMessage("خطای شماره 578", ParizMessageIcon.Stop, "Error 578");
                 return;
             }
         }
@@ -219,8 +218,8 @@ namespace RadMain.OtherForms
             this.groupBox3 = new GroupBox();
             this.chkNirooCalcK2PatientShare = new CheckBox();
             this.chkNirooPhyLastSession = new CheckBox();
-            this.btnCancel = new BrireriaButton();
-            this.btnSave = new BrireriaButton();
+            this.btnCancel = new ParizButton();
+            this.btnSave = new ParizButton();
             this.groupBox1 = new GroupBox();
             this.groupBox2 = new GroupBox();
             this.pb09FM11304 = new PictureBox();
@@ -442,7 +441,7 @@ namespace RadMain.OtherForms
             // btnCancel
             // 
             this.btnCancel.Anchor = AnchorStyles.Bottom;
-            this.btnCancel.ButtonMode = BrireriaButton.Mode.Cancel;
+            this.btnCancel.ButtonMode = ParizButton.Mode.Cancel;
             this.btnCancel.Image = ((System.Drawing.Image)(resources.GetObject("btnCancel.Image")));
             this.btnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnCancel.Location = new System.Drawing.Point(169, 590);
@@ -456,7 +455,7 @@ namespace RadMain.OtherForms
             // btnSave
             // 
             this.btnSave.Anchor = AnchorStyles.Bottom;
-            this.btnSave.ButtonMode = BrireriaButton.Mode.Save;
+            this.btnSave.ButtonMode = ParizButton.Mode.Save;
             this.btnSave.Image = ((System.Drawing.Image)(resources.GetObject("btnSave.Image")));
             this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnSave.Location = new System.Drawing.Point(245, 590);

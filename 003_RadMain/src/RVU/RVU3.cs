@@ -14,13 +14,13 @@ namespace RadMain.RVU
             List<RVU> codes = null;
             switch (DordeRa.MedicalVars.programType)
             {
-                case DordeRa.MedicalVars.ProgramType.PHY:
+                case DordeRa.MedicalVars.ProgramType.Physiotherapy:
                     codes = InitializePhyRVU3();
                     break;
-                case DordeRa.MedicalVars.ProgramType.RAD:
+                case DordeRa.MedicalVars.ProgramType.KianaRad:
                     codes = InitializeRadRVU3();
                     break;
-                case DordeRa.MedicalVars.ProgramType.LAB:
+                case DordeRa.MedicalVars.ProgramType.KianaLab:
                     codes = InitializeLabRVU3();
                     break;
             }
@@ -28,9 +28,9 @@ namespace RadMain.RVU
             DataTable table = new DataTable();
 
             string query = "select distinct scode from " + DordeRa.MedicalVars.dbPrefix + "ServiceDetail where codetype=1";
-            if (!Database.Query(DordeRa.MedicalVars.dataConnectionString, query, ref table))
+            if (!Database.Query(DordeRa.MedicalVars.dataConnectionString, query, out table))
             {
-                BrireriaMessage.ShowOkMessage("خطای شماره 127", BrireriaMessageIcon.Error, "Error 127");
+                ParizMessage.ShowOkMessage("خطای شماره 127", ParizMessageIcon.Error, "Error 127");
                 return false;
             }
             // sid is assigned by hand starting after the current maximum and advanced by
@@ -53,13 +53,13 @@ namespace RadMain.RVU
             List<RVU> codes = null;
             switch (DordeRa.MedicalVars.programType)
             {
-                case DordeRa.MedicalVars.ProgramType.PHY:
+                case DordeRa.MedicalVars.ProgramType.Physiotherapy:
                     codes = InitializePhyRVU3();
                     break;
-                case DordeRa.MedicalVars.ProgramType.RAD:
+                case DordeRa.MedicalVars.ProgramType.KianaRad:
                     codes = InitializeRadRVU3();
                     break;
-                case DordeRa.MedicalVars.ProgramType.LAB:
+                case DordeRa.MedicalVars.ProgramType.KianaLab:
                     codes = InitializeLabRVU3();
                     break;
             }

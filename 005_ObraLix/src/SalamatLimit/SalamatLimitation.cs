@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using BralaTix;
 using DordeRa;
-using DordeRaResource;
 
 namespace ObraLix.SalamatLimit
 {

@@ -110,7 +110,7 @@ namespace Dentist.OtherForms
 			DateTime startDate = default(DateTime);
 			DateTime endDate = default(DateTime);
 			try {
-				if (!this.dateBoxSatrt.IsPersianDate(ref startDate) || !this.dateBoxEnd.IsPersianDate(ref endDate) || this.dateBoxSatrt.Equal(this.dateBoxEnd) == 1) {
+				if (!this.dateBoxSatrt.IsPersianDate(out startDate) || !this.dateBoxEnd.IsPersianDate(out endDate) || this.dateBoxSatrt.Equal(this.dateBoxEnd) == 1) {
 					ParizMessage.ShowOkMessage("بازه زمانی را به درستی انتخاب نمایید!", ParizMessageIcon.Warning, "خطا");
 					this.dateBoxSatrt.Focus();
 					return false;
@@ -122,12 +122,12 @@ namespace Dentist.OtherForms
 					PersianCalendar persianCalendar = new PersianCalendar();
 					// Each part is zero-padded so the text compares against nd as a string; year
 					// 97, month 1, day 5 gives "970105".
-					string startDateText = DateAdv.GetYear(persianCalendar.GetYear(startDate), DateAdv.YearFormat.Persian).ToString("D2") + persianCalendar.GetMonth(startDate).ToString("D2") + persianCalendar.GetDayOfMonth(startDate).ToString("D2");
-					string endDateText = DateAdv.GetYear(persianCalendar.GetYear(endDate), DateAdv.YearFormat.Persian).ToString("D2") + persianCalendar.GetMonth(endDate).ToString("D2") + persianCalendar.GetDayOfMonth(endDate).ToString("D2");
+					string startDateText = DateAdv.GetYear(persianCalendar.GetYear(startDate), DateAdv.YearFormat.Digit2).ToString("D2") + persianCalendar.GetMonth(startDate).ToString("D2") + persianCalendar.GetDayOfMonth(startDate).ToString("D2");
+					string endDateText = DateAdv.GetYear(persianCalendar.GetYear(endDate), DateAdv.YearFormat.Digit2).ToString("D2") + persianCalendar.GetMonth(endDate).ToString("D2") + persianCalendar.GetDayOfMonth(endDate).ToString("D2");
 					// Unpadded year form, compared as an integer against 13960401. The index check
 					// applies only when cbNirooMosalah is ticked.
-					string endDateFull = DateAdv.GetYear(persianCalendar.GetYear(endDate), DateAdv.YearFormat.Iran).ToString() + persianCalendar.GetMonth(endDate).ToString("D2") + persianCalendar.GetDayOfMonth(endDate).ToString("D2");
-					if (this.cbNirooMosalah.Checked && Convert.ToInt32(endDateFull) >= 13960401 && !UpdatePrice.UpdatePrice96.CheckNirooIndex())
+					string endDateFull = DateAdv.GetYear(persianCalendar.GetYear(endDate), DateAdv.YearFormat.Digit4).ToString() + persianCalendar.GetMonth(endDate).ToString("D2") + persianCalendar.GetDayOfMonth(endDate).ToString("D2");
+					if (this.cbNirooMosalah.Checked && Convert.ToInt32(endDateFull) >= 13960401 && !UpdatePrice96.CheckNirooIndex())
 						return false;
 					// "1=0" lets every ticked insurer append " or ..." the same way; with none
 					// ticked the clause matches no rows.
@@ -139,7 +139,7 @@ namespace Dentist.OtherForms
 					if (this.cbTamin.Checked)
 						insuranceFilter += " or pt=103 ";
 					string Command = string.Format("select id,pt,pc,janbaz,soldier,ck,RD from prescription where nd>='{0}' and nd<='{1}' and (1=0 {2})", startDateText, endDateText, insuranceFilter);
-					if (!Database.Query(MedicalVars.dataConnectionString, Command, ref dt)) {
+					if (!Database.Query(MedicalVars.dataConnectionString, Command, out dt)) {
 						ParizMessage.ShowOkMessage("خطای شماره 580", ParizMessageIcon.Error, "Error 580");
 						return false;
 					}else if (dt.Rows.Count == 0) {
@@ -194,7 +194,7 @@ namespace Dentist.OtherForms
 					string index = presRow.IsNull("RD") ? "" : (string)presRow["RD"];
 					string Command1 = string.Format("select * from presdetail where id={0}", presId);
 					DataTable details = new DataTable();
-					if (!AccessDatabase.Query(oleDbConnection, Command1, ref details)) {
+					if (!AccessDatabase.Query(oleDbConnection, Command1, out details)) {
 						ParizMessage.ShowOkMessage("خطای شماره 582", ParizMessageIcon.Error, "Error 582");
 						return;
 					}
@@ -358,7 +358,7 @@ namespace Dentist.OtherForms
 			this.btnCancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
 			this.btnCancel.ButtonMode = BralaTix.ParizButton.Mode.Close;
 			this.btnCancel.Font = new System.Drawing.Font("Tahoma", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)178);
-			this.btnCancel.Image = (System.Drawing.Image)resources.GetObject("btnCancel.Image");
+			this.btnCancel.Image = global::Dentist.Properties.Resources.blank;
 			this.btnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.btnCancel.Location = new System.Drawing.Point(73, 305);
 			this.btnCancel.Name = "btnCancel";
@@ -371,7 +371,7 @@ namespace Dentist.OtherForms
 			this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
 			this.btnSave.ButtonMode = BralaTix.ParizButton.Mode.Save;
 			this.btnSave.Font = new System.Drawing.Font("Tahoma", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)178);
-			this.btnSave.Image = (System.Drawing.Image)resources.GetObject("btnSave.Image");
+			this.btnSave.Image = global::Dentist.Properties.Resources.blank;
 			this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.btnSave.Location = new System.Drawing.Point(145, 305);
 			this.btnSave.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);

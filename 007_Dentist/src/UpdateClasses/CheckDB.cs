@@ -20,7 +20,7 @@ namespace Dentist.UpdateClasses
                 // Only the column set is needed, so a single row is enough.
                 string strCommand = "select top 1 * from DCenter";
                 DataTable dt = null;
-                if (Database.Query(MedicalVars.dataConnectionString, strCommand, ref dt) == false)
+                if (Database.Query(MedicalVars.dataConnectionString, strCommand, out dt) == false)
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 116", default(ParizMessageIcon), "Error 116");
                     return false;

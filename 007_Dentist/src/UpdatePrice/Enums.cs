@@ -60,7 +60,17 @@ namespace Dentist.UpdatePrice
         /// </summary>
         PublicWithComplete = 6,
         PrivateWithComplete = 7,
-        CharityWithComplete = 8
+        CharityWithComplete = 8,
+        // Added after 8 so the numbers stored in Paramaters keep their meaning (values guessed from the callers).
+        Mayser = 9,
+        Apigee = 10,
+        MotaghayerKamtar = 11,
+        MotaghayerBishtar = 12,
+        MotaghayerMadare = 13,
+        // Update85: Salamat without / with the government price flag.
+        Day = Private,
+        Special = Government,
+        PublicSpecial = 14
     }
 
     /// <summary>
@@ -129,6 +139,10 @@ namespace Dentist.UpdatePrice
         Year99Dey = 5,
         Year1400 = 6,
         Year1401 = 7,
+        // Added after 7 so the stored CalcYear values keep their meaning (order guessed from Price.cs).
+        PreDetermine1401 = 8,
+        PreDetermine1402 = 9,
+        Year1402 = 10,
     }
 
     /// <summary>

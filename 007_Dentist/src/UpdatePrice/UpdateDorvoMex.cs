@@ -45,10 +45,10 @@ namespace Dentist.UpdatePrice
             // The delete and all eight inserts go to the database together in one NonQuery call.
             if (!BralaTix.Database.NonQuery(MedicalVars.dataConnectionString, cmdArray.ToArray()))
             {
-                BralaTix.BrireriaMessage.ShowOkMessage("خطای شماره 577", BralaTix.BrireriaMessageIcon.Error, "Error 577");
+                BralaTix.ParizMessage.ShowOkMessage("خطای شماره 577", BralaTix.ParizMessageIcon.Error, "Error 577");
                 return false;
             }
-            BralaTix.BrireriaMessage.ShowOkMessage("تغییرات تعرفه ترمیم دائمی زیر 12 سال انجام شد", BralaTix.BrireriaMessageIcon.Information, "تغییر تعرفه");
+            BralaTix.ParizMessage.ShowOkMessage("تغییرات تعرفه ترمیم دائمی زیر 12 سال انجام شد", BralaTix.ParizMessageIcon.Information, "تغییر تعرفه");
             return true;
         }
 

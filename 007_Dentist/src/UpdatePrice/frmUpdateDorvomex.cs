@@ -59,7 +59,7 @@ namespace Dentist.UpdatePrice
 			this.panel1.TabIndex = 1;
 			this.btnCancel.ButtonMode = BralaTix.ParizButton.Mode.Abort;
 			this.btnCancel.Font = new System.Drawing.Font("Tahoma", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)178);
-			this.btnCancel.Image = (System.Drawing.Image)resources.GetObject("btnCancel.Image");
+			this.btnCancel.Image = global::Dentist.Properties.Resources.blank;
 			this.btnCancel.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.btnCancel.Location = new System.Drawing.Point(37, 110);
 			this.btnCancel.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
@@ -72,7 +72,7 @@ namespace Dentist.UpdatePrice
 			this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
 			this.btnOk.ButtonMode = BralaTix.ParizButton.Mode.Save;
 			this.btnOk.Font = new System.Drawing.Font("Tahoma", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)178);
-			this.btnOk.Image = (System.Drawing.Image)resources.GetObject("btnOk.Image");
+			this.btnOk.Image = global::Dentist.Properties.Resources.blank;
 			this.btnOk.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.btnOk.Location = new System.Drawing.Point(186, 110);
 			this.btnOk.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);

@@ -305,7 +305,7 @@ namespace DordeRa.Activation
             //================================================================Get Database
             string mdbAddress = Config.AccessConfig(Application.StartupPath + "\\" + MedicalVars.dataFolderName + "\\center.mdb", "DATABASE_PASSWORD");
             string cmd1 = "select * from center";
-            DB access = new DB(mdbAddress);
+            DatabaseAdv access = new DatabaseAdv(mdbAddress);
             DataTable dt;
             if (!(access.ExecuteQuery(cmd1, out dt)))
             {
@@ -782,7 +782,7 @@ namespace DordeRa.Activation
                     case MedicalVars.ProgramType.KianaRad:
                     case MedicalVars.ProgramType.KianaLab:
                     case MedicalVars.ProgramType.Physiotherapy:
-                        file = "KianaRad1.dll";
+                        file = "ElmeRix.dll";
                         break;
                     case MedicalVars.ProgramType.Teltazo:
                         file = "MainDen.dll";

@@ -111,7 +111,7 @@ namespace RadMain.Update.Price
                 // covers every date from the first day of year 96 onward, including later years.
                 cmdText = $"select count(1) from prescription where nd>='960101'";
 
-                bool success = Database.ExecuteScalar(DordeRa.MedicalVars.dataConnectionString, cmdText, ref resultScalar);
+                bool success = Database.ExecuteScalar(DordeRa.MedicalVars.dataConnectionString, cmdText, out resultScalar);
                 // A failed query and an empty result both return false, so the user is simply not
                 // offered a refresh; the error message is the only sign of a failure.
                 if (!success)
@@ -254,7 +254,7 @@ namespace RadMain.Update.Price
                 // and not a plain six-digit date like "990101".
                 cmdText = $"select count(1) from prescription where nd>='{GetYearString(calcYear)}0101'";
 
-                bool success = Database.ExecuteScalar(DordeRa.MedicalVars.dataConnectionString, cmdText, ref resultScalar);
+                bool success = Database.ExecuteScalar(DordeRa.MedicalVars.dataConnectionString, cmdText, out resultScalar);
                 if (!success)
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 580", ParizMessageIcon.Error, "Error 580");

@@ -1,0 +1,300 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using BralaTix;
+using DordeRa;
+
+namespace Dentist
+{
+    /// <summary>
+    /// Constructors, state and loaders of the prescription form; the events are in
+    /// frmPrescription.cs and frmPrescription.2.cs.
+    /// </summary>
+    public partial class frmPrescription : ParizForm
+    {
+        internal int PresID;
+        int OldPT;
+        Prescription_Service PS;
+        bool changeExpDate, changeFirstName, changeLastName, checkExpDate;
+
+        public frmPrescription()
+        {
+            InitializeComponent();
+            this.Icon = System.Drawing.Icon.ExtractAssociatedIcon(Application.ExecutablePath);
+            this.BackColor = MedicalVars.formBackColor;
+            PS = new Prescription_Service();
+            FillInsuranceBox();
+            FillDoctorBox();
+            FillBookletTypeBox();
+            LoadNamesForAutoComplete();
+            btn_print.Visible = false;
+            lblTestVersion.Visible = false;
+            dtxtDoctorForConfirm.Visible = pnlDoctorForConfirm.Visible = false;
+        }
+
+        public frmPrescription(int presid) : this()
+        {
+            this.Text = "ویرایش نسخه";
+            PresID = presid;
+            btn_print.Visible = true;
+            LoadPrescription();
+        }
+
+        /// <summary>Insurer of the prescription: the first three digits of the chosen PT (1051 gives 105).</summary>
+        internal int InsurerCode
+        {
+            get { int pt = SubInsurerCode; return pt > 999 ? int.Parse(pt.ToString().Substring(0, 3)) : pt; }
+        }
+
+        /// <summary>The chosen PT itself (103, 104, 1051 ...), 0 when none is chosen.</summary>
+        internal int SubInsurerCode
+        {
+            get { try { return Convert.ToInt32(cbInsurance.SelectedValue); } catch { return 0; } }
+        }
+
+        /// <summary>Prescription date as yymmdd; "" when the box holds no valid date.</summary>
+        internal string PrescriptionDate
+        {
+            get
+            {
+                DateTime d;
+                if (!datePrescription.IsPersianDate(out d))
+                    return "";
+                string s = DateAdv.PersinaDateTimeToString(d);
+                return s.Substring(2, 2) + s.Substring(5, 2) + s.Substring(8, 2);
+            }
+        }
+
+        /// <summary>The insurer can not be changed while a service window of this prescription is open.</summary>
+        internal bool InsurerChangesStatus
+        {
+            get { return cbInsurance.Enabled; }
+            set { cbInsurance.Enabled = value; }
+        }
+
+        /// <summary>Birth date as yyyymmdd; "" when the box holds no valid date.</summary>
+        internal string BirthDate
+        {
+            get
+            {
+                DateTime d;
+                if (!dateBirth.IsPersianDate(out d))
+                    return "";
+                string s = DateAdv.PersinaDateTimeToString(d);
+                return s.Substring(0, 4) + s.Substring(5, 2) + s.Substring(8, 2);
+            }
+        }
+
+        private bool FillInsuranceBox()
+        {
+            try
+            {
+                string q = "select ID, bname from insurancedetail where flag=True" + (MedicalVars.isClinic ? "" : " and fordoctor=True") + " order by SortIndex, ID";
+                DataTable dt;
+                if (!Database.Query(MedicalVars.dataConnectionString, q, out dt))
+                {
+                    ParizMessage.ShowOkMessage("خطای شماره 214", ParizMessageIcon.Error, "Error 214");
+                    return false;
+                }
+                cbInsurance.DataSource = dt;
+                cbInsurance.DisplayMember = "bname";
+                cbInsurance.ValueMember = "ID";
+                OldPT = SubInsurerCode;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Error.SaveToFile(ex, "Error 215");
+                ParizMessage.ShowOkMessage("خطای شماره 215", ParizMessageIcon.Error, "Error 215");
+                return false;
+            }
+        }
+
+        private bool FillDoctorBox()
+        {
+            try
+            {
+                DataTable dt;
+                if (!Database.Query(MedicalVars.dataConnectionString, "select PC, PF AS doctor_name from doctor where Exist=1 order by PF", out dt))
+                {
+                    ParizMessage.ShowOkMessage("خطای شماره 216", ParizMessageIcon.Error, "Error 216");
+                    return false;
+                }
+                cbDoctorName.DataSource = dt;
+                cbDoctorName.DisplayMember = "doctor_name";
+                cbDoctorName.ValueMember = "PC";
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Error.SaveToFile(ex, "Error 217");
+                ParizMessage.ShowOkMessage("خطای شماره 217", ParizMessageIcon.Error, "Error 217");
+                return false;
+            }
+        }
+
+        /// <summary>Booklet types of the insurer (BookletType rows of 103 or 105).</summary>
+        private bool FillBookletTypeBox()
+        {
+            try
+            {
+                int insurer = InsurerCode;
+                if (insurer != 103 && insurer != 105)
+                    insurer = 103;
+                DataTable dt;
+                if (!Database.Query(MedicalVars.dataConnectionString, "select id, tname from BookletType where InsuranceID=" + insurer + " order by id", out dt))
+                {
+                    ParizMessage.ShowOkMessage("خطای شماره 218", ParizMessageIcon.Error, "Error 218");
+                    return false;
+                }
+                cbBookletType.DataSource = dt;
+                cbBookletType.DisplayMember = "tname";
+                cbBookletType.ValueMember = "id";
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Error.SaveToFile(ex, "Error 219");
+                ParizMessage.ShowOkMessage("خطای شماره 219", ParizMessageIcon.Error, "Error 219");
+                return false;
+            }
+        }
+
+        /// <summary>Shows the number the next prescription of this insurer takes in the month of the prescription date.</summary>
+        private bool LoadPresCountInThisMonth()
+        {
+            try
+            {
+                DateTime d;
+                int count;
+                if (datePrescription.IsPersianDate(out d) && GlobalTasks.GetListCount(SubInsurerCode, datePrescription.Year, datePrescription.Month, out count))
+                    ntxtPresCount.Value = count + 1;
+                else
+                    ntxtPresCount.Clear();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Error.SaveToFile(ex, "Error 220");
+                ParizMessage.ShowOkMessage("خطای شماره 220", ParizMessageIcon.Error, "Error 220");
+                return false;
+            }
+        }
+
+        private void LoadNamesForAutoComplete()
+        {
+            DataTable dt;
+            if (Database.Query(MedicalVars.dataConnectionString, "select distinct NE from Prescription where NE<>''", out dt))
+                foreach (DataRow r in dt.Rows) txtFname.AutoCompleteCustomSource.Add(Convert.ToString(r[0]));
+            if (Database.Query(MedicalVars.dataConnectionString, "select distinct FY from Prescription where FY<>''", out dt))
+                foreach (DataRow r in dt.Rows) txtLname.AutoCompleteCustomSource.Add(Convert.ToString(r[0]));
+        }
+
+        private static string Text(DataRow dr, string column)
+        {
+            return dr.IsNull(column) ? "" : Convert.ToString(dr[column]);
+        }
+
+        /// <summary>Fills the form with the saved prescription PresID and its services.</summary>
+        private bool LoadPrescription()
+        {
+            try
+            {
+                DataRow dr;
+                if (!Database.Query(MedicalVars.dataConnectionString, "select * from Prescription where ID=" + PresID, out dr) || dr == null)
+                {
+                    ParizMessage.ShowOkMessage("خطای شماره 221", ParizMessageIcon.Error, "Error 221");
+                    return false;
+                }
+                DataTable services;
+                string q = @"SELECT PresDetail.sid, Service.name + ' - ' + ServiceDetail2.sname AS fullname, ServiceDetail2.scode AS MG, MP, MS, MR
+                    FROM Service INNER JOIN (ServiceDetail2 INNER JOIN PresDetail ON ServiceDetail2.sid = PresDetail.sid)
+                    ON Service.id = ServiceDetail2.gid where PresDetail.id = " + PresID;
+                if (!Database.Query(MedicalVars.dataConnectionString, q, out services))
+                {
+                    ParizMessage.ShowOkMessage("خطای شماره 222", ParizMessageIcon.Error, "Error 222");
+                    return false;
+                }
+                PS.DeleteService();
+                // The insurer is set first: its handler clears and refills the insurer-specific boxes.
+                cbInsurance.SelectedValue = Convert.ToInt32(dr["PT"]);
+                OldPT = SubInsurerCode;
+                if (Text(dr, "ND") != "") datePrescription.SetDate(Text(dr, "ND"));
+                if (Text(dr, "RD") != "") dateRD.SetDate(Text(dr, "RD"));
+                if (Text(dr, "VD") != "") dateExp.SetDate(Text(dr, "VD")); else dateExp.Clear();
+                if (Text(dr, "KD") != "") dateKD.SetDate(Text(dr, "KD"));
+                if (!dr.IsNull("CK") && cbBookletType.Enabled) cbBookletType.SelectedValue = Convert.ToInt32(dr["CK"]);
+                if (!dr.IsNull("RP") && Convert.ToInt32(dr["RP"]) > 0) ntxtRP.Value = Convert.ToInt32(dr["RP"]);
+                txtSN.Text = Text(dr, "SN");
+                if (!dr.IsNull("NN")) ntxtPageNo.Value = Convert.ToInt32(dr["NN"]);
+                if (Text(dr, "GR") == "1") rbMale.Checked = true; else rbFemale.Checked = true;
+                cbDoctorName.SelectedValue = dr["PC"];
+                txtFname.Text = Text(dr, "NE");
+                txtLname.Text = Text(dr, "FY");
+                cb_janbaz.Checked = !dr.IsNull("janbaz") && Convert.ToBoolean(dr["janbaz"]);
+                rb_soldier.Checked = !dr.IsNull("soldier") && Convert.ToBoolean(dr["soldier"]);
+                rbKadr.Checked = !rb_soldier.Checked;
+                dtxtNationalCode._Text = Text(dr, "nationalCode");
+                txtFatherName.Text = Text(dr, "fatherName");
+                txtPhones.Text = Text(dr, "phones");
+                txtAddress.Text = Text(dr, "address");
+                txtFileNumber.Text = Text(dr, "fileNumber");
+                txtHistory.Text = Text(dr, "history");
+                txtComments.Text = Text(dr, "comments");
+                txtJob.Text = Text(dr, "job");
+                txtDrugs.Text = Text(dr, "drugs");
+                string birth = Text(dr, "BirthDate");
+                if (birth.Length == 8) { dateBirth.SetDate(birth); UpdateAgeBox(); }
+                for (int l = 1; l <= 11; l++)
+                    ((CheckBox)gbSickness.Controls["checkBox" + l]).Checked = dr.Table.Columns.Contains("sickness" + l) && !dr.IsNull("sickness" + l) && Convert.ToBoolean(dr["sickness" + l]);
+                PS.LoadFromDataTable(services);
+                RefreshServiceDetail();
+                doctorForConfirm = Text(dr, "DoctorForConfirm");
+                changeExpDate = changeFirstName = changeLastName = false;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Error.SaveToFile(ex, "Error 224");
+                ParizMessage.ShowOkMessage("خطای شماره 224", ParizMessageIcon.Error, "Error 224");
+                return false;
+            }
+        }
+
+        /// <summary>Empties the form for the next prescription; a saved one is loaded again.</summary>
+        private void ClearPrescription()
+        {
+            try
+            {
+                txtFname.Clear(); txtLname.Clear(); txtSN.Clear(); ntxtPageNo.Clear();
+                dateExp.Clear(); dateKD.Clear(); ntxtRP.Clear();
+                rbMale.Checked = true;
+                cb_janbaz.Checked = false;
+                rbKadr.Checked = true;
+                dtxtNationalCode._Text = "";
+                foreach (TextBox t in new[] { txtAge, txtFatherName, txtAddress, txtPhones, txtJob, txtFileNumber, txtHistory, txtDrugs, txtComments })
+                    t.Clear();
+                dateBirth.Clear();
+                for (int l = 1; l <= 11; l++)
+                    ((CheckBox)gbSickness.Controls["checkBox" + l]).Checked = false;
+                doctorForConfirm = "";
+                PS.DeleteService();
+                cbInsurance.Enabled = true;
+                if (PresID != 0)
+                    LoadPrescription();
+                else
+                {
+                    RefreshServiceDetail();
+                    LoadPresCountInThisMonth();
+                }
+                changeExpDate = changeFirstName = changeLastName = false;
+                ActiveControl = txtSN;
+            }
+            catch (Exception ex)
+            {
+                Error.SaveToFile(ex, "Error 226");
+                ParizMessage.ShowOkMessage("خطای شماره 226", ParizMessageIcon.Error, "Error 226");
+            }
+        }
+    }
+}

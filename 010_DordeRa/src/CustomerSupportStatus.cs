@@ -1,0 +1,4 @@
+namespace DordeRa
+{
+    enum CustomerSupportStatus { NoInternet, CustomerNotFound, ComputerDateIsIncorrect, SupportEnded, WithSupport, ErrorOccurred }
+}
