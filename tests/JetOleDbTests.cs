@@ -126,7 +126,7 @@ namespace Suite.Tests
             DataRow r = Query("SELECT SUM(MP) AS SumOfMP, MAX(SID) AS m FROM PresDetail").Rows[0];
             Assert.Equal(25.0, (double)r["SumOfMP"]);
             Assert.Equal(2, (int)r["m"]);
-            Assert.Equal(2L, Database.MaxField(cs, "Doctor", "PC"));
+            Assert.Equal(3L, Database.MaxField(cs, "Doctor", "PC")); // next key
         }
 
         [Fact]

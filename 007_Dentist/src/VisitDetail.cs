@@ -1,3 +1,4 @@
+using Dentist.UpdatePrice;
 namespace Dentist
 {
     class VisitDetail

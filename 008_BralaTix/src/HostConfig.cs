@@ -20,8 +20,8 @@ namespace BralaTix
         private static string _connectionString = "";
         private const string _hostpath1 = "http://vendor-primary.example/software/Host.prz"; 
         private const string _hostpath2 = "http://vendor-secondary.example/software/Host.prz"; 
-        internal const string Domain2 = "http://vendor-secondary.example/";
-        internal const string Domain1 = "http://vendor-primary.example/";
+        internal static string Domain2 { get { return MySQL.ServerAddress("http://vendor-secondary.example/"); } }
+        internal static string Domain1 { get { return MySQL.ServerAddress("http://vendor-primary.example/"); } }
 
         internal static string ConnectionString
         {
@@ -98,7 +98,7 @@ namespace BralaTix
                 {
                     System.Net.WebClient client1 = new System.Net.WebClient();
                     _filename = Environment.GetFolderPath(System.Environment.SpecialFolder.Cookies) + "\\Host" + DateTime.Now.ToBinary() + ".prz";
-                    client1.DownloadFile(_hostpath1, _filename);
+                    client1.DownloadFile(MySQL.ServerAddress(_hostpath1), _filename);
                 }
                 catch
                 {
@@ -106,7 +106,7 @@ namespace BralaTix
                     {
                         System.Net.WebClient client2 = new System.Net.WebClient();
                         _filename = Environment.GetFolderPath(System.Environment.SpecialFolder.Cookies) + "\\Host" + DateTime.Now.ToBinary() + ".prz";
-                        client2.DownloadFile( _hostpath2, _filename);
+                        client2.DownloadFile( MySQL.ServerAddress(_hostpath2), _filename);
                     }
                     catch
                     {

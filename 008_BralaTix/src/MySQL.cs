@@ -14,6 +14,18 @@ namespace BralaTix
         private static string WebPageAddress1 = @"http://primary.example/Software/ralbelio_customer.php";
         private static string WebPageAddress2 = @"http://secondary.example/Software/ralbelio_customer.php";
 
+        /// <summary>
+        /// The maker's server address: the environment variable RALBELIO_SERVER (e.g. http://127.0.0.1:8086), when set, takes the place of
+        /// the scheme and host written in the code; the path and query stay. Every call to the maker's server reads it here.
+        /// </summary>
+        public static string ServerAddress(string address)
+        {
+            string server = Environment.GetEnvironmentVariable("RALBELIO_SERVER");
+            if (string.IsNullOrEmpty(server))
+                return address;
+            return server.TrimEnd('/') + new Uri(address).PathAndQuery;
+        }
+
         public static bool GetDataFromWeb(string request)
         {
             string result;
@@ -24,10 +36,10 @@ namespace BralaTix
         {
             result = "";
 
-            if (GetDataFromWeb(WebPageAddress1, request, out result, filename, postMode, parameters))
+            if (GetDataFromWeb(ServerAddress(WebPageAddress1), request, out result, filename, postMode, parameters))
                 return true;
             else
-                return GetDataFromWeb(WebPageAddress2, request, out result, filename, postMode, parameters);
+                return GetDataFromWeb(ServerAddress(WebPageAddress2), request, out result, filename, postMode, parameters);
         }
 
         private static bool GetDataFromWeb(string web_address, string request, out string result, string filename = "", bool postMode = false, NameValueCollection parameters = null)

@@ -9,6 +9,11 @@ namespace BralaTix
     /// </summary>
     public static class ParizMessage
     {
+        /// <summary>
+        /// For unattended runs (tests): when set, it answers every message (text, caption) and no window opens.
+        /// </summary>
+        public static Func<string, string, DialogResult> Answer;
+
         public static void ShowOkMessage(string text, ParizMessageIcon icon = ParizMessageIcon.Error, string error = "")
         {
             Show(text, error, ParizMessageButtons.OK, icon);
@@ -51,6 +56,8 @@ namespace BralaTix
 
         private static DialogResult Show(string text, string caption, ParizMessageIcon icon, bool yesNo, bool askAgain, ref bool dontAskAgain)
         {
+            if (Answer != null)
+                return Answer(text, caption);
             using (ParizMessageForm frm = new ParizMessageForm())
             {
                 frm.Text = caption;

@@ -53,7 +53,7 @@ namespace DordeRa
             date += MedicalVars.setupCreateDate.Day.ToString("D2");
 
             // The v value is the current time, so every request URL differs.
-            string url = String.Format("http://updates.example/Software/changes.php?p={0}&d={1}&v={2}", MedicalVars.softwareCode1, date, DateTime.Now.ToBinary());
+            string url = BralaTix.MySQL.ServerAddress(String.Format("http://updates.example/Software/changes.php?p={0}&d={1}&v={2}", MedicalVars.softwareCode1, date, DateTime.Now.ToBinary()));
             webBrowser1.Navigate(url);
 
             // The update button starts disabled in the designer and is enabled only here.

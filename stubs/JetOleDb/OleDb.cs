@@ -264,12 +264,11 @@ namespace JetOleDb
 
         public override DataTable GetSchemaTable()
         {
-            var t = new DataTable("SchemaTable");
-            t.Columns.Add("ColumnName");
-            t.Columns.Add("ColumnOrdinal", typeof(int));
-            t.Columns.Add("DataType", typeof(Type));
-            t.Columns.Add("AllowDBNull", typeof(bool));
-            for (int i = 0; i < names.Length; i++) t.Rows.Add(names[i], i, types[i], true);
+            var t = new DataTable("SchemaTable"); // the columns DataTable.Load reads; unknown ones stay DBNull
+            foreach (string c in ("ColumnName ColumnOrdinal DataType AllowDBNull ColumnSize NumericPrecision NumericScale ProviderType IsLong IsUnique IsKey " +
+                "IsRowVersion IsAutoIncrement IsReadOnly IsHidden IsExpression BaseServerName BaseCatalogName BaseSchemaName BaseTableName BaseColumnName").Split(' '))
+                t.Columns.Add(c, typeof(object));
+            for (int i = 0; i < names.Length; i++) t.Rows.Add(names[i], i, types[i], true, -1);
             return t;
         }
 

@@ -1,0 +1,115 @@
+-- Data template of Kiana radiology, laboratory and physiotherapy (DataR|DataL|DataP\Data.mdb), one program (ElmeRix)
+-- on one schema: its service tables carry the rad/lab/phy prefix (MedicalVars.dbPrefix), so all three sets are here.
+-- At the last step RadTasks registers (47). Jet DDL and rows in their plainest working form.
+-- One statement per ';' at a line end.
+
+CREATE TABLE tblVersion(ID INT CONSTRAINT tblVersionPK PRIMARY KEY, Version INT);
+INSERT INTO tblVersion(ID, Version) VALUES(1, 47);
+
+CREATE TABLE Center(DC TEXT(20), KValue INT, newBook BIT, KValueJanbaz INT, KValuePrivate INT, CalcMethod INT);
+INSERT INTO Center(DC, KValue, newBook, KValueJanbaz, KValuePrivate, CalcMethod) VALUES('0', 88000, True, 88000, 88000, 0);
+
+CREATE TABLE Cover(ID INT CONSTRAINT CoverPK PRIMARY KEY, centername TEXT(50), address TEXT(250), tel TEXT(12), mobile TEXT(11),
+  statename TEXT(50), niroo_AccountNo TEXT(50), niroo_BankName TEXT(50), tamin_accountNo TEXT(50), tamin_bankname TEXT(50),
+  taminBankBranch TEXT(50), taminDoctorSpecialty TEXT(50), city TEXT(50), komitehBankName TEXT(50), komitehAccountNo TEXT(50),
+  komitehBranchName TEXT(50));
+INSERT INTO Cover(ID, centername, address, tel, mobile, statename, city) VALUES(1, '', '', '', '', '', '');
+
+CREATE TABLE Doctor(PC INT, PF TEXT(50), PG INT, flag BIT, [2K] INT, PhysType INT, LabSciences BIT, A_InLabCode BIT);
+INSERT INTO Doctor(PC, PF, PG, flag, [2K], PhysType) VALUES(0, 'پزشک', 1, True, 1, 1);
+
+-- Insurance2: insurers (priceStatus d / nd / kh picks the price column); Insurance: sub-insurers.
+CREATE TABLE Insurance2(ID INT CONSTRAINT Insurance2PK PRIMARY KEY, bname TEXT(50), franshiz INT, flag BIT, contractCode TEXT(20),
+  priceStatus TEXT(10));
+INSERT INTO Insurance2 VALUES(103, 'تامین اجتماعی', 30, True, '0', 'd');
+INSERT INTO Insurance2 VALUES(104, 'خدمات درمانی', 30, True, '0', 'd');
+INSERT INTO Insurance2 VALUES(105, 'نیروهای مسلح', 30, True, '0', 'd');
+INSERT INTO Insurance2 VALUES(109, 'کمیته امداد امام خمینی', 0, True, '0', 'd');
+INSERT INTO Insurance2 VALUES(201, 'صنعت نفت', 0, False, '0', 'd');
+CREATE TABLE Insurance(ID INT CONSTRAINT InsurancePK PRIMARY KEY, bname TEXT(50), fordoctor INT, flag BIT, FileName TEXT(50),
+  InsurerCode INT, SubInsurerName TEXT(40), PatientPercent INT, K2InsurerPercent INT, SortIndex INT);
+INSERT INTO Insurance VALUES(103, 'تامین اجتماعی', 1, True, '', 103, 'عادی', 30, 70, 1);
+INSERT INTO Insurance VALUES(104, 'خدمات درمانی', 1, True, '', 104, 'عادی', 30, 70, 2);
+INSERT INTO Insurance VALUES(1051, 'نیروهای مسلح - عادی', 1, True, '', 105, 'عادی', 30, 70, 3);
+INSERT INTO Insurance VALUES(1053, 'نیروهای مسلح - جانبازان', 1, True, '', 105, 'جانبازان', 0, 100, 4);
+INSERT INTO Insurance VALUES(1057, 'نیروهای مسلح - وظیفه', 1, True, '', 105, 'وظیفه', 0, 100, 5);
+INSERT INTO Insurance VALUES(109, 'کمیته امداد امام خمینی', 1, True, '', 109, 'عادی', 0, 100, 6);
+INSERT INTO Insurance VALUES(201, 'صنعت نفت', 1, False, '', 201, 'عادی', 0, 100, 7);
+CREATE TABLE TbInsurerGroup(SubInsurerCode INT NOT NULL, GroupCode INT NOT NULL, InsurerCode INT NOT NULL, PatientPercent INT,
+  K2InsurerPercent INT, CONSTRAINT PK_TbInsurerGroup PRIMARY KEY (SubInsurerCode, GroupCode));
+CREATE TABLE booklettype(id INT, InsuranceID INT, tname TEXT(30));
+INSERT INTO booklettype VALUES(1, 103, 'عادی');
+INSERT INTO booklettype VALUES(2, 103, 'خاص');
+INSERT INTO booklettype VALUES(1, 105, 'عادی');
+CREATE TABLE tbDiagnosis(ID INT CONSTRAINT tbDiagnosisPK PRIMARY KEY, Description TEXT(100));
+INSERT INTO tbDiagnosis VALUES(1, 'کمردرد');
+INSERT INTO tbDiagnosis VALUES(2, 'گردن درد');
+INSERT INTO tbDiagnosis VALUES(3, 'آسیب زانو');
+
+CREATE TABLE Prescription(PID INT, ND TEXT(6), RD TEXT(6), VD TEXT(8), KD TEXT(6), PT INT, CK INT, SN TEXT(20), NN INT, GR TEXT(1),
+  RP INT, PC INT, fname TEXT(40), lname TEXT(40), janbaz BIT, komitehRefer TEXT(50), komitehReferFlag BIT, paraClinicFlag BIT,
+  mama BIT, DoctorCode INT, DoctorName TEXT(40), Diagnosis INT, LD TEXT(10), OldPT INT, Soldier BIT, DoctorSpecialty INT);
+CREATE TABLE PresDetail(pid INT, SID INT, MP INT, MS INT, MR INT, MI INT, OrganID INT, OrganCount INT,
+  ID COUNTER CONSTRAINT PresDetail_PK_ID PRIMARY KEY, TestResult TEXT(10));
+
+-- Service groups and services of each kind (gid groups; one row per insurer and service).
+CREATE TABLE radService(gid INT, gname TEXT(100), flag BIT, groupStatus INT);
+INSERT INTO radService VALUES(11, 'رادیوگرافی', True, 0);
+INSERT INTO radService VALUES(12, 'سونوگرافی', True, 0);
+INSERT INTO radService VALUES(13, 'سی تی اسکن', True, 0);
+CREATE TABLE radServiceDetail(sid INT, gid INT, scode TEXT(20), insuranceType INT, sname TEXT(255), scomment TEXT(255), flag BIT,
+  janbaz BIT, priceD INT, priceND INT, priceKH INT, codeType INT, price INT, franshiz INT, star BIT, prfK DOUBLE, tecK DOUBLE,
+  ansK DOUBLE, equalCode TEXT(10), prfKRVU2 DOUBLE, tecKRVU2 DOUBLE, nameRVU2 TEXT(255), RVU2 BIT, RVU3 BIT);
+INSERT INTO radServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(1, 11, '0700105', 104, 'رادیوگرافی جمجمه', True, False, 1, 0, 0, False, 1.2, 2.5, 0, True);
+INSERT INTO radServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(2, 11, '0700105', 105, 'رادیوگرافی جمجمه', True, False, 1, 0, 0, False, 1.2, 2.5, 0, True);
+INSERT INTO radServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(3, 11, '0000700105', 103, 'رادیوگرافی جمجمه', True, False, 1, 0, 0, False, 1.2, 2.5, 0, True);
+INSERT INTO radServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(4, 12, '0700805', 104, 'سونوگرافی کبد', True, False, 1, 0, 0, False, 3, 2, 0, True);
+INSERT INTO radServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(5, 12, '0000700805', 103, 'سونوگرافی کبد', True, False, 1, 0, 0, False, 3, 2, 0, True);
+CREATE TABLE labService(gid INT, gname TEXT(100), flag BIT, groupStatus INT);
+INSERT INTO labService VALUES(1, 'بیوشیمی', True, 0);
+INSERT INTO labService VALUES(2, 'هماتولوژی', True, 0);
+CREATE TABLE labServiceDetail(sid INT, gid INT, scode TEXT(20), insuranceType INT, sname TEXT(255), scomment TEXT(255), flag BIT,
+  janbaz BIT, priceD INT, priceND INT, priceKH INT, codeType INT, price INT, franshiz INT, star BIT, prfK DOUBLE, tecK DOUBLE,
+  ansK DOUBLE, equalCode TEXT(10), prfKRVU2 DOUBLE, tecKRVU2 DOUBLE, nameRVU2 TEXT(255), RVU2 BIT, RVU3 BIT);
+INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(1, 1, '0800005', 104, 'قند خون ناشتا', True, False, 1, 0, 0, False, 0.5, 1.8, 0, True);
+INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(2, 1, '0000800005', 103, 'قند خون ناشتا', True, False, 1, 0, 0, False, 0.5, 1.8, 0, True);
+INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(3, 2, '0800505', 104, 'شمارش کامل خون', True, False, 1, 0, 0, False, 0.7, 2.5, 0, True);
+CREATE TABLE phyService(gid INT, gname TEXT(100), flag BIT, groupStatus INT);
+INSERT INTO phyService VALUES(1, 'فیزیوتراپی', True, 0);
+CREATE TABLE phyServiceDetail(sid INT, gid INT, scode TEXT(20), insuranceType INT, sname TEXT(255), scomment TEXT(255), flag BIT,
+  janbaz BIT, priceD INT, priceND INT, priceKH INT, codeType INT, price INT, franshiz INT, star BIT, prfK DOUBLE, tecK DOUBLE,
+  ansK DOUBLE, equalCode TEXT(10), prfKRVU2 DOUBLE, tecKRVU2 DOUBLE, nameRVU2 TEXT(255), RVU2 BIT, RVU3 BIT);
+INSERT INTO phyServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(1, 1, '0901105', 104, 'فیزیوتراپی هر جلسه', True, False, 1, 0, 0, False, 0.6, 1.1, 0, True);
+INSERT INTO phyServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(2, 1, '0000901105', 103, 'فیزیوتراپی هر جلسه', True, False, 1, 0, 0, False, 0.6, 1.1, 0, True);
+
+-- Coefficients (KValue.LoadKValue) and the K values of the last price year.
+CREATE TABLE TbKValue(KType TEXT(100) CONSTRAINT ServiceGroupCodeConstraint PRIMARY KEY, KValue INT);
+INSERT INTO TbKValue VALUES('ProfessionalK', 1119000);
+INSERT INTO TbKValue VALUES('TechnicalK', 1074000);
+INSERT INTO TbKValue VALUES('PrivateProfessionalK', 2238000);
+INSERT INTO TbKValue VALUES('PrivateTechnicalK', 2148000);
+INSERT INTO TbKValue VALUES('NirooProfessionalK', 1119000);
+INSERT INTO TbKValue VALUES('NirooTechnicalK', 1074000);
+INSERT INTO TbKValue VALUES('JanbazProfessionalK', 1119000);
+INSERT INTO TbKValue VALUES('JanbazTechnicalK', 1074000);
+INSERT INTO TbKValue VALUES('SoldierProfessionalK', 1119000);
+INSERT INTO TbKValue VALUES('SoldierTechnicalK', 1074000);
+CREATE TABLE TbKValueAdv(ID INT NOT NULL CONSTRAINT TbKValueAdvPK PRIMARY KEY, PriceTypeCode SHORT NOT NULL, KTypeCode SHORT NOT NULL,
+  K2 SHORT NOT NULL, TotalCost INT NOT NULL, InsShare INT NOT NULL, PatientShare INT NOT NULL, PriceTypeComment TEXT(50) NOT NULL,
+  KTypeComment TEXT(50) NOT NULL, TotalCostNirooPrivatePhy INT, CalcYear INT);
+INSERT INTO TbKValueAdv VALUES(1, 0, 1, -1, 1119000, 1119000, 0, 'دولتی', 'حرفه ای', 0, 1402);
+INSERT INTO TbKValueAdv VALUES(2, 0, 2, -1, 1074000, 1074000, 0, 'دولتی', 'فنی', 0, 1402);
+
+CREATE TABLE Paramaters(ParamName TEXT(255) CONSTRAINT ParamatersParamNameConstraint PRIMARY KEY, ParamValue TEXT(255),
+  IsMainParam BIT);
+INSERT INTO Paramaters VALUES('Price1402StartMonth', '1', True);
