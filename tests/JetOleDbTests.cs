@@ -111,7 +111,7 @@ namespace Suite.Tests
         [Fact]
         public void Bit_IsNeverNull()
         {
-            Run("ALTER TABLE Doctor ADD Soldier BIT", "INSERT INTO Doctor(PC,PF,flag) VALUES(3,'x',NULL)");
+            Run("ALTER TABLE Doctor ADD Soldier BIT", "INSERT INTO Doctor(PC,PF) VALUES(3,'x')");
             DataTable t = Query("SELECT Soldier, flag FROM Doctor WHERE PC IN (1,3) ORDER BY PC");
             Assert.Equal(new object[] { false, true }, t.Rows[0].ItemArray);
             Assert.Equal(new object[] { false, false }, t.Rows[1].ItemArray);

@@ -788,8 +788,8 @@ namespace RadMain
 
                 //بررسی تکراری بودن نسخه
                 datePrescription.IsPersianDate(out date);
-                string ND = DateAdv.PersinaDateTimeToString(date);
-                ND = ND.Substring(2, 2) + ND.Substring(5, 2) + ND.Substring(8, 2);
+                // The date saved as ND (the last session for Niroo), so a saved copy is found.
+                string ND = PrescriptionDate;
                 var pageNo = insuranceID == (int)GlobalTasks.InsuranceType.Komitehdolat ? 0 : (int)ntxtPageNo.Value;
                 if (GlobalTasks.IsDuplicatePres(txtSN.Text.Trim(), pageNo, ND, (int)cbInsurance.SelectedValue, PresID))
                 {

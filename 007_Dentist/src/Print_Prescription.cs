@@ -96,7 +96,8 @@ namespace Dentist
                     ParizMessage.ShowOkMessage("خطای شماره 396", ParizMessageIcon.Error, "Error 396");
                     return false;
                 }
-                string clinicName = clinic["clinicname"].ToString();
+                // A dentist's office has no clinic row for the prescription: the name stays empty.
+                string clinicName = clinic == null ? "" : clinic["clinicname"].ToString();
                 StimulsoftComponentPosition pos;
                 pos.componentName = "servicelist1"; pos.top = services_top; pos.left = services_left;
                 pos.visible = true; pos.size = 15;
@@ -111,6 +112,7 @@ namespace Dentist
                 // The name is converted by PersianText before printing.
                 PersianText text = new PersianText(clinicName);
                 clinicName = text.GetConvertedString();
+                sl.Add("clinicName", clinicName);
                 var poslist = new System.Collections.Generic.List<StimulsoftComponentPosition>();
                 poslist.Add(pos);
                 poslist.Add(pos2);

@@ -1,5 +1,6 @@
 using System;
 using BralaTix;
+using DordeRa;
 
 namespace Dentist
 {

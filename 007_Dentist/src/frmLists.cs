@@ -155,8 +155,7 @@ namespace Dentist
             object[] values = new object[Fields.Length];
             for (int i = 0; i < Fields.Length; i++)
                 values[i] = boxes[i].Text.Trim();
-            if (Sql.Run("DELETE FROM Cover WHERE ID=1") &&
-                Sql.Run("INSERT INTO Cover(ID, " + string.Join(", ", Fields) + ") VALUES(1" + new string(',', Fields.Length).Replace(",", ", ?") + ")", values))
+            if (Sql.Run("UPDATE Cover SET " + string.Join("=?, ", Fields) + "=? WHERE ID=1", values))
             {
                 ParizMessage.ShowOkMessage("اطلاعات با موفقیت ثبت گردید!", ParizMessageIcon.Information, "روکش");
                 Close();

@@ -190,7 +190,7 @@ namespace Dentist
                 foreach (DataRow r in dt.Rows) txtLname.AutoCompleteCustomSource.Add(Convert.ToString(r[0]));
         }
 
-        private static string Text(DataRow dr, string column)
+        private static string Field(DataRow dr, string column)
         {
             return dr.IsNull(column) ? "" : Convert.ToString(dr[column]);
         }
@@ -219,37 +219,37 @@ namespace Dentist
                 // The insurer is set first: its handler clears and refills the insurer-specific boxes.
                 cbInsurance.SelectedValue = Convert.ToInt32(dr["PT"]);
                 OldPT = SubInsurerCode;
-                if (Text(dr, "ND") != "") datePrescription.SetDate(Text(dr, "ND"));
-                if (Text(dr, "RD") != "") dateRD.SetDate(Text(dr, "RD"));
-                if (Text(dr, "VD") != "") dateExp.SetDate(Text(dr, "VD")); else dateExp.Clear();
-                if (Text(dr, "KD") != "") dateKD.SetDate(Text(dr, "KD"));
+                if (Field(dr, "ND") != "") datePrescription.SetDate(Field(dr, "ND"));
+                if (Field(dr, "RD") != "") dateRD.SetDate(Field(dr, "RD"));
+                if (Field(dr, "VD") != "") dateExp.SetDate(Field(dr, "VD")); else dateExp.Clear();
+                if (Field(dr, "KD") != "") dateKD.SetDate(Field(dr, "KD"));
                 if (!dr.IsNull("CK") && cbBookletType.Enabled) cbBookletType.SelectedValue = Convert.ToInt32(dr["CK"]);
                 if (!dr.IsNull("RP") && Convert.ToInt32(dr["RP"]) > 0) ntxtRP.Value = Convert.ToInt32(dr["RP"]);
-                txtSN.Text = Text(dr, "SN");
+                txtSN.Text = Field(dr, "SN");
                 if (!dr.IsNull("NN")) ntxtPageNo.Value = Convert.ToInt32(dr["NN"]);
-                if (Text(dr, "GR") == "1") rbMale.Checked = true; else rbFemale.Checked = true;
+                if (Field(dr, "GR") == "1") rbMale.Checked = true; else rbFemale.Checked = true;
                 cbDoctorName.SelectedValue = dr["PC"];
-                txtFname.Text = Text(dr, "NE");
-                txtLname.Text = Text(dr, "FY");
+                txtFname.Text = Field(dr, "NE");
+                txtLname.Text = Field(dr, "FY");
                 cb_janbaz.Checked = !dr.IsNull("janbaz") && Convert.ToBoolean(dr["janbaz"]);
                 rb_soldier.Checked = !dr.IsNull("soldier") && Convert.ToBoolean(dr["soldier"]);
                 rbKadr.Checked = !rb_soldier.Checked;
-                dtxtNationalCode._Text = Text(dr, "nationalCode");
-                txtFatherName.Text = Text(dr, "fatherName");
-                txtPhones.Text = Text(dr, "phones");
-                txtAddress.Text = Text(dr, "address");
-                txtFileNumber.Text = Text(dr, "fileNumber");
-                txtHistory.Text = Text(dr, "history");
-                txtComments.Text = Text(dr, "comments");
-                txtJob.Text = Text(dr, "job");
-                txtDrugs.Text = Text(dr, "drugs");
-                string birth = Text(dr, "BirthDate");
+                dtxtNationalCode._Text = Field(dr, "nationalCode");
+                txtFatherName.Text = Field(dr, "fatherName");
+                txtPhones.Text = Field(dr, "phones");
+                txtAddress.Text = Field(dr, "address");
+                txtFileNumber.Text = Field(dr, "fileNumber");
+                txtHistory.Text = Field(dr, "history");
+                txtComments.Text = Field(dr, "comments");
+                txtJob.Text = Field(dr, "job");
+                txtDrugs.Text = Field(dr, "drugs");
+                string birth = Field(dr, "BirthDate");
                 if (birth.Length == 8) { dateBirth.SetDate(birth); UpdateAgeBox(); }
                 for (int l = 1; l <= 11; l++)
                     ((CheckBox)gbSickness.Controls["checkBox" + l]).Checked = dr.Table.Columns.Contains("sickness" + l) && !dr.IsNull("sickness" + l) && Convert.ToBoolean(dr["sickness" + l]);
                 PS.LoadFromDataTable(services);
                 RefreshServiceDetail();
-                doctorForConfirm = Text(dr, "DoctorForConfirm");
+                doctorForConfirm = Field(dr, "DoctorForConfirm");
                 changeExpDate = changeFirstName = changeLastName = false;
                 return true;
             }

@@ -10,7 +10,6 @@ namespace Dentist
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Data;
-    using System.Data.OleDb;
     using System.Diagnostics;
     using System.Drawing;
     using System.IO;

@@ -1,0 +1,15 @@
+// Stand-in for the AnyDesk remote-support program (not the real one): it only says that remote support is not
+// available on this machine.
+using System.Windows.Forms;
+
+namespace AnyDeskStandIn
+{
+    static class Program
+    {
+        static void Main()
+        {
+            MessageBox.Show("پشتیبانی از راه دور (AnyDesk) در این سیستم در دسترس نیست.", "AnyDesk", MessageBoxButtons.OK, MessageBoxIcon.Information,
+                MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
+        }
+    }
+}
