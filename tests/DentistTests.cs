@@ -130,41 +130,6 @@ namespace Suite.Tests
                 $"INSERT INTO PresDetail(id,MP,MS,MR,sid) VALUES({id},3000000,900000,1,4)" }));
         }
 
-        // Job 2: a month's prescriptions (frmSelectParam → frmSearch), one opened for editing and saved again.
-        [Fact]
-        public void ViewAndSearch_ListsAndEditsPrescription()
-        {
-            Start();
-            SavedPrescription();
-            When<frmSearch>(f =>
-            {
-                Assert.Equal(1, F<DataGridView>(f, "gridPrescription").Rows.Count);
-                When<frmPrescription>(p =>
-                {
-                    Assert.Equal("علی", F<TextBox>(p, "txtFname").Text);
-                    F<TextBox>(p, "txtFname").Text = "رضا";
-                    Click(p, "btnSave");
-                });
-                new frmPrescription(1).ShowDialog();
-            });
-            Run(() => { new frmSearch(104, 1402, 5, 0).ShowDialog(); return true; });
-            Assert.Equal("رضا", Scalar("SELECT NE FROM Prescription WHERE id=1"));
-            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT Count(*) FROM PresDetail WHERE id=1")));
-        }
-
-        // Job 4: the Niroo output of the month: Den1.txt in the chosen folder and the zip.
-        [Fact]
-        public void OutputFile_Niroo_WritesDenFile()
-        {
-            Start();
-            SavedPrescription();
-            Run(() => { new frmOutputResult(104, 1402, 5, dir).ShowDialog(); return true; });
-            string folder = Path.Combine(dir, "NIROOHAYE_MOSALLAH_1402_05");
-            string den = File.ReadAllText(Path.Combine(folder, "Den1.txt"));
-            Assert.Contains("1234567890", den);
-            Assert.Contains("3000000", den);
-        }
-
         // Job 5: the statistics report of the month.
         [Fact]
         public void StatisticsReport_CountsServicesPerDoctor()

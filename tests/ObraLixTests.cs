@@ -13,8 +13,11 @@ namespace Suite.Tests
     /// <summary>Sets the state a passed licence check leaves: the Kiana data file (from its template) as the connection.</summary>
     public class ObraLixData
     {
+        public static readonly List<string> Messages = new List<string>();
+
         public ObraLixData()
         {
+            ParizMessage.Answer = (text, caption) => { Messages.Add(caption + ": " + text); return System.Windows.Forms.DialogResult.OK; };
             string dir = Path.Combine(Path.GetTempPath(), "obralix_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             using (var zip = File.Create(dir + "/t.zip")) DordeRa.Activation.ActivationModule.CopyStream(MedicalDatabase.AppStream.Kiana, zip);

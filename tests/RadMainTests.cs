@@ -43,6 +43,7 @@ namespace Suite.Tests
             MedicalVars.activationStatus = true;
             DordeRa.Activation.ActivationModule.LastResult = new DordeRa.Activation.ActivationResult { ProgramType = type, IsClinic = true, CustomerCode = "E1234", CustomerName = "مرکز نمونه" };
             messages.Clear();
+            AppDomain.CurrentDomain.UnhandledException += (s, e) => File.AppendAllText("/tmp/radmsgs.txt", e.ExceptionObject.ToString());
             ParizMessage.Answer = (text, caption) => { messages.Add(caption + ": " + text); return text.TrimEnd().EndsWith("؟") ? DialogResult.Yes : DialogResult.OK; };
             Assert.True(MedicalEvents.LoadCenterData(), string.Join("\n", messages));
         }
@@ -173,7 +174,12 @@ namespace Suite.Tests
                 When<frmSearch>(s =>
                 {
                     Assert.Equal(1, F<DataGridView>(s, "gridPrescription").Rows.Count);
-                    When<Form>(f => { F<TextBox>(f, "txtFname").Text = "حسن"; Click(f, "btnSave"); });
+                    When<Form>(f =>
+                    {
+                        F<TextBox>(f, "txtFname").Text = "حسن";
+                        F<DateBox>(f, "datePrescription").SetDate("020510"); // physiotherapy keeps the last session (Niroo) as ND
+                        Click(f, "btnSave");
+                    });
                     Call(s, "gridPrescription_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
                 });
                 Click(p, "btnOk");
@@ -203,6 +209,38 @@ namespace Suite.Tests
             Run(MedicalEvents.SearchPrescription);
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Prescription")));
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM PresDetail")));
+        }
+
+        // Job 4: insurance output wizard (start -> setting -> path -> result): the insurer's text file, the lists and covers, then the zip.
+        [Theory]
+        [InlineData(Type.KianaRad, InsuranceType.Niroo, "NIROOHAYE_MOSALLAH_1402_05", "RAD1.TXT")]
+        [InlineData(Type.KianaLab, InsuranceType.Niroo, "NIROOHAYE_MOSALLAH_1402_05", "AZM1.TXT")]
+        [InlineData(Type.Physiotherapy, InsuranceType.Niroo, "NIROOHAYE_MOSALLAH_1402_05", "FIZ.TXT")]
+        public void Output_WritesInsurerFilesListsAndZip(Type type, InsuranceType insurer, string folder, string file)
+        {
+            Start(type);
+            NewPrescription(type);
+            string path = Path.Combine(Path.GetTempPath(), "radout_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(path);
+            When<frmOutput>(o =>
+            {
+                Form page = F<Form>(o, "_current_form");
+                F<ComboBox>(page, "cbInsurance").SelectedValue = (int)insurer;
+                F<NumberTextBox>(page, "ntxtYear").Value = 1402;
+                F<ComboBox>(page, "cbMonth").SelectedIndex = F<ComboBox>(page, "cbMonthTo").SelectedIndex = 4;
+                Click(o, "btnNext");
+                Click(o, "btnNext");
+                F<TextBox>(F<Form>(o, "_current_form"), "txtPath").Text = path;
+                Click(o, "btnNext");
+                ListView list = F<ListView>(F<Form>(o, "_current_form"), "listView1");
+                list.Items[list.Items.Count - 1].Selected = true;
+                Call(F<Form>(o, "_current_form"), "listView1_Click");
+            });
+            Run(MedicalEvents.OutputFile);
+            string[] files = Directory.GetFiles(Path.Combine(path, folder)).Select(Path.GetFileName).ToArray();
+            Assert.Contains(file, files);
+            Assert.Contains(files, f => f.EndsWith(".pdf"));
+            Assert.True(File.Exists(Path.Combine(path, folder + ".zip")));
         }
     }
 }

@@ -129,6 +129,8 @@ namespace RadMain
                 }
             }
 
+            // The last item zips the output folder (listView1_Click).
+            listView1.Items.Add("فایل فشرده (zip)", 0);
             lblResult.Visible = true;
             btnOpenFolder.Visible = true;
         }
