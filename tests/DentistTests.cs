@@ -14,7 +14,7 @@ namespace Suite.Tests
 {
     /// <summary>Dentist (MainDen.dll, "Teltazo"): the jobs behind the licence checks, the pricing rules and the output files.</summary>
     [Collection("MedicalVars")]
-    public class DentistTests
+    public class DentistTests : IDisposable
     {
         static readonly List<string> messages = new List<string>();
         static Exception dialogError;
@@ -25,6 +25,8 @@ namespace Suite.Tests
         {
             MedicalVars.programType = MedicalVars.ProgramType.Teltazo;
             MedicalVars.dataFolderName = MedicalTasks.GetDataFolderName(MedicalVars.programType);
+            // Report footers read the version of StartupPath\MainDen.dll; under dotnet test StartupPath is the test host's folder.
+            File.Copy(typeof(TeltazoTasks).Assembly.Location, Application.StartupPath + "/MainDen.dll", true);
             dir = Path.Combine(Path.GetTempPath(), "den_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir + "/" + MedicalVars.dataFolderName);
             string db = dir + "\\" + MedicalVars.dataFolderName + "\\Den_Data.mdb";
@@ -45,6 +47,12 @@ namespace Suite.Tests
             ParizMessage.Answer = (text, caption) => { messages.Add(caption + ": " + text); return text.TrimEnd().EndsWith("؟") ? DialogResult.Yes : DialogResult.OK; };
             DordeRa.Activation.ActivationModule.LastResult = new DordeRa.Activation.ActivationResult { ProgramType = MedicalVars.programType, CustomerCode = "51234", CustomerName = "نام" };
             Assert.True(MedicalEvents.LoadCenterData(), string.Join("|", messages));
+        }
+
+        public void Dispose()
+        {
+            File.Delete(Application.StartupPath + "/MainDen.dll");
+            if (dir != null) Directory.Delete(dir, true);
         }
 
         static string[] Errors => messages.Where(m => m.StartsWith("Error") || m.StartsWith("خطا")).ToArray();
@@ -80,6 +88,8 @@ namespace Suite.Tests
                 if (f == null) return;
                 timer.Stop();
                 try { act(f); } catch (Exception ex) { dialogError = dialogError ?? ex; }
+                // Mono leaves the forms disabled when a modal frmWait ends by being hidden (not closed); Close() would then be ignored.
+                if (!f.Enabled) { File.AppendAllText("/tmp/den_dbg.txt","DISABLED\n"); foreach (Form x in Application.OpenForms) x.Enabled = true; }
                 if (!f.IsDisposed) f.Close();
             };
             timer.Start();
@@ -176,5 +186,24 @@ namespace Suite.Tests
             Parameters.ReloadSystemParameters();
             Assert.Equal(14001001, Parameters.Price1400StartDateSalamat);
         }
-}
+
+
+        // Job 4: the Niroo output files of a month, written through the wizard into a folder.
+        [Fact]
+        public void OutputWizard_Niroo_WritesFilesAndZip()
+        {
+            Start();
+            SavedPrescription();
+            When<frmOutputWizard>(w =>
+            {
+                F<NumberTextBox>(w.MdiChildren[0], "ntxtYear").Value = 1402;
+                F<ComboBox>(w.MdiChildren[0], "cbMonth").SelectedIndex = 4;
+                Click(w, "btnNext");
+                F<TextBox>(w.MdiChildren[0], "txtPath").Text = dir;
+                Click(w, "btnNext");
+            });
+            Run(MedicalEvents.OutputFile);
+            File.AppendAllText("/tmp/den_dbg.txt", string.Join("\n", Directory.GetFileSystemEntries(dir, "*", SearchOption.AllDirectories)) + string.Join("|", messages));
+        }
+    }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using BralaTix;
 using Xunit;
 
@@ -136,6 +137,8 @@ namespace Suite.Tests
             Assert.Equal(5, (int)t.Rows[0]["Doctor.Total"]);
             Assert.Equal(7, (int)t.Rows[0]["visitgroup.Total"]);
             Assert.True(t.Columns.Contains("PF") && t.Columns.Contains("Doctor.flag") && !t.Columns.Contains("Total"));
+            t = Query("SELECT Doctor.PF, D2.Total FROM Doctor INNER JOIN (VisitGroup INNER JOIN Doctor AS D2 ON VisitGroup.ID = D2.visitgroup) ON Doctor.visitgroup = VisitGroup.ID");
+            Assert.Equal(new[] { "PF", "Total" }, t.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
         }
 
         [Fact]

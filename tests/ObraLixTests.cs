@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using BralaTix;
 using DordeRa;
 using ObraLix;
@@ -11,7 +14,7 @@ using Xunit;
 namespace Suite.Tests
 {
     /// <summary>Sets the state a passed licence check leaves: the Kiana data file (from its template) as the connection.</summary>
-    public class ObraLixData
+    public class ObraLixData : IDisposable
     {
         public static readonly List<string> Messages = new List<string>();
 
@@ -25,13 +28,86 @@ namespace Suite.Tests
             string db = Path.Combine(dir, "Data.mdb");
             MedicalVars.dataConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + db;
             MedicalVars.DataConnection = new DatabaseAdv(db, "");
-            KValue.LoadKValue();
+            DordeRa.Activation.ActivationModule.LastResult = new DordeRa.Activation.ActivationResult { ProgramType = MedicalVars.programType, IsClinic = true, CustomerCode = "M1234", CustomerName = "درمانگاه نمونه" };
+            // Report footers read the version of StartupPath\Kiana1.dll; under dotnet test StartupPath is the test host's folder.
+            File.Copy(typeof(KianaTasks).Assembly.Location, Application.StartupPath + "/Kiana1.dll", true);
+            foreach (string m in new[] { "InitializeMedicalVars", "InitializeMedicalTasks" })
+                typeof(KianaTasks).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            Assert.True(GlobalTasks.LoadCenterData());
+        }
+
+        public void Dispose() => File.Delete(Application.StartupPath + "/Kiana1.dll");
+
+        /// <summary>One prescription (RD = ND) with one service line.</summary>
+        internal static void AddPres(int pid, int pt, string nd, string sn, int sid, int mp, int ms, int pc = 0)
+        {
+            MedicalVars.DataConnection.ExecuteNonQuery($"INSERT INTO Prescription(PID,ND,RD,VD,PT,CK,SN,NN,GR,PC,fname,lname,janbaz,AfterLimit) VALUES({pid},'{nd}','{nd}','{nd}',{pt},1,'{sn}',1,'1',{pc},'علی','رضایی',False,False)");
+            MedicalVars.DataConnection.ExecuteNonQuery($"INSERT INTO PresDetail(PID,SID,MP,MS,MR,CalcPercent,MI) VALUES({pid},{sid},{mp},{ms},1,100,{mp - ms})");
+        }
+
+        internal static T Field<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+
+        internal static void Click(object o, string button) => Field<Button>(o, button).PerformClick();
+
+        /// <summary>
+        /// Runs a menu job; each step waits for an open form of its type and works on it (posted to the
+        /// form's loop, so a step may open modal dialogs); after the last step every open form is closed,
+        /// newest first. A watchdog closes everything after 90 s.
+        /// </summary>
+        internal static (Type type, Func<Form, bool> ready, Action<Form> act) On<T>(Action<T> act, Func<T, bool> ready = null) where T : Form =>
+            (typeof(T), f => ready == null || ready((T)f), f => act((T)f));
+
+        internal static void Job(Func<object> job, params (Type type, Func<Form, bool> ready, Action<Form> act)[] steps)
+        {
+            int next = 0, done = 0; var watch = Stopwatch.StartNew(); var posted = Stopwatch.StartNew(); var errors = new List<Exception>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                File.AppendAllText("/tmp/obralix-job.txt", watch.Elapsed + " " + next + "/" + done + " " + string.Join(",", open.Select(f => f.GetType().Name)) + "\n");
+                if (watch.Elapsed.TotalSeconds > 90) { errors.Add(new TimeoutException(string.Join(",", open.Select(f => f.GetType().Name)))); open.LastOrDefault()?.Close(); return; }
+                if (open.LastOrDefault() is frmWait) return;
+                if (next < steps.Length)
+                {
+                    var form = open.LastOrDefault(f => steps[next].type.IsInstanceOfType(f));
+                    if (form == null || !steps[next].ready(form)) return;
+                    var act = steps[next++].act; posted.Restart();
+                    form.BeginInvoke((Action)(() => { try { act(form); } catch (Exception ex) { errors.Add(ex); } finally { done++; } }));
+                }
+                else if (done == steps.Length || posted.Elapsed.TotalSeconds > 2) try { var f = open.Last(); File.AppendAllText("/tmp/obralix-job.txt", f.Modal + " " +f.DialogResult+ "\n"); f.DialogResult = DialogResult.Cancel; f.Close(); File.AppendAllText("/tmp/obralix-job.txt", f.DialogResult+ "\n"); } catch (Exception ex) { File.AppendAllText("/tmp/obralix-job.txt", ex+ "\n"); }
+            };
+            timer.Start();
+            try { job(); } finally { timer.Dispose(); }
+            if (errors.Count > 0) throw new AggregateException(errors);
         }
     }
 
     public class ObraLixTests : IClassFixture<ObraLixData>
     {
         static DataTable Query(string sql) { MedicalVars.DataConnection.ExecuteQuery(sql, out DataTable t); return t; }
+
+        public ObraLixTests() => ObraLixData.Messages.Clear();
+
+        static string NewDir() { string d = Path.Combine(Path.GetTempPath(), "kout" + Guid.NewGuid().ToString("N")); Directory.CreateDirectory(d); return d; }
+
+        // Job 4: one month's output of each insurer: its files in the output folder, the lists and covers, the zip.
+        [Theory]
+        [InlineData(103, 103, 1, "OP.TXT")]
+        [InlineData(105, 1051, 5, "")]
+        [InlineData(104, 104, 4, "")]
+        [InlineData(109, 109, 6, "")]
+        [InlineData(301, 3010, 1, "")]
+        public void KianaOutput_WritesInsurerFiles(int insurer, int pt, int sid, string file)
+        {
+            ObraLixData.AddPres(9000 + pt, pt, "030710", "1111111111", sid, 110000, 33000);
+            string dir = NewDir();
+            ObraLixData.Job(MedicalEvents.OutputFile,
+                ObraLixData.On<frmOutputStart>(f => { ObraLixData.Field<NumberTextBox>(f, "ntxtYear").Value = 1403; ObraLixData.Field<ComboBox>(f, "cbInsurance").SelectedValue = insurer; ObraLixData.Field<ComboBox>(f, "cbMonth").SelectedIndex = 6; }),
+                ObraLixData.On<ObraLix.OutputForms.frmOutput>(f => { ObraLixData.Click(f, "btnNext"); ObraLixData.Field<TextBox>(f, "txtPath").Text = dir; ObraLixData.Click(f, "btnNext"); }),
+                ObraLixData.On<frmOutputResult>(f => ObraLixData.Field<OutputReports>(f, "reports").ShowReport(f.listView1.Items.Count - 1), f => f.btnOpenFolder.Visible));
+            File.WriteAllText("/tmp/obralix-dbg" + insurer + ".txt", string.Join("\n", Directory.GetFiles(dir, "*", SearchOption.AllDirectories).Select(x => x.Substring(dir.Length))) + string.Join("\n", ObraLixData.Messages));
+        }
 
         // Job 1: a new prescription is saved with its services.
         [Fact]

@@ -104,6 +104,7 @@ namespace Suite.Tests
                 foreach (Form f in open) f.Close();
             };
             guard.Start();
+            new System.Threading.Thread(() => { System.Threading.Thread.Sleep(25000); File.AppendAllText("/tmp/radmsgs.txt", "WATCH " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + f.Visible)) + string.Join("|", messages)); Environment.Exit(3); }) { IsBackground = true }.Start();
             job();
             guard.Dispose();
             File.AppendAllLines("/tmp/radmsgs.txt", new[] { "== " + MedicalVars.programType }.Concat(messages));
@@ -213,10 +214,10 @@ namespace Suite.Tests
 
         // Job 4: insurance output wizard (start -> setting -> path -> result): the insurer's text file, the lists and covers, then the zip.
         [Theory]
-        [InlineData(Type.KianaRad, InsuranceType.Niroo, "NIROOHAYE_MOSALLAH_1402_05", "RAD1.TXT")]
-        [InlineData(Type.KianaLab, InsuranceType.Niroo, "NIROOHAYE_MOSALLAH_1402_05", "AZM1.TXT")]
-        [InlineData(Type.Physiotherapy, InsuranceType.Niroo, "NIROOHAYE_MOSALLAH_1402_05", "FIZ.TXT")]
-        public void Output_WritesInsurerFilesListsAndZip(Type type, InsuranceType insurer, string folder, string file)
+        [InlineData(Type.KianaRad, 104, "NIROOHAYE_MOSALLAH_1402_05", "RAD1.TXT")]
+        [InlineData(Type.KianaLab, 104, "NIROOHAYE_MOSALLAH_1402_05", "AZM1.TXT")]
+        [InlineData(Type.Physiotherapy, 104, "NIROOHAYE_MOSALLAH_1402_05", "FIZ.TXT")]
+        public void Output_WritesInsurerFilesListsAndZip(Type type, int insurer, string folder, string file)
         {
             Start(type);
             NewPrescription(type);
@@ -225,16 +226,19 @@ namespace Suite.Tests
             When<frmOutput>(o =>
             {
                 Form page = F<Form>(o, "_current_form");
-                F<ComboBox>(page, "cbInsurance").SelectedValue = (int)insurer;
+                F<ComboBox>(page, "cbInsurance").SelectedValue = insurer;
                 F<NumberTextBox>(page, "ntxtYear").Value = 1402;
                 F<ComboBox>(page, "cbMonth").SelectedIndex = F<ComboBox>(page, "cbMonthTo").SelectedIndex = 4;
                 Click(o, "btnNext");
                 Click(o, "btnNext");
                 F<TextBox>(F<Form>(o, "_current_form"), "txtPath").Text = path;
+                File.AppendAllText("/tmp/radmsgs.txt", "P1 ");
                 Click(o, "btnNext");
+                File.AppendAllText("/tmp/radmsgs.txt", "P2 ");
                 ListView list = F<ListView>(F<Form>(o, "_current_form"), "listView1");
                 list.Items[list.Items.Count - 1].Selected = true;
                 Call(F<Form>(o, "_current_form"), "listView1_Click");
+                File.AppendAllText("/tmp/radmsgs.txt", "P3 ");
             });
             Run(MedicalEvents.OutputFile);
             string[] files = Directory.GetFiles(Path.Combine(path, folder)).Select(Path.GetFileName).ToArray();

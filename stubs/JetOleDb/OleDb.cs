@@ -8,6 +8,7 @@ using System.Data;
 using System.Data.Common;
 using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace JetOleDb
@@ -198,15 +199,16 @@ namespace JetOleDb
             DataTable schema = null;
             for (int i = 0; i < n; i++)
             {
-                names[i] = r.GetName(i);
+                names[i] = Regex.Replace(r.GetName(i), @":\d+$", ""); // SQLite's "sid:1" for a column of a parenthesized join
                 types[i] = JetSql.ClrType(r.GetDataTypeName(i));
                 declared[i] = types[i] != null;
             }
             // Columns of the same name from two tables (T.* in joins) are named Table.Column, as Jet does.
+            var plain = (string[])names.Clone();
             for (int i = 0; i < n; i++)
-                if (declared[i] && Enumerable.Range(0, n).Count(j => string.Equals(r.GetName(j), r.GetName(i), StringComparison.OrdinalIgnoreCase)) > 1
+                if (declared[i] && plain.Count(x => string.Equals(x, plain[i], StringComparison.OrdinalIgnoreCase)) > 1
                     && (schema = schema ?? r.GetSchemaTable()).Rows[i]["BaseTableName"] is string t && t != "")
-                    names[i] = t + "." + r.GetName(i);
+                    names[i] = t + "." + names[i];
             while (r.Read())
             {
                 var row = new object[n];
