@@ -89,7 +89,7 @@ namespace Suite.Tests
                 timer.Stop();
                 try { act(f); } catch (Exception ex) { dialogError = dialogError ?? ex; }
                 // Mono leaves the forms disabled when a modal frmWait ends by being hidden (not closed); Close() would then be ignored.
-                if (!f.Enabled) { File.AppendAllText("/tmp/den_dbg.txt","DISABLED\n"); foreach (Form x in Application.OpenForms) x.Enabled = true; }
+                if (!f.Enabled) { /*TMP*/ foreach (Form x in Application.OpenForms) x.Enabled = true; }
                 if (!f.IsDisposed) f.Close();
             };
             timer.Start();
@@ -98,7 +98,16 @@ namespace Suite.Tests
         static void Run(Func<object> job)
         {
             dialogError = null;
-            job();
+            // Watchdog: a dialog still open after 30 s fails the test and is closed rather than hanging the run.
+            var dog = new Timer { Interval = 30000 };
+            dog.Tick += (s, e) =>
+            {
+                dog.Stop();
+                dialogError = dialogError ?? new TimeoutException(string.Join(",", Application.OpenForms.Cast<Form>().Select(x => x.Name)));
+                foreach (Form x in Application.OpenForms.Cast<Form>().Reverse().ToList()) { x.Enabled = true; x.Close(); }
+            };
+            dog.Start();
+            try { job(); } finally { dog.Dispose(); }
             if (dialogError != null) throw new Exception("in a dialog", dialogError);
             Assert.Empty(Errors);
         }
@@ -129,14 +138,14 @@ namespace Suite.Tests
             });
             Run(MedicalEvents.NewPrescription);
             Assert.Equal("1234567890", Scalar("SELECT SN FROM Prescription WHERE NE='علی' AND NN=3 AND PC=51234"));
-            Assert.Equal(3000000, Convert.ToInt32(Scalar("SELECT MP FROM PresDetail")));
+            Assert.True(3000000 == Convert.ToInt32(Scalar("SELECT MP FROM PresDetail")), string.Join("|", messages));
         }
     
         // A saved Niroo prescription of 1402/05 with the priced service sid 4 (3000000, patient 900000).
-        static void SavedPrescription(int id = 1, string sn = "1234567890")
+        static void SavedPrescription(int id = 1, string sn = "1234567890", int pt = 104)
         {
             Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, new[] {
-                $"INSERT INTO Prescription(id,ND,RD,VD,PT,CK,SN,NN,GR,RP,PC,NE,FY,janbaz,soldier,Flag) VALUES({id},'020510','020512','020610',104,1,'{sn}',3,'1',0,51234,'علی','رضایی',0,0,'1')",
+                $"INSERT INTO Prescription(id,ND,RD,VD,PT,CK,SN,NN,GR,RP,PC,NE,FY,janbaz,soldier,Flag) VALUES({id},'020510','020512','020610',{pt},1,'{sn}',3,'1',0,51234,'علی','رضایی',0,0,'1')",
                 $"INSERT INTO PresDetail(id,MP,MS,MR,sid) VALUES({id},3000000,900000,1,4)" }));
         }
 
@@ -188,22 +197,182 @@ namespace Suite.Tests
         }
 
 
-        // Job 4: the Niroo output files of a month, written through the wizard into a folder.
+        // Job 4: the Niroo output of a month through the wizard: Den1.txt in the month's folder, the list and cover, the zip.
         [Fact]
         public void OutputWizard_Niroo_WritesFilesAndZip()
         {
             Start();
             SavedPrescription();
+            Output(104);
+            string[] den = File.ReadAllLines(dir + "/NIROOHAYE_MOSALLAH_1402_05/Den1.txt");
+            Assert.Contains("<SQ>1</SQ><ND>14020510</ND><RD>14020512</RD><VD>14020610</VD><PT>104</PT><SN>1234567890</SN><GR>1</GR><RN>3</RN><PG>2</PG><PC>51234</PC><DD>1</DD><PP>3000000</PP><IS>2100000</IS><PS>900000</PS>", den);
+            Assert.Contains("<MH><MG>40201</MG><MD>1</MD><MR>1</MR><MP>3000000</MP><MI>2100000</MI><MS>900000</MS></MH>", den);
+            Assert.True(File.Exists(dir + "/NIROOHAYE_MOSALLAH_1402_05/cover.pdf"));
+            Assert.True(File.Exists(dir + "/NIROOHAYE_MOSALLAH_1402_05.zip"));
+        }
+
+        // The Tamin output only makes the month's folder; the wait form must still close.
+        [Fact]
+        public void OutputWizard_Tamin_MakesFolderAndReturns()
+        {
+            Start();
+            SavedPrescription(pt: 103);
+            Output(103);
+            Assert.True(Directory.Exists(dir + "/TAMIN_EJTEMAEI_1402_05"));
+        }
+
+        // Drives the output wizard for 1402/05 of one insurer into the test folder, then clicks the last result item (the zip).
+        static void Output(int bid)
+        {
             When<frmOutputWizard>(w =>
             {
+                F<ComboBox>(w.MdiChildren[0], "cbInsurance").SelectedValue = bid;
                 F<NumberTextBox>(w.MdiChildren[0], "ntxtYear").Value = 1402;
                 F<ComboBox>(w.MdiChildren[0], "cbMonth").SelectedIndex = 4;
                 Click(w, "btnNext");
                 F<TextBox>(w.MdiChildren[0], "txtPath").Text = dir;
                 Click(w, "btnNext");
+                ListView list = F<ListView>(w.MdiChildren[0], "listView1");
+                if (list.Items.Count == 0) return;
+                list.Items[list.Items.Count - 1].Selected = true;
+                Call(w.MdiChildren[0], "listView1_Click");
             });
             Run(MedicalEvents.OutputFile);
-            File.AppendAllText("/tmp/den_dbg.txt", string.Join("\n", Directory.GetFileSystemEntries(dir, "*", SearchOption.AllDirectories)) + string.Join("|", messages));
+        }
+
+        // Job 2: the month's prescriptions (frmSelectParam -> frmSearch), one edited in frmPrescription.
+        [Fact]
+        public void ViewMonth_ListsAndEditsPrescription()
+        {
+            Start();
+            SavedPrescription();
+            Nested(main =>
+            {
+                MedicalEvents.ViewPrescription();
+                Form p = main.MdiChildren.OfType<frmSelectParam>().Single();
+                F<ComboBox>(p, "cbInsurance").SelectedValue = 104;
+                F<NumberTextBox>(p, "ntxtYear").Value = 1402;
+                F<ComboBox>(p, "cbMonth").SelectedIndex = 4;
+                Click(p, "btnOk");
+                GridClick(main.MdiChildren.OfType<frmSearch>().Single(), "cl_pres_edit");
+                Form f = main.MdiChildren.OfType<frmPrescription>().Single();
+                F<TextBox>(f, "txtLname").Text = "کریمی";
+                Click(f, "btnSave");
+            });
+            Assert.Equal("کریمی", Scalar("SELECT FY FROM Prescription WHERE id=1"));
+        }
+
+        // Job 3: search by patient (frmFindSick), print and delete the prescription found.
+        [Fact]
+        public void Search_FindsPatientPrintsAndDeletes()
+        {
+            Start();
+            SavedPrescription();
+            SavedPrescription(2, "999");
+            Nested(main =>
+            {
+                MedicalEvents.SearchPrescription();
+                Form s = main.MdiChildren.OfType<frmSearch>().Single();
+                When<frmFindSick>(f =>
+                {
+                    F<TextBox>(f, "txtName").Text = "علی";
+                    Click(f, "btnSearch");
+                    F<DataGridView>(f, "gridSick").Rows[0].Selected = true;
+                    Click(f, "btnOk");
+                });
+                F<RadioButton>(s, "rbSickName").Checked = true;
+                GridClick(s, "cl_print");
+                GridClick(s, "cl_pres_delete");
+            });
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Prescription")));
+            Assert.Equal("999", Scalar("SELECT SN FROM Prescription"));
+        }
+
+        // Job 6: re-pricing saved prescriptions: a stale price of a saved Niroo prescription is priced again.
+        [Fact]
+        public void UpdatePresPrice_RepricesSavedPrescription()
+        {
+            Start();
+            SavedPrescription();
+            Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, "UPDATE PresDetail SET MP=1, MS=1"));
+            Nested(main =>
+            {
+                MedicalEvents.UpdatePriceForSavedPres();
+                Form f = main.MdiChildren.Single();
+                F<DateBox>(f, "dateBoxSatrt").SetDate("1402/05/01");
+                F<DateBox>(f, "dateBoxEnd").SetDate("1402/06/01");
+                F<CheckBox>(f, "cbNirooMosalah").Checked = true;
+                Click(f, "btnSave");
+                for (int i = 0; i < 300 && !F<Button>(f, "btnSave").Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                File.AppendAllText("/tmp/den_dbg.txt", string.Join("|", messages) + F<Button>(f, "btnSave").Enabled + "\n");
+            });
+            Assert.True(3000000 == Convert.ToInt32(Scalar("SELECT MP FROM PresDetail")), string.Join("|", messages));
+            Assert.Equal(900000, Convert.ToInt32(Scalar("SELECT MS FROM PresDetail")));
+        }
+
+        // The nested windows of the real start: forms open as MDI children of a main window named frmMain.
+        static void Nested(Action<Form> act)
+        {
+            MedicalVars.useNestedWindow = true;
+            var main = new Form { Name = "frmMain", IsMdiContainer = true, Size = new System.Drawing.Size(1000, 700) };
+            main.Shown += (s, e) => { try { act(main); } catch (Exception ex) { dialogError = ex; } main.Close(); };
+            Run(() => main.ShowDialog());
+        }
+
+        // Clicks a column of the first row of frmSearch's grid, after arming what answers the form it opens.
+        static void GridClick(Form s, string column, Action arm = null)
+        {
+            DataGridView grid = F<DataGridView>(s, "gridPrescription");
+            Assert.Equal(1, grid.Rows.Count);
+            grid.Rows[0].Selected = true;
+            arm?.Invoke();
+            Call(s, "gridPrescription_CellClick", grid, new DataGridViewCellEventArgs(F<DataGridViewColumn>(s, column).Index, 0));
+        }
+
+        // Job 5: the advanced report wizard through all its pages to the result: the Tamin PDFs, NOS.xlsx and the zip.
+        [Fact]
+        public void ReportWizard_Tamin_WritesReportsAndExcel()
+        {
+            Start();
+            SavedPrescription(pt: 103);
+            When<frmReportWizard>(w =>
+            {
+                for (int i = 0; i < 10 && !(w.MdiChildren.Last() is frmReportResult); i++)
+                {
+                    Form page = w.MdiChildren.Last();
+                    if (page is frmOutputStart)
+                    {
+                        F<ComboBox>(page, "cbInsurance").SelectedValue = 103;
+                        F<NumberTextBox>(page, "ntxtYear").Value = 1402;
+                        F<ComboBox>(page, "cbMonth").SelectedIndex = 4;
+                    }
+                    if (page is frmOutputPath) F<TextBox>(page, "txtPath").Text = dir;
+                    Click(w, "btnNext");
+                }
+                ListView list = F<ListView>(w.MdiChildren.Last(), "listView1");
+                list.Items[list.Items.Count - 1].Selected = true;
+                Call(w.MdiChildren.Last(), "listView1_Click");
+            });
+            Run(MedicalEvents.AdvReport);
+            foreach (string f in new[] { "/cover.pdf", "/TaminReport.pdf", "/NOS.xlsx", ".zip" })
+                Assert.True(File.Exists(dir + "/Report_TaminEjtemaei_1402_05" + f), f);
+            using (var book = new ClosedXML.Excel.XLWorkbook(dir + "/Report_TaminEjtemaei_1402_05/NOS.xlsx"))
+                Assert.Equal("1234567890|14020512|1|000040201|1|0|03", string.Join("|", book.Worksheet(1).Row(2).Cells(1, 7).Select(c => c.GetString())));
+        }
+
+        [Fact]
+        public void ScratchOut()
+        {
+            foreach (int pt in new[] { 1051, 106 })
+            {
+                Start();
+                SavedPrescription(pt: pt);
+                Database.NonQuery(MedicalVars.dataConnectionString, "INSERT INTO Paramaters(ParamName, ParamValue) VALUES('SalamtCoverCalculateMethod','1')"); Parameters.ReloadSystemParameters();
+                Output(pt == 1051 ? 105 : pt);
+                foreach (string f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
+                    File.AppendAllText("/tmp/den_dbg.txt", f + "\n" + (f.EndsWith(".txt") || f.EndsWith(".xml") ? File.ReadAllText(f) : "") + "\n");
+                File.AppendAllText("/tmp/den_dbg.txt", string.Join("|", messages) + "\n");
+            }
         }
     }
 }

@@ -65,17 +65,17 @@ namespace Suite.Tests
             timer.Tick += (s, e) =>
             {
                 var open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
-                File.AppendAllText("/tmp/obralix-job.txt", watch.Elapsed + " " + next + "/" + done + " " + string.Join(",", open.Select(f => f.GetType().Name)) + "\n");
+                File.AppendAllText("/tmp/obralix-job-" + Process.GetCurrentProcess().Id + ".txt", watch.Elapsed + " " + next + "/" + done + " " + string.Join(",", open.Select(f => f.GetType().Name)) + "\n");
                 if (watch.Elapsed.TotalSeconds > 90) { errors.Add(new TimeoutException(string.Join(",", open.Select(f => f.GetType().Name)))); open.LastOrDefault()?.Close(); return; }
                 if (open.LastOrDefault() is frmWait) return;
-                if (next < steps.Length)
+                if (next < steps.Length && errors.Count == 0)
                 {
                     var form = open.LastOrDefault(f => steps[next].type.IsInstanceOfType(f));
                     if (form == null || !steps[next].ready(form)) return;
                     var act = steps[next++].act; posted.Restart();
                     form.BeginInvoke((Action)(() => { try { act(form); } catch (Exception ex) { errors.Add(ex); } finally { done++; } }));
                 }
-                else if (done == steps.Length || posted.Elapsed.TotalSeconds > 2) try { var f = open.Last(); File.AppendAllText("/tmp/obralix-job.txt", f.Modal + " " +f.DialogResult+ "\n"); f.DialogResult = DialogResult.Cancel; f.Close(); File.AppendAllText("/tmp/obralix-job.txt", f.DialogResult+ "\n"); } catch (Exception ex) { File.AppendAllText("/tmp/obralix-job.txt", ex+ "\n"); }
+                else if (done == steps.Length || posted.Elapsed.TotalSeconds > 2) { open.Last().DialogResult = DialogResult.Cancel; open.Last().Close(); }
             };
             timer.Start();
             try { job(); } finally { timer.Dispose(); }
@@ -93,11 +93,11 @@ namespace Suite.Tests
 
         // Job 4: one month's output of each insurer: its files in the output folder, the lists and covers, the zip.
         [Theory]
-        [InlineData(103, 103, 1, "OP.TXT")]
-        [InlineData(105, 1051, 5, "")]
-        [InlineData(104, 104, 4, "")]
-        [InlineData(109, 109, 6, "")]
-        [InlineData(301, 3010, 1, "")]
+        [InlineData(103, 103, 1, "TAMIN_EJTEMAEI_1403_07/OP.TXT")]
+        [InlineData(105, 1051, 5, "SALAMAT_1403_07/NOS1.TXT")]
+        [InlineData(104, 104, 4, "NIROOHAYE_MOSALLAH_1403_07/ser1.txt")]
+        [InlineData(109, 109, 6, "KOMITEH_1403_07/VISIT/NOS1.txt")]
+        [InlineData(301, 3010, 1, "SHAHRDARI_1403_07/OP0.TXT")]
         public void KianaOutput_WritesInsurerFiles(int insurer, int pt, int sid, string file)
         {
             ObraLixData.AddPres(9000 + pt, pt, "030710", "1111111111", sid, 110000, 33000);
@@ -106,7 +106,22 @@ namespace Suite.Tests
                 ObraLixData.On<frmOutputStart>(f => { ObraLixData.Field<NumberTextBox>(f, "ntxtYear").Value = 1403; ObraLixData.Field<ComboBox>(f, "cbInsurance").SelectedValue = insurer; ObraLixData.Field<ComboBox>(f, "cbMonth").SelectedIndex = 6; }),
                 ObraLixData.On<ObraLix.OutputForms.frmOutput>(f => { ObraLixData.Click(f, "btnNext"); ObraLixData.Field<TextBox>(f, "txtPath").Text = dir; ObraLixData.Click(f, "btnNext"); }),
                 ObraLixData.On<frmOutputResult>(f => ObraLixData.Field<OutputReports>(f, "reports").ShowReport(f.listView1.Items.Count - 1), f => f.btnOpenFolder.Visible));
-            File.WriteAllText("/tmp/obralix-dbg" + insurer + ".txt", string.Join("\n", Directory.GetFiles(dir, "*", SearchOption.AllDirectories).Select(x => x.Substring(dir.Length))) + string.Join("\n", ObraLixData.Messages));
+            Assert.Empty(ObraLixData.Messages);
+            Assert.Contains("<PP>110000</PP><PS>33000</PS><IS>77000</IS>", File.ReadAllText(Path.Combine(dir, file)));
+            Assert.True(File.Exists(Path.Combine(dir, file.Split('/')[0] + ".zip")));
+        }
+
+        // Job 5: the advanced report of one month: lists and covers in the report folder.
+        [Fact]
+        public void KianaAdvReport_WritesReports()
+        {
+            ObraLixData.AddPres(9200, 103, "030810", "2222222222", 1, 110000, 33000);
+            string dir = NewDir();
+            ObraLixData.Job(MedicalEvents.AdvReport,
+                ObraLixData.On<frmOutputStart>(f => { ObraLixData.Field<NumberTextBox>(f, "ntxtYear").Value = 1403; ObraLixData.Field<ComboBox>(f, "cbInsurance").SelectedValue = 103; ObraLixData.Field<ComboBox>(f, "cbMonth").SelectedIndex = 7; }),
+                ObraLixData.On<frmReportWizard>(f => { for (int i = 0; i < 4; i++) ObraLixData.Click(f, "btnNext"); ObraLixData.Field<TextBox>(f, "txtPath").Text = dir; ObraLixData.Click(f, "btnNext"); }),
+                ObraLixData.On<frmReportResult>(f => { }, f => ObraLixData.Field<Control>(f, "btnOpenFolder").Visible));
+            File.WriteAllText("/tmp/obralix-dbg-adv.txt", string.Join("\n", Directory.GetFiles(dir, "*", SearchOption.AllDirectories).Select(x => x.Substring(dir.Length))) + string.Join("\n", ObraLixData.Messages));
         }
 
         // Job 1: a new prescription is saved with its services.

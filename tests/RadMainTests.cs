@@ -43,7 +43,6 @@ namespace Suite.Tests
             MedicalVars.activationStatus = true;
             DordeRa.Activation.ActivationModule.LastResult = new DordeRa.Activation.ActivationResult { ProgramType = type, IsClinic = true, CustomerCode = "E1234", CustomerName = "مرکز نمونه" };
             messages.Clear();
-            AppDomain.CurrentDomain.UnhandledException += (s, e) => File.AppendAllText("/tmp/radmsgs.txt", e.ExceptionObject.ToString());
             ParizMessage.Answer = (text, caption) => { messages.Add(caption + ": " + text); return text.TrimEnd().EndsWith("؟") ? DialogResult.Yes : DialogResult.OK; };
             Assert.True(MedicalEvents.LoadCenterData(), string.Join("\n", messages));
         }
@@ -79,7 +78,7 @@ namespace Suite.Tests
         static void Click(object form, string button) => F<Button>(form, button).PerformClick();
 
         // Acts on the next form of type T once it is shown (modally), then closes it.
-        static void When<T>(Action<T> act) where T : Form
+        static void When<T>(Action<T> act, bool close = true) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -88,7 +87,7 @@ namespace Suite.Tests
                 if (f == null) return;
                 timer.Stop();
                 try { act(f); } catch (Exception ex) { dialogError = dialogError ?? ex; }
-                if (!f.IsDisposed) f.Close();
+                if (close && !f.IsDisposed) f.Close();
             };
             timer.Start();
         }
@@ -104,10 +103,8 @@ namespace Suite.Tests
                 foreach (Form f in open) f.Close();
             };
             guard.Start();
-            new System.Threading.Thread(() => { System.Threading.Thread.Sleep(25000); File.AppendAllText("/tmp/radmsgs.txt", "WATCH " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + f.Visible)) + string.Join("|", messages)); Environment.Exit(3); }) { IsBackground = true }.Start();
             job();
             guard.Dispose();
-            File.AppendAllLines("/tmp/radmsgs.txt", new[] { "== " + MedicalVars.programType }.Concat(messages));
             if (dialogError != null) throw new Exception("in a dialog", dialogError);
             Assert.Empty(Errors);
         }
@@ -232,19 +229,53 @@ namespace Suite.Tests
                 Click(o, "btnNext");
                 Click(o, "btnNext");
                 F<TextBox>(F<Form>(o, "_current_form"), "txtPath").Text = path;
-                File.AppendAllText("/tmp/radmsgs.txt", "P1 ");
+                o.BeginInvoke(new Action(() =>
+                {
                 Click(o, "btnNext");
-                File.AppendAllText("/tmp/radmsgs.txt", "P2 ");
                 ListView list = F<ListView>(F<Form>(o, "_current_form"), "listView1");
                 list.Items[list.Items.Count - 1].Selected = true;
                 Call(F<Form>(o, "_current_form"), "listView1_Click");
-                File.AppendAllText("/tmp/radmsgs.txt", "P3 ");
-            });
+                o.Close();
+                }));
+            }, false);
             Run(MedicalEvents.OutputFile);
             string[] files = Directory.GetFiles(Path.Combine(path, folder)).Select(Path.GetFileName).ToArray();
             Assert.Contains(file, files);
             Assert.Contains(files, f => f.EndsWith(".pdf"));
             Assert.True(File.Exists(Path.Combine(path, folder + ".zip")));
+        }
+
+        // Job 6: technical officers, a new one added through frmDoctorsList -> frmNewDoctor.
+        [Theory]
+        [InlineData(Type.KianaRad)]
+        [InlineData(Type.Physiotherapy)]
+        public void DoctorsList_AddsATechnicalOfficer(Type type)
+        {
+            Start(type);
+            When<frmDoctorsList>(l =>
+            {
+                When<frmNewDoctor>(d =>
+                {
+                    F<NumberTextBox>(d, "ntxtDoctorID").Value = 777;
+                    F<TextBox>(d, "txtDoctorName").Text = "دکتر نمونه";
+                    if (type == Type.Physiotherapy) F<ComboBox>(d, "cmbPhysiotherapyType").SelectedIndex = 2;
+                    Click(d, "btnSave");
+                });
+                Click(l, "btnAdd");
+            });
+            Run(MedicalEvents.DoctorsList);
+            Assert.True("دکتر نمونه".Equals(Scalar("SELECT PF FROM Doctor WHERE PC=777")), string.Join("\n", messages));
+        }
+
+        // Job 7: the update steps registered at startup for each product (radiology 1,2,4-10; laboratory 1-9; all 11-47).
+        [Fact]
+        public void UpdateSteps_PerProduct()
+        {
+            foreach (var (type, steps) in new[] { (Type.KianaRad, new[] { 1, 2 }.Concat(Enumerable.Range(4, 44))), (Type.KianaLab, Enumerable.Range(1, 9).Concat(Enumerable.Range(11, 37))), (Type.Physiotherapy, Enumerable.Range(11, 37)) })
+            {
+                Start(type);
+                Assert.Equal(steps, MedicalVars.dbUpdateList.Keys);
+            }
         }
     }
 }

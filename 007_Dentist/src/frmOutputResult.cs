@@ -68,6 +68,8 @@ namespace Dentist
                     // on the worker thread that built the reports.
                     _ReportList[i].stiReport.SaveAsPdf();
                 }
+                // The item after the reports makes the zip of the folder (listView1_Click).
+                listView1.Items.Add("فایل فشرده (zip)", 1);
             }
 
             lblResult.Visible = true;
@@ -93,8 +95,9 @@ namespace Dentist
 
                 switch (_bid)
                 {
-                    // Type 103 only prepares the folder and returns, so no reports are added.
+                    // Type 103 only prepares the folder, closes the wait form and returns, so no reports are added.
                     case 103:
+                        ThreadFunction.SetControlVisible(this, this.WaitForm, false);
                         return;
 
                     case 104:

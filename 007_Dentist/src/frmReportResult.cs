@@ -140,6 +140,8 @@ namespace Dentist
                             break;
                     }
                 }
+                // The item after the reports makes the zip of the folder (listView1_Click).
+                this.listView1.Items.Add("فایل فشرده (zip)", 1);
             }
             // The Excel export for fund 0x67 is written into the same output folder as the PDFs.
             if (this._bid == 0x67)

@@ -243,6 +243,8 @@ namespace Dentist
             new_form.MaximumSize = new Size(0, 0);
             new_form.StartPosition = FormStartPosition.CenterScreen;
             new_form.Dock = DockStyle.Fill;
+            // The handle is made first, so the result page's Load (its worker Invokes onto the page) runs after it exists.
+            _ = new_form.Handle;
             new_form.Show();
         }
 

@@ -95,7 +95,9 @@ namespace BralaTix
         }
         public static void SetControlVisible(Form frm, Control control, bool b)
         {
-            if (control.InvokeRequired)
+            // Mono can report InvokeRequired false for a dialog shown from the UI thread while a
+            // worker asks; the owner form's answer is then the reliable one.
+            if (control.InvokeRequired || frm.InvokeRequired)
             {
                 SetControlVisibleDelegate d = new SetControlVisibleDelegate(SetControlVisibleProc);
                 frm.Invoke(d, new object[] {

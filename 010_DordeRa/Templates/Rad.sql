@@ -22,17 +22,17 @@ INSERT INTO Doctor(PC, PF, PG, flag, [2K], PhysType) VALUES(0, 'پزشک', 1, Tr
 CREATE TABLE Insurance2(ID INT CONSTRAINT Insurance2PK PRIMARY KEY, bname TEXT(50), franshiz INT, flag BIT, contractCode TEXT(20),
   priceStatus TEXT(10));
 INSERT INTO Insurance2 VALUES(103, 'تامین اجتماعی', 30, True, '0', 'd');
-INSERT INTO Insurance2 VALUES(104, 'خدمات درمانی', 30, True, '0', 'd');
-INSERT INTO Insurance2 VALUES(105, 'نیروهای مسلح', 30, True, '0', 'd');
+INSERT INTO Insurance2 VALUES(104, 'نیروهای مسلح', 30, True, '0', 'd');
+INSERT INTO Insurance2 VALUES(105, 'خدمات درمانی', 30, True, '0', 'd');
 INSERT INTO Insurance2 VALUES(109, 'کمیته امداد امام خمینی', 0, True, '0', 'd');
 INSERT INTO Insurance2 VALUES(201, 'صنعت نفت', 0, False, '0', 'd');
 CREATE TABLE Insurance(ID INT CONSTRAINT InsurancePK PRIMARY KEY, bname TEXT(50), fordoctor INT, flag BIT, FileName TEXT(50),
   InsurerCode INT, SubInsurerName TEXT(40), PatientPercent INT, K2InsurerPercent INT, SortIndex INT);
 INSERT INTO Insurance VALUES(103, 'تامین اجتماعی', 1, True, '', 103, 'عادی', 30, 70, 1);
-INSERT INTO Insurance VALUES(104, 'خدمات درمانی', 1, True, '', 104, 'عادی', 30, 70, 2);
-INSERT INTO Insurance VALUES(1051, 'نیروهای مسلح - عادی', 1, True, '', 105, 'عادی', 30, 70, 3);
-INSERT INTO Insurance VALUES(1053, 'نیروهای مسلح - جانبازان', 1, True, '', 105, 'جانبازان', 0, 100, 4);
-INSERT INTO Insurance VALUES(1057, 'نیروهای مسلح - وظیفه', 1, True, '', 105, 'وظیفه', 0, 100, 5);
+INSERT INTO Insurance VALUES(104, 'نیروهای مسلح', 1, True, '', 104, 'عادی', 30, 70, 2);
+INSERT INTO Insurance VALUES(1051, 'خدمات درمانی - عادی', 1, True, '', 105, 'عادی', 30, 70, 3);
+INSERT INTO Insurance VALUES(1053, 'خدمات درمانی - جانبازان', 1, True, '', 105, 'جانبازان', 0, 100, 4);
+INSERT INTO Insurance VALUES(1057, 'خدمات درمانی - وظیفه', 1, True, '', 105, 'وظیفه', 0, 100, 5);
 INSERT INTO Insurance VALUES(109, 'کمیته امداد امام خمینی', 1, True, '', 109, 'عادی', 0, 100, 6);
 INSERT INTO Insurance VALUES(201, 'صنعت نفت', 1, False, '', 201, 'عادی', 0, 100, 7);
 CREATE TABLE TbInsurerGroup(SubInsurerCode INT NOT NULL, GroupCode INT NOT NULL, InsurerCode INT NOT NULL, PatientPercent INT,
@@ -107,8 +107,51 @@ INSERT INTO TbKValue VALUES('SoldierTechnicalK', 1074000);
 CREATE TABLE TbKValueAdv(ID INT NOT NULL CONSTRAINT TbKValueAdvPK PRIMARY KEY, PriceTypeCode SHORT NOT NULL, KTypeCode SHORT NOT NULL,
   K2 SHORT NOT NULL, TotalCost INT NOT NULL, InsShare INT NOT NULL, PatientShare INT NOT NULL, PriceTypeComment TEXT(50) NOT NULL,
   KTypeComment TEXT(50) NOT NULL, TotalCostNirooPrivatePhy INT, CalcYear INT);
-INSERT INTO TbKValueAdv VALUES(1, 0, 1, -1, 1119000, 1119000, 0, 'دولتی', 'حرفه ای', 0, 1402);
-INSERT INTO TbKValueAdv VALUES(2, 0, 2, -1, 1074000, 1074000, 0, 'دولتی', 'فنی', 0, 1402);
+-- The 1401 tariffs (steps 44, 45) and the 1402 ones step 47 makes from them (IDs 45..66).
+INSERT INTO TbKValueAdv VALUES(19, 0, 1, 0, 149000, -1, -1, 'دولتی', 'حرفه ای', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(20, 0, 1, 1, 221300, 221300, -1, 'دولتی', 'حرفه ای', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(21, 1, 1, -1, 581000, -1, -1, 'عمومی', 'حرفه ای', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(22, 2, 1, -1, 581000, -1, -1, 'خصوصی', 'حرفه ای', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(23, 3, 1, -1, 581000, -1, -1, 'خیریه', 'حرفه ای', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(24, 0, 2, -1, 218000, -1, -1, 'دولتی', 'فنی', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(25, 1, 2, -1, 475000, -1, -1, 'عمومی', 'فنی', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(26, 2, 2, -1, 1504000, -1, -1, 'خصوصی', 'فنی', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(27, 3, 2, -1, 1278000, -1, -1, 'خیریه', 'فنی', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(28, 0, 3, 0, 149000, -1, -1, 'دولتی', 'حرفه ای پاراکلینیک', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(29, 0, 3, 1, 221300, 221300, -1, 'دولتی', 'حرفه ای پاراکلینیک', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(30, 1, 3, -1, 327000, -1, -1, 'عمومی', 'حرفه ای پاراکلینیک', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(31, 2, 3, -1, 327000, -1, -1, 'خصوصی', 'حرفه ای پاراکلینیک', 327000, 1401);
+INSERT INTO TbKValueAdv VALUES(32, 3, 3, -1, 327000, -1, -1, 'خیریه', 'حرفه ای پاراکلینیک', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(33, 0, 4, -1, 235000, -1, -1, 'دولتی', 'فنی پاراکلینیک', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(34, 1, 4, -1, 375000, -1, -1, 'عمومی', 'فنی پاراکلینیک', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(35, 2, 4, -1, 940000, -1, -1, 'خصوصی', 'فنی پاراکلینیک', 940000, 1401);
+INSERT INTO TbKValueAdv VALUES(36, 3, 4, -1, 799000, -1, -1, 'خیریه', 'فنی پاراکلینیک', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(41, 0, 5, -1, 235000, -1, -1, 'دولتی', 'فنی پاراکلینیک8-9', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(42, 1, 5, -1, 375000, -1, -1, 'عمومی', 'فنی پاراکلینیک8-9', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(43, 2, 5, -1, 902000, -1, -1, 'خصوصی', 'فنی پاراکلینیک8-9', 902000, 1401);
+INSERT INTO TbKValueAdv VALUES(44, 3, 5, -1, 767000, -1, -1, 'خیریه', 'فنی پاراکلینیک8-9', NULL, 1401);
+INSERT INTO TbKValueAdv VALUES(45, 0, 1, 0, 201000, -1, -1, 'دولتی', 'حرفه ای', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(46, 0, 1, 1, 331700, 331700, -1, 'دولتی', 'حرفه ای', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(47, 1, 1, -1, 697000, -1, -1, 'عمومی', 'حرفه ای', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(48, 2, 1, -1, 697000, -1, -1, 'خصوصی', 'حرفه ای', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(49, 3, 1, -1, 697000, -1, -1, 'خیریه', 'حرفه ای', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(50, 0, 2, -1, 294000, -1, -1, 'دولتی', 'فنی', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(51, 1, 2, -1, 665000, -1, -1, 'عمومی', 'فنی', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(52, 2, 2, -1, 2106000, -1, -1, 'خصوصی', 'فنی', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(53, 3, 2, -1, 1790000, -1, -1, 'خیریه', 'فنی', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(54, 0, 3, 0, 201000, -1, -1, 'دولتی', 'حرفه ای پاراکلینیک', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(55, 0, 3, 1, 331700, 331700, -1, 'دولتی', 'حرفه ای پاراکلینیک', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(56, 1, 3, -1, 392000, -1, -1, 'عمومی', 'حرفه ای پاراکلینیک', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(57, 2, 3, -1, 392000, -1, -1, 'خصوصی', 'حرفه ای پاراکلینیک', 327000, 1402);
+INSERT INTO TbKValueAdv VALUES(58, 3, 3, -1, 392000, -1, -1, 'خیریه', 'حرفه ای پاراکلینیک', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(59, 0, 4, -1, 317000, -1, -1, 'دولتی', 'فنی پاراکلینیک', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(60, 1, 4, -1, 525000, -1, -1, 'عمومی', 'فنی پاراکلینیک', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(61, 2, 4, -1, 1316000, -1, -1, 'خصوصی', 'فنی پاراکلینیک', 940000, 1402);
+INSERT INTO TbKValueAdv VALUES(62, 3, 4, -1, 1119000, -1, -1, 'خیریه', 'فنی پاراکلینیک', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(63, 0, 5, -1, 317000, -1, -1, 'دولتی', 'فنی پاراکلینیک8-9', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(64, 1, 5, -1, 525000, -1, -1, 'عمومی', 'فنی پاراکلینیک8-9', NULL, 1402);
+INSERT INTO TbKValueAdv VALUES(65, 2, 5, -1, 1263000, -1, -1, 'خصوصی', 'فنی پاراکلینیک8-9', 902000, 1402);
+INSERT INTO TbKValueAdv VALUES(66, 3, 5, -1, 1074000, -1, -1, 'خیریه', 'فنی پاراکلینیک8-9', NULL, 1402);
 
 CREATE TABLE Paramaters(ParamName TEXT(255) CONSTRAINT ParamatersParamNameConstraint PRIMARY KEY, ParamValue TEXT(255),
   IsMainParam BIT);

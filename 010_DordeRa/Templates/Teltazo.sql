@@ -34,11 +34,11 @@ CREATE TABLE InsuranceDetail(ID INT CONSTRAINT MyFieldConstraint PRIMARY KEY, bn
   flag BIT, SortIndex INT, FileName NVARCHAR(50));
 INSERT INTO InsuranceDetail VALUES(103, 'تأمین اجتماعی', 103, True, True, 1, '');
 INSERT INTO InsuranceDetail VALUES(104, 'نیروهای مسلح', 104, True, True, 2, '');
-INSERT INTO InsuranceDetail VALUES(1051, 'خدمات درمانی - کارمندی', 105, True, True, 3, '');
-INSERT INTO InsuranceDetail VALUES(1052, 'خدمات درمانی - خویش فرما', 105, True, True, 4, '');
-INSERT INTO InsuranceDetail VALUES(1053, 'خدمات درمانی - سایر اقشار', 105, True, True, 5, '');
-INSERT INTO InsuranceDetail VALUES(1054, 'خدمات درمانی - روستایی', 105, True, True, 6, '');
-INSERT INTO InsuranceDetail VALUES(1057, 'خدمات درمانی - ایرانیان', 105, True, True, 7, '');
+INSERT INTO InsuranceDetail VALUES(1051, 'خدمات درمانی - کارمندی', 105, True, True, 3, 'NOS1.TXT');
+INSERT INTO InsuranceDetail VALUES(1052, 'خدمات درمانی - خویش فرما', 105, True, True, 4, 'NOS15.TXT');
+INSERT INTO InsuranceDetail VALUES(1053, 'خدمات درمانی - سایر اقشار', 105, True, True, 5, 'NOS3.TXT');
+INSERT INTO InsuranceDetail VALUES(1054, 'خدمات درمانی - روستایی', 105, True, True, 6, 'NOS4.TXT');
+INSERT INTO InsuranceDetail VALUES(1057, 'خدمات درمانی - ایرانیان', 105, True, True, 7, 'NOS10.TXT');
 INSERT INTO InsuranceDetail VALUES(106, 'شرکت نفت', 106, True, True, 8, '');
 CREATE TABLE BookletType(id INT, InsuranceID INT, tname NVARCHAR(30), CONSTRAINT booklettype_pk PRIMARY KEY (id, InsuranceID));
 INSERT INTO BookletType(id, InsuranceID, tname) VALUES(1, 103, 'عادی');
