@@ -78,15 +78,19 @@ namespace Suite.Tests
 
         static void Click(object form, string button) => F<Button>(form, button).PerformClick();
 
-        // Acts on the next form of type T once it is shown (modally), then closes it.
+        static readonly List<Timer> timers = new List<Timer>();
+
+        // Acts on each form of type T once it is shown (modally) during the next Run, then closes it.
         static void When<T>(Action<T> act) where T : Form
         {
+            var seen = new HashSet<Form>();
             var timer = new Timer { Interval = 50 };
+            timers.Add(timer);
             timer.Tick += (s, e) =>
             {
-                T f = Application.OpenForms.OfType<T>().LastOrDefault(x => x.Visible);
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && !seen.Contains(x));
                 if (f == null) return;
-                timer.Stop();
+                seen.Add(f);
                 try { act(f); } catch (Exception ex) { dialogError = dialogError ?? ex; }
                 // Mono leaves the forms disabled when a modal frmWait ends by being hidden (not closed); Close() would then be ignored.
                 if (!f.Enabled) { /*TMP*/ foreach (Form x in Application.OpenForms) x.Enabled = true; }
@@ -107,7 +111,7 @@ namespace Suite.Tests
                 foreach (Form x in Application.OpenForms.Cast<Form>().Reverse().ToList()) { x.Enabled = true; x.Close(); }
             };
             dog.Start();
-            try { job(); } finally { dog.Dispose(); }
+            try { job(); } finally { dog.Dispose(); timers.ForEach(t => t.Dispose()); timers.Clear(); }
             if (dialogError != null) throw new Exception("in a dialog", dialogError);
             Assert.Empty(Errors);
         }
@@ -138,7 +142,7 @@ namespace Suite.Tests
             });
             Run(MedicalEvents.NewPrescription);
             Assert.Equal("1234567890", Scalar("SELECT SN FROM Prescription WHERE NE='علی' AND NN=3 AND PC=51234"));
-            Assert.True(3000000 == Convert.ToInt32(Scalar("SELECT MP FROM PresDetail")), string.Join("|", messages));
+            Assert.Equal(3000000, Convert.ToInt32(Scalar("SELECT MP FROM PresDetail")));
         }
     
         // A saved Niroo prescription of 1402/05 with the priced service sid 4 (3000000, patient 900000).
@@ -303,11 +307,25 @@ namespace Suite.Tests
                 F<DateBox>(f, "dateBoxEnd").SetDate("1402/06/01");
                 F<CheckBox>(f, "cbNirooMosalah").Checked = true;
                 Click(f, "btnSave");
-                for (int i = 0; i < 300 && !F<Button>(f, "btnSave").Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-                File.AppendAllText("/tmp/den_dbg.txt", string.Join("|", messages) + F<Button>(f, "btnSave").Enabled + "\n");
+                for (int i = 0; i < 300 && (messages.Count < 2 || !F<Button>(f, "btnSave").Enabled); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
             });
-            Assert.True(3000000 == Convert.ToInt32(Scalar("SELECT MP FROM PresDetail")), string.Join("|", messages));
+            Assert.Equal(3000000, Convert.ToInt32(Scalar("SELECT MP FROM PresDetail")));
             Assert.Equal(900000, Convert.ToInt32(Scalar("SELECT MS FROM PresDetail")));
+        }
+
+        // Job 8: the update steps at startup: step 114 opens the yearly prices of both insurer groups, then the re-pricing.
+        [Fact]
+        public void StartupUpdate_Step114_OpensYearPrices()
+        {
+            Start();
+            Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, new[] { "DELETE FROM TbKValueAdv WHERE ID>30", "ALTER TABLE TbKValueAdv DROP COLUMN CalcYear", "UPDATE tblVersion SET Version=113" }));
+            int shown = 0;
+            When<frmYearPrice>(f => { shown++; Click(f, "btnSave"); });
+            When<Dentist.OtherForms.frmUpdatePresPrice>(f => shown += 10);
+            Run(() => typeof(MedicalTasks).GetMethod("DBUpdate", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
+            Assert.Equal(12, shown);
+            Assert.Equal(114, Convert.ToInt32(Scalar("SELECT Version FROM tblVersion")));
+            Assert.Equal(Dentist.UpdatePrice.CalculateYear.Year1401, Parameters.CalcYear);
         }
 
         // The nested windows of the real start: forms open as MDI children of a main window named frmMain.

@@ -139,6 +139,7 @@ namespace Suite.Tests
             Assert.True(t.Columns.Contains("PF") && t.Columns.Contains("Doctor.flag") && !t.Columns.Contains("Total"));
             t = Query("SELECT Doctor.PF, D2.Total FROM Doctor INNER JOIN (VisitGroup INNER JOIN Doctor AS D2 ON VisitGroup.ID = D2.visitgroup) ON Doctor.visitgroup = VisitGroup.ID");
             Assert.Equal(new[] { "PF", "Total" }, t.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(2, Query("SELECT Doctor.PF, COUNT(*) AS n FROM (SELECT Doctor.PC, Doctor.PF FROM Doctor) A GROUP BY A.PF").Rows.Count);
         }
 
         [Fact]

@@ -20,7 +20,7 @@ namespace Suite.Tests
 
         public ObraLixData()
         {
-            ParizMessage.Answer = (text, caption) => { Messages.Add(caption + ": " + text); return System.Windows.Forms.DialogResult.OK; };
+            ParizMessage.Answer = (text, caption) => { Messages.Add(caption + ": " + text); return text.TrimEnd().EndsWith("؟") ? DialogResult.Yes : DialogResult.OK; };
             string dir = Path.Combine(Path.GetTempPath(), "obralix_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             using (var zip = File.Create(dir + "/t.zip")) DordeRa.Activation.ActivationModule.CopyStream(MedicalDatabase.AppStream.Kiana, zip);
@@ -49,6 +49,9 @@ namespace Suite.Tests
             (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
 
         internal static void Click(object o, string button) => Field<Button>(o, button).PerformClick();
+
+        internal static void Call(object o, string handler, EventArgs e) =>
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, e });
 
         /// <summary>
         /// Runs a menu job; each step waits for an open form of its type and works on it (posted to the
@@ -121,7 +124,38 @@ namespace Suite.Tests
                 ObraLixData.On<frmOutputStart>(f => { ObraLixData.Field<NumberTextBox>(f, "ntxtYear").Value = 1403; ObraLixData.Field<ComboBox>(f, "cbInsurance").SelectedValue = 103; ObraLixData.Field<ComboBox>(f, "cbMonth").SelectedIndex = 7; }),
                 ObraLixData.On<frmReportWizard>(f => { for (int i = 0; i < 4; i++) ObraLixData.Click(f, "btnNext"); ObraLixData.Field<TextBox>(f, "txtPath").Text = dir; ObraLixData.Click(f, "btnNext"); }),
                 ObraLixData.On<frmReportResult>(f => { }, f => ObraLixData.Field<Control>(f, "btnOpenFolder").Visible));
-            File.WriteAllText("/tmp/obralix-dbg-adv.txt", string.Join("\n", Directory.GetFiles(dir, "*", SearchOption.AllDirectories).Select(x => x.Substring(dir.Length))) + string.Join("\n", ObraLixData.Messages));
+            Assert.Empty(ObraLixData.Messages);
+            Assert.True(File.Exists(dir + "/Report_TaminEjtemaei_1403_08/report.pdf") && File.Exists(dir + "/Report_TaminEjtemaei_1403_08/cover.pdf"));
+        }
+
+        // Job 2: a month's prescriptions (frmSelectParam, frmSearch); one is opened and saved with a new name.
+        [Fact]
+        public void KianaViewMonth_EditsPrescription()
+        {
+            ObraLixData.AddPres(9300, 104, "030910", "3333333333", 4, 50000, 15000);
+            ObraLixData.Job(MedicalEvents.ViewPrescription,
+                ObraLixData.On<frmSelectParam>(f => { ObraLixData.Field<NumberTextBox>(f, "ntxtYear").Value = 1403; ObraLixData.Field<ComboBox>(f, "cbInsurance").SelectedValue = 104; ObraLixData.Field<ComboBox>(f, "cbMonth").SelectedIndex = 8; ObraLixData.Click(f, "btnOk"); }),
+                ObraLixData.On<frmSearch>(f => { ObraLixData.Field<DataGridView>(f, "gridPrescription").Rows[0].Selected = true; ObraLixData.Call(f, "gridPrescription_CellDoubleClick", new DataGridViewCellEventArgs(1, 0)); }),
+                ObraLixData.On<frmPrescription>(f => { ObraLixData.Field<TextBox>(f, "txtFname").Text = "حسن"; ObraLixData.Call(f, "btnSave_Click", EventArgs.Empty); }));
+            Assert.Equal("حسن", Query("select fname from Prescription where PID=9300").Rows[0][0]);
+        }
+
+        // Job 3: search by insurance number; the prescription found is deleted.
+        [Fact]
+        public void KianaSearch_FindsByNumberAndDeletes()
+        {
+            ObraLixData.AddPres(9400, 103, "031010", "4444444444", 1, 50000, 15000);
+            ObraLixData.Job(MedicalEvents.SearchPrescription, ObraLixData.On<frmSearch>(f =>
+            {
+                ObraLixData.Field<RadioButton>(f, "rbInsuranceCode").Checked = true;
+                ObraLixData.Field<TextBox>(f, "txtSN").Text = "4444444444";
+                ObraLixData.Click(f, "btnSearch");
+                var grid = ObraLixData.Field<DataGridView>(f, "gridPrescription");
+                Assert.Single(grid.Rows);
+                grid.Rows[0].Selected = true;
+                ObraLixData.Call(f, "gridPrescription_CellClick", new DataGridViewCellEventArgs(ObraLixData.Field<DataGridViewColumn>(f, "cl_pres_delete").Index, 0));
+            }));
+            Assert.Empty(Query("select PID from Prescription where PID=9400").Rows);
         }
 
         // Job 1: a new prescription is saved with its services.

@@ -100,7 +100,18 @@ namespace JetOleDb
         public override int ExecuteNonQuery()
         {
             if (JetDdl.TryRun(Connection, CommandText)) return 0;
-            using (var k = Make()) return k.ExecuteNonQuery();
+            using (var k = Make()) return Run(k, x => x.ExecuteNonQuery());
+        }
+
+        // Jet resolves T.col, where T is a table named only inside a derived table, to that derived table's col.
+        static T Run<T>(SqliteCommand k, Func<SqliteCommand, T> run)
+        {
+            for (int tries = 0; ; tries++)
+                try { return run(k); }
+                catch (SqliteException e) when (tries < 8 && Regex.Match(e.Message, @"no such column: (\w+)\.(\w+)") is Match m && m.Success)
+                {
+                    k.CommandText = Regex.Replace(k.CommandText, @"\b" + m.Groups[1].Value + @"\.(" + m.Groups[2].Value + @")\b", "$1", RegexOptions.IgnoreCase);
+                }
         }
 
         public override object ExecuteScalar()
@@ -114,7 +125,7 @@ namespace JetOleDb
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             using (var k = Make())
-            using (var r = k.ExecuteReader())
+            using (var r = Run(k, x => x.ExecuteReader()))
                 return new OleDbDataReader(r, (behavior & CommandBehavior.CloseConnection) != 0 ? Connection : null);
         }
     }
