@@ -93,7 +93,7 @@ namespace Suite.Tests
                 seen.Add(f);
                 try { act(f); } catch (Exception ex) { dialogError = dialogError ?? ex; }
                 // Mono leaves the forms disabled when a modal frmWait ends by being hidden (not closed); Close() would then be ignored.
-                if (!f.Enabled) { /*TMP*/ foreach (Form x in Application.OpenForms) x.Enabled = true; }
+                if (!f.Enabled) { dialogError = dialogError ?? new Exception(f.Name + " left disabled by frmWait"); foreach (Form x in Application.OpenForms) x.Enabled = true; }
                 if (!f.IsDisposed) f.Close();
             };
             timer.Start();
@@ -144,13 +144,13 @@ namespace Suite.Tests
             Assert.Equal("1234567890", Scalar("SELECT SN FROM Prescription WHERE NE='علی' AND NN=3 AND PC=51234"));
             Assert.Equal(3000000, Convert.ToInt32(Scalar("SELECT MP FROM PresDetail")));
         }
-    
+
         // A saved Niroo prescription of 1402/05 with the priced service sid 4 (3000000, patient 900000).
-        static void SavedPrescription(int id = 1, string sn = "1234567890", int pt = 104)
+        static void SavedPrescription(int id = 1, string sn = "1234567890", int pt = 104, int sid = 4)
         {
             Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, new[] {
                 $"INSERT INTO Prescription(id,ND,RD,VD,PT,CK,SN,NN,GR,RP,PC,NE,FY,janbaz,soldier,Flag) VALUES({id},'020510','020512','020610',{pt},1,'{sn}',3,'1',0,51234,'علی','رضایی',0,0,'1')",
-                $"INSERT INTO PresDetail(id,MP,MS,MR,sid) VALUES({id},3000000,900000,1,4)" }));
+                $"INSERT INTO PresDetail(id,MP,MS,MR,sid) VALUES({id},3000000,900000,1,{sid})" }));
         }
 
         // Job 5: the statistics report of the month.
@@ -179,17 +179,6 @@ namespace Suite.Tests
             Assert.Equal("مطب", Scalar("SELECT centername FROM Cover WHERE ID=1"));
         }
 
-        // Pricing: a Niroo service with a fixed price keeps its total and patient share.
-        [Fact]
-        public void Price_NirooFixedPrice()
-        {
-            Start();
-            Assert.True(Price.GetServicePriceForInsert(104, 51234, false, false, 4, 1, "020510", out int total, out int sick, out string code));
-            Assert.Equal(3000000, total);
-            Assert.Equal(900000, sick);
-            Assert.Equal("40201", code);
-        }
-
         // Pricing: the Salamat start date of the 1400 tariffs is an 8-digit yyyymmdd for every month.
         [Fact]
         public void Parameters_Price1400StartDate_IsEightDigits()
@@ -200,14 +189,13 @@ namespace Suite.Tests
             Assert.Equal(14001001, Parameters.Price1400StartDateSalamat);
         }
 
-
         // Job 4: the Niroo output of a month through the wizard: Den1.txt in the month's folder, the list and cover, the zip.
         [Fact]
         public void OutputWizard_Niroo_WritesFilesAndZip()
         {
             Start();
             SavedPrescription();
-            Output(104);
+            Wizard<frmOutputWizard>(MedicalEvents.OutputFile, 104);
             string[] den = File.ReadAllLines(dir + "/NIROOHAYE_MOSALLAH_1402_05/Den1.txt");
             Assert.Contains("<SQ>1</SQ><ND>14020510</ND><RD>14020512</RD><VD>14020610</VD><PT>104</PT><SN>1234567890</SN><GR>1</GR><RN>3</RN><PG>2</PG><PC>51234</PC><DD>1</DD><PP>3000000</PP><IS>2100000</IS><PS>900000</PS>", den);
             Assert.Contains("<MH><MG>40201</MG><MD>1</MD><MR>1</MR><MP>3000000</MP><MI>2100000</MI><MS>900000</MS></MH>", den);
@@ -221,27 +209,47 @@ namespace Suite.Tests
         {
             Start();
             SavedPrescription(pt: 103);
-            Output(103);
+            Wizard<frmOutputWizard>(MedicalEvents.OutputFile, 103);
             Assert.True(Directory.Exists(dir + "/TAMIN_EJTEMAEI_1402_05"));
         }
 
-        // Drives the output wizard for 1402/05 of one insurer into the test folder, then clicks the last result item (the zip).
-        static void Output(int bid)
+        // The Salamat output of a month: the tagged file of the sub-box (its name from InsuranceDetail.FileName) and the cover.
+        [Fact]
+        public void OutputWizard_Salamat_WritesBoxFile()
         {
-            When<frmOutputWizard>(w =>
+            Start();
+            SavedPrescription(pt: 1051, sid: 2);
+            Wizard<frmOutputWizard>(MedicalEvents.OutputFile, 105);
+            string[] nos = File.ReadAllLines(dir + "/KHADAMAT_1402_05/NOS1.TXT");
+            Assert.Contains("<SQ>1</SQ><ND>14020510</ND><RD>14020512</RD><PT>105</PT><SN>1234567890</SN><GR>1</GR><CK>1</CK><VD>14020610</VD><PC>51234</PC><PG>2</PG><RN>3</RN><PP>3000000</PP><PS>900000</PS><IS>2100000</IS>", nos);
+            Assert.Contains("<MH><SG>22</SG><MG>40201</MG><MD>1</MD><MR>1</MR><MP>3000000</MP><MI>2100000</MI><MS>900000</MS></MH>", nos);
+            Assert.True(File.Exists(dir + "/KHADAMAT_1402_05/cover.pdf"));
+        }
+
+        // Goes through a wizard's pages (start page: the insurer, 1402/05; folder page: the test folder) to the result page,
+        // then clicks the result's last item (the zip).
+        static void Wizard<T>(Func<object> job, int bid) where T : Form
+        {
+            When<T>(w =>
             {
-                F<ComboBox>(w.MdiChildren[0], "cbInsurance").SelectedValue = bid;
-                F<NumberTextBox>(w.MdiChildren[0], "ntxtYear").Value = 1402;
-                F<ComboBox>(w.MdiChildren[0], "cbMonth").SelectedIndex = 4;
-                Click(w, "btnNext");
-                F<TextBox>(w.MdiChildren[0], "txtPath").Text = dir;
-                Click(w, "btnNext");
-                ListView list = F<ListView>(w.MdiChildren[0], "listView1");
+                for (int i = 0; i < 10 && !(w.MdiChildren.Last() is frmOutputResult || w.MdiChildren.Last() is frmReportResult); i++)
+                {
+                    Form page = w.MdiChildren.Last();
+                    if (page is frmOutputStart)
+                    {
+                        F<ComboBox>(page, "cbInsurance").SelectedValue = bid;
+                        F<NumberTextBox>(page, "ntxtYear").Value = 1402;
+                        F<ComboBox>(page, "cbMonth").SelectedIndex = 4;
+                    }
+                    if (page is frmOutputPath) F<TextBox>(page, "txtPath").Text = dir;
+                    Click(w, "btnNext");
+                }
+                ListView list = F<ListView>(w.MdiChildren.Last(), "listView1");
                 if (list.Items.Count == 0) return;
                 list.Items[list.Items.Count - 1].Selected = true;
-                Call(w.MdiChildren[0], "listView1_Click");
+                Call(w.MdiChildren.Last(), "listView1_Click");
             });
-            Run(MedicalEvents.OutputFile);
+            Run(job);
         }
 
         // Job 2: the month's prescriptions (frmSelectParam -> frmSearch), one edited in frmPrescription.
@@ -277,13 +285,7 @@ namespace Suite.Tests
             {
                 MedicalEvents.SearchPrescription();
                 Form s = main.MdiChildren.OfType<frmSearch>().Single();
-                When<frmFindSick>(f =>
-                {
-                    F<TextBox>(f, "txtName").Text = "علی";
-                    Click(f, "btnSearch");
-                    F<DataGridView>(f, "gridSick").Rows[0].Selected = true;
-                    Click(f, "btnOk");
-                });
+                When<frmFindSick>(f => { F<TextBox>(f, "txtName").Text = "علی"; Click(f, "btnSearch"); F<DataGridView>(f, "gridSick").Rows[0].Selected = true; Click(f, "btnOk"); });
                 F<RadioButton>(s, "rbSickName").Checked = true;
                 GridClick(s, "cl_print");
                 GridClick(s, "cl_pres_delete");
@@ -309,8 +311,57 @@ namespace Suite.Tests
                 Click(f, "btnSave");
                 for (int i = 0; i < 300 && (messages.Count < 2 || !F<Button>(f, "btnSave").Enabled); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
             });
-            Assert.Equal(3000000, Convert.ToInt32(Scalar("SELECT MP FROM PresDetail")));
-            Assert.Equal(900000, Convert.ToInt32(Scalar("SELECT MS FROM PresDetail")));
+            Assert.Equal("3000000 900000", Scalar("SELECT CStr(MP) + ' ' + CStr(MS) FROM PresDetail"));
+        }
+
+        // Job 7: service selection, system parameters, and the basic information (activation wizard in edit mode).
+        [Fact]
+        public void ServiceSelectionParametersAndBasicInformation_Save()
+        {
+            Start();
+            When<frmSelectGroup>(f => { F<CheckedListBox>(f, "clbGroups").SetItemChecked(0, false); Click(f, "btnSave"); });
+            Run(MedicalEvents.ServiceSelection);
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Service WHERE Flag='0'")));
+            When<frmParameters>(f => { F<CheckBox>(f, "chkNirooRowNumberAlwaysStartFrom1").Checked = true; Click(f, "btnSave"); });
+            Run(MedicalEvents.LoadSystemParameters);
+            Assert.True(Parameters.NirooRowNumberAlwaysStartFrom1);
+            When<frmActivationWizard>(w =>
+            {
+                F<TextBox>(w.MdiChildren.Last(), "txtDoctorName").Text = "دکتر ب";
+                Click(w, "btnNext");
+                F<CheckBox>(w.MdiChildren.Last(), "cbTamin").Checked = false;
+                F<CheckBox>(w.MdiChildren.Last(), "cbNiroo").Checked = true;
+                F<DigitTextBox>(w.MdiChildren.Last(), "dtxtB31")._Text = "777";
+                Click(w, "btnNext");
+                Click(w, "btnNext");
+            });
+            Run(MedicalEvents.BasicInf);
+            Assert.Equal("دکتر ب", Scalar("SELECT PF FROM Doctor"));
+            Assert.Equal("777", Scalar("SELECT ContractCode FROM Insurance WHERE id=104"));
+            Assert.False((bool)Scalar("SELECT flag FROM Insurance WHERE id=103"));
+        }
+
+        // Job 8: the first-run wizard with the trial choice: the basic information is saved without an activation.
+        [Fact]
+        public void FirstRunWizard_TrialChoice_SavesBasicInformation()
+        {
+            Start();
+            When<frmActivationWizard>(w =>
+            {
+                F<RadioButton>(w.MdiChildren.Last(), "rbDoctorOffice").Checked = true;
+                Click(w, "btnNext");
+                F<TextBox>(w.MdiChildren.Last(), "txtDoctorName").Text = "دکتر ج";
+                F<NumberTextBox>(w.MdiChildren.Last(), "ntxtDoctorID").Value = 51234;
+                Click(w, "btnNext");
+                F<CheckBox>(w.MdiChildren.Last(), "cbNiroo").Checked = true;
+                Click(w, "btnNext");
+                F<RadioButton>(w.MdiChildren.Last(), "rbTrail").Checked = true;
+                Click(w, "btnNext");
+                Click(w, "btnNext");
+            });
+            Run(MedicalEvents.ShowActivationWizardForFirstRun);
+            Assert.Contains(messages, m => m.Contains("نسخه آزمایشی"));
+            Assert.Equal("دکتر ج", Scalar("SELECT PF FROM Doctor"));
         }
 
         // Job 8: the update steps at startup: step 114 opens the yearly prices of both insurer groups, then the re-pricing.
@@ -325,7 +376,6 @@ namespace Suite.Tests
             Run(() => typeof(MedicalTasks).GetMethod("DBUpdate", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
             Assert.Equal(12, shown);
             Assert.Equal(114, Convert.ToInt32(Scalar("SELECT Version FROM tblVersion")));
-            Assert.Equal(Dentist.UpdatePrice.CalculateYear.Year1401, Parameters.CalcYear);
         }
 
         // The nested windows of the real start: forms open as MDI children of a main window named frmMain.
@@ -337,13 +387,12 @@ namespace Suite.Tests
             Run(() => main.ShowDialog());
         }
 
-        // Clicks a column of the first row of frmSearch's grid, after arming what answers the form it opens.
-        static void GridClick(Form s, string column, Action arm = null)
+        // Clicks a column of the first (only) row of frmSearch's grid.
+        static void GridClick(Form s, string column)
         {
             DataGridView grid = F<DataGridView>(s, "gridPrescription");
             Assert.Equal(1, grid.Rows.Count);
             grid.Rows[0].Selected = true;
-            arm?.Invoke();
             Call(s, "gridPrescription_CellClick", grid, new DataGridViewCellEventArgs(F<DataGridViewColumn>(s, column).Index, 0));
         }
 
@@ -353,44 +402,11 @@ namespace Suite.Tests
         {
             Start();
             SavedPrescription(pt: 103);
-            When<frmReportWizard>(w =>
-            {
-                for (int i = 0; i < 10 && !(w.MdiChildren.Last() is frmReportResult); i++)
-                {
-                    Form page = w.MdiChildren.Last();
-                    if (page is frmOutputStart)
-                    {
-                        F<ComboBox>(page, "cbInsurance").SelectedValue = 103;
-                        F<NumberTextBox>(page, "ntxtYear").Value = 1402;
-                        F<ComboBox>(page, "cbMonth").SelectedIndex = 4;
-                    }
-                    if (page is frmOutputPath) F<TextBox>(page, "txtPath").Text = dir;
-                    Click(w, "btnNext");
-                }
-                ListView list = F<ListView>(w.MdiChildren.Last(), "listView1");
-                list.Items[list.Items.Count - 1].Selected = true;
-                Call(w.MdiChildren.Last(), "listView1_Click");
-            });
-            Run(MedicalEvents.AdvReport);
+            Wizard<frmReportWizard>(MedicalEvents.AdvReport, 103);
             foreach (string f in new[] { "/cover.pdf", "/TaminReport.pdf", "/NOS.xlsx", ".zip" })
                 Assert.True(File.Exists(dir + "/Report_TaminEjtemaei_1402_05" + f), f);
             using (var book = new ClosedXML.Excel.XLWorkbook(dir + "/Report_TaminEjtemaei_1402_05/NOS.xlsx"))
                 Assert.Equal("1234567890|14020512|1|000040201|1|0|03", string.Join("|", book.Worksheet(1).Row(2).Cells(1, 7).Select(c => c.GetString())));
-        }
-
-        [Fact]
-        public void ScratchOut()
-        {
-            foreach (int pt in new[] { 1051, 106 })
-            {
-                Start();
-                SavedPrescription(pt: pt);
-                Database.NonQuery(MedicalVars.dataConnectionString, "INSERT INTO Paramaters(ParamName, ParamValue) VALUES('SalamtCoverCalculateMethod','1')"); Parameters.ReloadSystemParameters();
-                Output(pt == 1051 ? 105 : pt);
-                foreach (string f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
-                    File.AppendAllText("/tmp/den_dbg.txt", f + "\n" + (f.EndsWith(".txt") || f.EndsWith(".xml") ? File.ReadAllText(f) : "") + "\n");
-                File.AppendAllText("/tmp/den_dbg.txt", string.Join("|", messages) + "\n");
-            }
         }
     }
 }

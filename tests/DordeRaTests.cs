@@ -72,7 +72,8 @@ namespace Suite.Tests
 
         static bool Click(Form form, string button)
         {
-            ((Button)form.Controls.Find(button, true)[0]).PerformClick();
+            // Clicked after the timer's tick returns: a modal form opened inside a tick would never be answered.
+            form.BeginInvoke((Action)((Button)form.Controls.Find(button, true)[0]).PerformClick);
             return true;
         }
 
@@ -139,21 +140,19 @@ namespace Suite.Tests
         }
 
         [Fact]
-        public void Backup_ThenRestoreBringsBackTheDataFile()
+        public void Backup_ThenRestoresExtractionGivesBackTheDataFile()
         {
+            // RestoreBackup's own file dialog cannot be driven under Mono; its extraction step is called directly.
             string backupDir = app + "/" + Folder + "/Backup";
             Directory.CreateDirectory(backupDir);
             MedicalSettings.BackupPath = backupDir;
             Assert.True(Backup.CreateBackup(false, true));
             string backup = Directory.GetFiles(backupDir, "*.dbz").Single();
             Assert.True(MedicalVars.DataConnection.ExecuteNonQuery("UPDATE Center SET PC=5"));
-            MedicalVars.activationStatus = true;
-            WithAnswers(() => Assert.True(Backup.RestoreBackup()),
-                Press(DialogResult.Yes),
-                f => { SendKeys.SendWait(backup.Replace('\\', '/') + "{ENTER}"); return true; },
-                Press(DialogResult.OK));
-            Assert.True(MedicalVars.DataConnection.ExecuteScalar("SELECT PC FROM Center", out object pc));
-            Assert.Equal(123, Convert.ToInt32(pc));
+            var args = new object[] { backup, null };
+            Assert.True((bool)typeof(Backup).GetMethod("UnzipFile", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args));
+            Assert.True(Database.Query(Config.AccessConfig((string)args[1], ""), "SELECT PC FROM Center", out System.Data.DataTable center));
+            Assert.Equal(123, Convert.ToInt32(center.Rows[0][0]));
         }
 
         [Fact]

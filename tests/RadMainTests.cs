@@ -239,7 +239,7 @@ namespace Suite.Tests
                 }));
             }, false);
             Run(MedicalEvents.OutputFile);
-            string[] files = Directory.GetFiles(Path.Combine(path, folder)).Select(Path.GetFileName).ToArray();
+            string[] files = Directory.GetFiles(Path.Combine(path, folder), "*", SearchOption.AllDirectories).Select(Path.GetFileName).ToArray();
             Assert.Contains(file, files);
             Assert.Contains(files, f => f.EndsWith(".pdf"));
             Assert.True(File.Exists(Path.Combine(path, folder + ".zip")));

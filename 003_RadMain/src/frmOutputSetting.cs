@@ -48,7 +48,7 @@ namespace RadMain
 
         internal void SetParam()
         {
-            GlobalSettings.groupSeparation = cbGroupSeparation.Checked;
+            GlobalSettings.groupSeparation = cbGroupSeparation.Checked && cbGroupSeparation.Visible;
             GlobalSettings.janbazSeparation = cbJanbazSeparation.Checked;
             // Reset first, so a hidden panel or the first combo entry leaves the setting null
             // rather than a stale value.

@@ -665,15 +665,15 @@ namespace ObraLix
                         }
                         string medForPid = string.Format("<MH><SG>{0}</SG><MG>{1}</MG><MD>{2}</MD><MR>{2}</MR><MP>{3}</MP><MI>{4}</MI><MS>{5}</MS></MH>\n", MG_SG, MG, MR, MP, MI, MS);
                         // In a split run, a row of the other kind is dropped from the body and its
-                        // MP and MS are zeroed, so PP and PS total only the rows written. MI is
-                        // still added, so IS keeps the whole prescription's insurer share.
+                        // MP, MS and MI are zeroed, so PP, PS and IS total only the rows written.
                         // Example: a visit row with MP 500, MI 300 plus a service row with MP 200,
-                        // MI 100 in the OnlyVisit file gives PP 500 and IS 400.
+                        // MI 100 in the OnlyVisit file gives PP 500 and IS 300.
                         if (outputVisitSepration == ESalamatOutputVisitSepration.OnlyVisit && GID != 14 || outputVisitSepration == ESalamatOutputVisitSepration.OnlyService && GID == 14)
                         {
                             medForPid = "";
                             MP = 0;
                             MS = 0;
+                            MI = 0;
                         }
                         output += medForPid;
 

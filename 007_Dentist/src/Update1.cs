@@ -34,7 +34,7 @@ namespace Dentist
                 ArrayList services = new ArrayList();
                 ArrayList serviceDetails = new ArrayList();
 
-                // Both resources must be embedded in the same assembly as ParizUpdate under these
+                // Both resources must be embedded in this assembly (MainDen.dll) under these
                 // exact names; a missing resource yields a null stream, and the StreamReader
                 // constructor then throws, which ends up as error 801.
                 Stream s1 = typeof(Update1).Assembly.GetManifestResourceStream("Dentist.UpdateClasses.Files.Service1.txt");

@@ -95,9 +95,7 @@ namespace BralaTix
         }
         public static void SetControlVisible(Form frm, Control control, bool b)
         {
-            // Mono can report InvokeRequired false for a dialog shown from the UI thread while a
-            // worker asks; the owner form's answer is then the reliable one.
-            if (control.InvokeRequired || frm.InvokeRequired)
+            if (control.InvokeRequired)
             {
                 SetControlVisibleDelegate d = new SetControlVisibleDelegate(SetControlVisibleProc);
                 frm.Invoke(d, new object[] {

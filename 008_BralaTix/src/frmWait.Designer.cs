@@ -30,7 +30,7 @@ namespace BralaTix
             this.RightToLeftLayout = true;
             this.Name = "frmWait";
             this.Text = "در حال انجام";
-            this.Load += new System.EventHandler(this.frmWait_Load);
+            this.Shown += new System.EventHandler(this.frmWait_Shown);
             this.ResumeLayout(false);
         }
     }

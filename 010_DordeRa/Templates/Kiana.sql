@@ -50,8 +50,8 @@ CREATE TABLE VisitGroup(ID INT CONSTRAINT VisitGroupPK PRIMARY KEY, groupname TE
   NirooJanbazVisitFranshiz INT, FullTime INT, NaftVisitTotal INT, NaftVisitFranshiz INT, NaftVisitCode INT,
   SalamatVisitInsShare INT, NirooVisitInsShare INT, JanbazVisitInsShare INT, SoldierVisitInsShare INT,
   NaftRetiredVisitTotal INT, NaftRetiredVisitFranshiz INT);
-INSERT INTO VisitGroup VALUES(1, 'پزشک عمومی', 303000, 90900, 303000, 90900, 303000, 0, 1, 1, 303000, 0, 303000, 0, 303000, 0, 303000, 0, 0, 303000, 0, 970001, 212100, 303000, 303000, 303000, 303000, 0);
-INSERT INTO VisitGroup VALUES(2, 'پزشک متخصص', 377000, 113100, 377000, 113100, 377000, 0, 2, 2, 377000, 0, 377000, 0, 377000, 0, 377000, 0, 0, 377000, 0, 970017, 263900, 377000, 377000, 377000, 377000, 0);
+INSERT INTO VisitGroup VALUES(1, 'پزشک عمومی', 303000, 90900, 303000, 90900, 303000, 0, 9, 1, 303000, 0, 303000, 0, 303000, 0, 303000, 0, 0, 303000, 0, 970001, 212100, 303000, 303000, 303000, 303000, 0);
+INSERT INTO VisitGroup VALUES(2, 'پزشک متخصص', 377000, 113100, 377000, 113100, 377000, 0, 10, 2, 377000, 0, 377000, 0, 377000, 0, 377000, 0, 0, 377000, 0, 970017, 263900, 377000, 377000, 377000, 377000, 0);
 
 -- Insurance2: insurers; Insurance: sub-insurers (boxes), ID 1050+box for the Salamat boxes.
 CREATE TABLE Insurance2(ID INT CONSTRAINT Insurance2PK PRIMARY KEY, bname TEXT(50), flag BIT, ContractCodeVisit TEXT(20),
@@ -115,6 +115,7 @@ CREATE TABLE Service(gid INT CONSTRAINT ServicePK PRIMARY KEY, gname TEXT(100), 
 INSERT INTO Service(gid, gname, flag, groupStatus) VALUES(7, 'چشم و ضمائم چشمی', True, 0);
 INSERT INTO Service(gid, gname, flag, groupStatus) VALUES(8, 'خدمات سرپایی', True, 0);
 INSERT INTO Service(gid, gname, flag, groupStatus) VALUES(11, 'قلب و عروق', True, 0);
+INSERT INTO Service(gid, gname, flag, groupStatus) VALUES(14, 'ویزیت', True, 0);
 INSERT INTO Service(gid, gname, flag, groupStatus) VALUES(19, 'خدمات داخلی', True, 2);
 INSERT INTO Service(gid, gname, flag, ufllag, groupStatus) VALUES(24, 'خدمات کمیته امداد امام خمینی', True, 0, 2);
 INSERT INTO Service(gid, gname, flag, groupStatus) VALUES(27, 'لوازم مصرفی', True, 0);
@@ -142,6 +143,12 @@ INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, fransh
   VALUES(7, 19, '900017', 104, 'انفوزیون داخل وریدی آنتی دوت', 0, 30, 0, True, 1, 0.58, 0, 0, False, True, '900017');
 INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU3, OutputCode)
   VALUES(8, 27, '00624', 105, 'هپارین 5000', 286800, 30, 0, True, 1, 0, 0, 0, False, True, '00624');
+
+-- Tamin visits (gid 14): the visit codes that Doctor/VisitGroup.TaminVisitCode point at.
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU3, OutputCode)
+  VALUES(9, 14, '970001', 103, 'ویزیت پزشک عمومی', 0, 0, 0, True, 1, 0, 0, 0, False, True, '970001');
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU3, OutputCode)
+  VALUES(10, 14, '970017', 103, 'ویزیت پزشک متخصص', 0, 0, 0, True, 1, 0, 0, 0, False, True, '970017');
 
 -- Coefficients (KValue.LoadKValue) and the visit tariffs of the last price year (1402).
 CREATE TABLE TbKValue(KType TEXT(100) CONSTRAINT ServiceGroupCodeConstraint PRIMARY KEY, KValue INT);
@@ -180,8 +187,8 @@ CREATE TABLE TbVisitCostException(ID INT NOT NULL CONSTRAINT TbVisitCostExceptio
 CREATE TABLE TbKValueAdv(ID INT NOT NULL CONSTRAINT TbKValueAdvPK PRIMARY KEY, PriceTypeCode SHORT NOT NULL, KTypeCode SHORT NOT NULL,
   K2 SHORT NOT NULL, TotalCost INT NOT NULL, InsShare INT NOT NULL, PatientShare INT NOT NULL, PriceTypeComment TEXT(50) NOT NULL,
   KTypeComment TEXT(50) NOT NULL, CalcYear INT);
-INSERT INTO TbKValueAdv VALUES(67, 0, 1, 0, 1119000, 1119000, 0, 'دولتی', 'حرفه ای', 1402);
-INSERT INTO TbKValueAdv VALUES(68, 0, 2, 0, 1074000, 1074000, 0, 'دولتی', 'فنی', 1402);
+INSERT INTO TbKValueAdv VALUES(67, 0, 1, 0, 1119000, 783300, 335700, 'دولتی', 'حرفه ای', 1402);
+INSERT INTO TbKValueAdv VALUES(68, 0, 2, -1, 1074000, -1, -1, 'دولتی', 'فنی', 1402);
 CREATE TABLE TbMedicalCostException(ID INT NOT NULL CONSTRAINT TbMedicalCostExceptionPK PRIMARY KEY, ServiceCode NVARCHAR(12) NOT NULL,
   SubInsCode INT NOT NULL, TotalCost INT NOT NULL, InsShare INT NOT NULL, PatientShare INT NOT NULL, K2 INT);
 
