@@ -52,16 +52,24 @@ namespace Suite.Tests
         static void WithAnswers(Action action, params Func<Form, bool>[] answers)
         {
             int next = 0;
+            string unexpected = "";
             var timer = new Timer { Interval = 300 };
             timer.Tick += (s, e) =>
             {
                 var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
                 if (form != null && next < answers.Length && answers[next](form))
                     next++;
+                else if (form != null && next == answers.Length)
+                {
+                    // A form nobody expected is closed, so the test fails instead of hanging.
+                    unexpected += form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)) + "\n";
+                    form.DialogResult = DialogResult.Cancel;
+                }
             };
             timer.Start();
             try { action(); }
             finally { timer.Dispose(); }
+            Assert.Equal("", unexpected);
             Assert.Equal(answers.Length, next);
         }
 
@@ -85,7 +93,8 @@ namespace Suite.Tests
             Assert.False(File.Exists(act) || Directory.Exists(folder), "bin already holds an install");
             try
             {
-                WithAnswers(() => Assert.True(MedicalTasks.ShowNewActivationForm()),
+                bool installed = false;
+                WithAnswers(() => installed = MedicalTasks.ShowNewActivationForm(),
                     f =>
                     {
                         if (f.Name != "frmActivation") return false;
@@ -95,6 +104,7 @@ namespace Suite.Tests
                         return Click(f, "btnTrial");
                     },
                     Press(DialogResult.Yes));
+                Assert.True(installed);
                 Assert.True(ActivationModule.ReadActivationDataFromFile());
                 Assert.True(ActivationModule.LastResult.IsTrial);
                 Assert.Equal("P4567", ActivationModule.LastResult.CustomerCode);

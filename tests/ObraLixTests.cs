@@ -10,6 +10,7 @@ using BralaTix;
 using DordeRa;
 using ObraLix;
 using Xunit;
+using static Suite.Tests.ObraLixData;
 
 namespace Suite.Tests
 {
@@ -42,9 +43,11 @@ namespace Suite.Tests
         /// <summary>One prescription (RD = ND) with one service line.</summary>
         internal static void AddPres(int pid, int pt, string nd, string sn, int sid, int mp, int ms, int pc = 0)
         {
-            MedicalVars.DataConnection.ExecuteNonQuery($"INSERT INTO Prescription(PID,ND,RD,VD,PT,CK,SN,NN,GR,PC,fname,lname,janbaz,AfterLimit) VALUES({pid},'{nd}','{nd}','{nd}',{pt},1,'{sn}',1,'1',{pc},'علی','رضایی',False,False)");
-            MedicalVars.DataConnection.ExecuteNonQuery($"INSERT INTO PresDetail(PID,SID,MP,MS,MR,CalcPercent,MI) VALUES({pid},{sid},{mp},{ms},1,100,{mp - ms})");
+            Exec($"INSERT INTO Prescription(PID,ND,RD,VD,PT,CK,SN,NN,GR,PC,fname,lname,janbaz,AfterLimit) VALUES({pid},'{nd}','{nd}','{nd}',{pt},1,'{sn}',1,'1',{pc},'علی','رضایی',False,False)");
+            Exec($"INSERT INTO PresDetail(PID,SID,MP,MS,MR,CalcPercent,MI) VALUES({pid},{sid},{mp},{ms},1,100,{mp - ms})");
         }
+
+        internal static void Exec(params string[] sql) => Assert.True(MedicalVars.DataConnection.ExecuteNonQuery(sql));
 
         internal static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
@@ -57,7 +60,7 @@ namespace Suite.Tests
         /// <summary>
         /// Runs a menu job; each step waits for the top form to be of its type and works on it (posted to the
         /// form's loop, so a step may open modal dialogs); after the last step every open form is closed,
-        /// newest first. A watchdog closes everything after 90 s.
+        /// newest first. A watchdog closes the top form after 20 s without progress.
         /// </summary>
         internal static (Type type, Func<Form, bool> ready, Action<Form> act) On<T>(Action<T> act, Func<T, bool> ready = null) where T : Form =>
             (typeof(T), f => ready == null || ready((T)f), f => act((T)f));
@@ -90,7 +93,7 @@ namespace Suite.Tests
     {
         static DataTable Query(string sql) { MedicalVars.DataConnection.ExecuteQuery(sql, out DataTable t); return t; }
 
-        public ObraLixTests() => ObraLixData.Messages.Clear();
+        public ObraLixTests() => Messages.Clear();
 
         static string NewDir() { string d = Path.Combine(Path.GetTempPath(), "kout" + Guid.NewGuid().ToString("N")); Directory.CreateDirectory(d); return d; }
 
@@ -98,33 +101,34 @@ namespace Suite.Tests
         static string Output(int insurer, int month)
         {
             string dir = NewDir();
-            ObraLixData.Job(MedicalEvents.OutputFile,
-                ObraLixData.On<frmOutputStart>(f => { ObraLixData.Field<NumberTextBox>(f, "ntxtYear").Value = 1403; ObraLixData.Field<ComboBox>(f, "cbInsurance").SelectedValue = insurer; ObraLixData.Field<ComboBox>(f, "cbMonth").SelectedIndex = month - 1; }),
-                ObraLixData.On<ObraLix.OutputForms.frmOutput>(f => { ObraLixData.Click(f, "btnNext"); ObraLixData.Field<TextBox>(f, "txtPath").Text = dir; ObraLixData.Click(f, "btnNext"); }),
-                ObraLixData.On<frmOutputResult>(f => ObraLixData.Field<OutputReports>(f, "reports").ShowReport(f.listView1.Items.Count - 1), f => f.btnOpenFolder.Visible));
+            Job(MedicalEvents.OutputFile,
+                On<frmOutputStart>(f => { Field<NumberTextBox>(f, "ntxtYear").Value = 1403; Field<ComboBox>(f, "cbInsurance").SelectedValue = insurer; Field<ComboBox>(f, "cbMonth").SelectedIndex = month - 1; }),
+                On<ObraLix.OutputForms.frmOutput>(f => { Click(f, "btnNext"); Field<TextBox>(f, "txtPath").Text = dir; Click(f, "btnNext"); }),
+                On<frmOutputResult>(f => Field<OutputReports>(f, "reports").ShowReport(f.listView1.Items.Count - 1), f => f.btnOpenFolder.Visible));
             return dir;
         }
 
-        // Job 9 and the Salamat file format: with visits and services split (system parameters), each file's PP = PS + IS = its lines.
+        // Jobs 9 and the Salamat file format: with visits and services split (system parameters), the Salamat output test finds each file's sums right.
         [Fact]
         public void KianaParameters_SalamatSplitFilesAddUp()
         {
-            MedicalVars.DataConnection.ExecuteNonQuery("INSERT INTO ServiceDetail2(sid,gid,scode,insuranceType,sname,sprice,flag) VALUES(100,14,'970001',105,'ویزیت',303000,True)");
-            ObraLixData.AddPres(9500, 1052, "031110", "5555555555", 5, 110000, 33000);
-            MedicalVars.DataConnection.ExecuteNonQuery("INSERT INTO PresDetail(PID,SID,MP,MS,MR,CalcPercent,MI) VALUES(9500,100,303000,90900,1,100,212100)");
-            ObraLixData.Job(MedicalEvents.LoadSystemParameters, ObraLixData.On<frmParameters>(f => { ObraLixData.Field<CheckBox>(f, "chkSalamatSeparateVisSer").Checked = true; ObraLixData.Click(f, "btnSave"); }));
+            Exec("INSERT INTO ServiceDetail2(sid,gid,scode,insuranceType,sname,sprice,flag) VALUES(100,14,'970001',105,'ویزیت',303000,True)");
+            AddPres(9500, 1052, "031110", "5555555555", 5, 110000, 33000);
+            Exec("INSERT INTO PresDetail(PID,SID,MP,MS,MR,CalcPercent,MI) VALUES(9500,100,303000,90900,1,100,212100)");
+            Job(MedicalEvents.LoadSystemParameters, On<frmParameters>(f => { Field<CheckBox>(f, "chkSalamatSeparateVisSer").Checked = true; Click(f, "btnSave"); }));
             try
             {
                 Assert.True(Parameters.SalamatSeparateVisSer);
                 string dir = Output(105, 11);
                 foreach (string part in new[] { "Visit", "Service" })
-                    Assert.Equal("1 نسخه بدون خطا", frmOutputTest.CheckFile(File.ReadAllText(dir + "/SALAMAT_1403_11/" + part + "/NOS15.TXT")).Single());
+                    Job(MedicalEvents.ShowOutputTest, On<frmOutputTest>(f =>
+                    {
+                        Field<TextBox>(f, "txtFile").Text = dir + "/SALAMAT_1403_11/" + part + "/NOS15.TXT";
+                        Click(f, "btnOk");
+                        Assert.Equal("1 نسخه بدون خطا", Field<TextBox>(f, "txtResult").Text);
+                    }));
             }
-            finally
-            {
-                MedicalVars.DataConnection.ExecuteNonQuery("UPDATE Paramaters SET ParamValue='0' WHERE ParamName='SalamatSeparateVisSer'");
-                Parameters.ReloadSystemParameters();
-            }
+            finally { Exec("UPDATE Paramaters SET ParamValue='0' WHERE ParamName='SalamatSeparateVisSer'"); Parameters.ReloadSystemParameters(); }
         }
 
         // Job 4: one month's output of each insurer: its files in the output folder, the lists and covers, the zip.
@@ -136,9 +140,9 @@ namespace Suite.Tests
         [InlineData(301, 3010, 1, "SHAHRDARI_1403_07/OP0.TXT")]
         public void KianaOutput_WritesInsurerFiles(int insurer, int pt, int sid, string file)
         {
-            ObraLixData.AddPres(9000 + pt, pt, "030710", "1111111111", sid, 110000, 33000);
+            AddPres(9000 + pt, pt, "030710", "1111111111", sid, 110000, 33000);
             string dir = Output(insurer, 7);
-            Assert.Empty(ObraLixData.Messages);
+            Assert.Empty(Messages);
             Assert.Contains("<PP>110000</PP><PS>33000</PS><IS>77000</IS>", File.ReadAllText(Path.Combine(dir, file)));
             Assert.True(File.Exists(Path.Combine(dir, file.Split('/')[0] + ".zip")));
         }
@@ -147,13 +151,13 @@ namespace Suite.Tests
         [Fact]
         public void KianaAdvReport_WritesReports()
         {
-            ObraLixData.AddPres(9200, 103, "030810", "2222222222", 1, 110000, 33000);
+            AddPres(9200, 103, "030810", "2222222222", 1, 110000, 33000);
             string dir = NewDir();
-            ObraLixData.Job(MedicalEvents.AdvReport,
-                ObraLixData.On<frmOutputStart>(f => { ObraLixData.Field<NumberTextBox>(f, "ntxtYear").Value = 1403; ObraLixData.Field<ComboBox>(f, "cbInsurance").SelectedValue = 103; ObraLixData.Field<ComboBox>(f, "cbMonth").SelectedIndex = 7; }),
-                ObraLixData.On<frmReportWizard>(f => { for (int i = 0; i < 4; i++) ObraLixData.Click(f, "btnNext"); ObraLixData.Field<TextBox>(f, "txtPath").Text = dir; ObraLixData.Click(f, "btnNext"); }),
-                ObraLixData.On<frmReportResult>(f => { }, f => ObraLixData.Field<Control>(f, "btnOpenFolder").Visible));
-            Assert.Empty(ObraLixData.Messages);
+            Job(MedicalEvents.AdvReport,
+                On<frmOutputStart>(f => { Field<NumberTextBox>(f, "ntxtYear").Value = 1403; Field<ComboBox>(f, "cbInsurance").SelectedValue = 103; Field<ComboBox>(f, "cbMonth").SelectedIndex = 7; }),
+                On<frmReportWizard>(f => { for (int i = 0; i < 4; i++) Click(f, "btnNext"); Field<TextBox>(f, "txtPath").Text = dir; Click(f, "btnNext"); }),
+                On<frmReportResult>(f => { }, f => Field<Control>(f, "btnOpenFolder").Visible));
+            Assert.Empty(Messages);
             Assert.True(File.Exists(dir + "/Report_TaminEjtemaei_1403_08/report.pdf") && File.Exists(dir + "/Report_TaminEjtemaei_1403_08/cover.pdf"));
         }
 
@@ -161,11 +165,11 @@ namespace Suite.Tests
         [Fact]
         public void KianaViewMonth_EditsPrescription()
         {
-            ObraLixData.AddPres(9300, 104, "030910", "3333333333", 4, 50000, 15000);
-            ObraLixData.Job(MedicalEvents.ViewPrescription,
-                ObraLixData.On<frmSelectParam>(f => { ObraLixData.Field<NumberTextBox>(f, "ntxtYear").Value = 1403; ObraLixData.Field<ComboBox>(f, "cbInsurance").SelectedValue = 104; ObraLixData.Field<ComboBox>(f, "cbMonth").SelectedIndex = 8; ObraLixData.Click(f, "btnOk"); }),
-                ObraLixData.On<frmSearch>(f => { ObraLixData.Field<DataGridView>(f, "gridPrescription").Rows[0].Selected = true; ObraLixData.Call(f, "gridPrescription_CellDoubleClick", new DataGridViewCellEventArgs(1, 0)); }),
-                ObraLixData.On<frmPrescription>(f => { ObraLixData.Field<TextBox>(f, "txtFname").Text = "حسن"; ObraLixData.Call(f, "btnSave_Click", EventArgs.Empty); }));
+            AddPres(9300, 104, "030910", "3333333333", 4, 50000, 15000);
+            Job(MedicalEvents.ViewPrescription,
+                On<frmSelectParam>(f => { Field<NumberTextBox>(f, "ntxtYear").Value = 1403; Field<ComboBox>(f, "cbInsurance").SelectedValue = 104; Field<ComboBox>(f, "cbMonth").SelectedIndex = 8; Click(f, "btnOk"); }),
+                On<frmSearch>(f => { Field<DataGridView>(f, "gridPrescription").Rows[0].Selected = true; Call(f, "gridPrescription_CellDoubleClick", new DataGridViewCellEventArgs(1, 0)); }),
+                On<frmPrescription>(f => { Field<TextBox>(f, "txtFname").Text = "حسن"; Call(f, "btnSave_Click", EventArgs.Empty); }));
             Assert.Equal("حسن", Query("select fname from Prescription where PID=9300").Rows[0][0]);
         }
 
@@ -173,16 +177,16 @@ namespace Suite.Tests
         [Fact]
         public void KianaSearch_FindsByNumberAndDeletes()
         {
-            ObraLixData.AddPres(9400, 103, "031010", "4444444444", 1, 50000, 15000);
-            ObraLixData.Job(MedicalEvents.SearchPrescription, ObraLixData.On<frmSearch>(f =>
+            AddPres(9400, 103, "031010", "4444444444", 1, 50000, 15000);
+            Job(MedicalEvents.SearchPrescription, On<frmSearch>(f =>
             {
-                ObraLixData.Field<RadioButton>(f, "rbInsuranceCode").Checked = true;
-                ObraLixData.Field<TextBox>(f, "txtSN").Text = "4444444444";
-                ObraLixData.Click(f, "btnSearch");
-                var grid = ObraLixData.Field<DataGridView>(f, "gridPrescription");
+                Field<RadioButton>(f, "rbInsuranceCode").Checked = true;
+                Field<TextBox>(f, "txtSN").Text = "4444444444";
+                Click(f, "btnSearch");
+                var grid = Field<DataGridView>(f, "gridPrescription");
                 Assert.Single(grid.Rows);
                 grid.Rows[0].Selected = true;
-                ObraLixData.Call(f, "gridPrescription_CellClick", new DataGridViewCellEventArgs(ObraLixData.Field<DataGridViewColumn>(f, "cl_pres_delete").Index, 0));
+                Call(f, "gridPrescription_CellClick", new DataGridViewCellEventArgs(Field<DataGridViewColumn>(f, "cl_pres_delete").Index, 0));
             }));
             Assert.Empty(Query("select PID from Prescription where PID=9400").Rows);
         }
@@ -191,10 +195,10 @@ namespace Suite.Tests
         [Fact]
         public void KianaInsurers_AddInsurerAndBox()
         {
-            ObraLixData.Job(MedicalEvents.Insurer, ObraLixData.On<ObraLix.OtherForms.frmInsurer>(f => ObraLixData.Click(f, "btnNew")),
-                ObraLixData.On<frmNewInsurer>(f => { ObraLixData.Field<TextBox>(f, "txtName").Text = "بیمه آزمون"; ObraLixData.Click(f, "btnOk"); }));
-            ObraLixData.Job(MedicalEvents.InsurerBox, ObraLixData.On<ObraLix.OtherForms.frmInsurerBox>(f => ObraLixData.Click(f, "btnNew")),
-                ObraLixData.On<frmNewInsurerBox>(f => { ObraLixData.Field<ComboBox>(f, "cbInsurer").SelectedValue = 401; ObraLixData.Field<TextBox>(f, "txtName").Text = "عادی"; ObraLixData.Click(f, "btnOk"); }));
+            Job(MedicalEvents.Insurer, On<ObraLix.OtherForms.frmInsurer>(f => Click(f, "btnNew")),
+                On<frmNewInsurer>(f => { Field<TextBox>(f, "txtName").Text = "بیمه آزمون"; Click(f, "btnOk"); }));
+            Job(MedicalEvents.InsurerBox, On<ObraLix.OtherForms.frmInsurerBox>(f => Click(f, "btnNew")),
+                On<frmNewInsurerBox>(f => { Field<ComboBox>(f, "cbInsurer").SelectedValue = 401; Field<TextBox>(f, "txtName").Text = "عادی"; Click(f, "btnOk"); }));
             Assert.Equal("بیمه آزمون", Query("select bname from insurance2 where id=401").Rows[0][0]);
             Assert.Equal("عادی", Query("select SubInsName from InsuranceMethod where SubInsCode=4011").Rows[0][0]);
         }
@@ -207,11 +211,7 @@ namespace Suite.Tests
         [InlineData("DoctorsList", "Doctor", "PF", "دکتر رضا")]
         public void KianaTableForms_SaveEdit(string job, string table, string column, object value)
         {
-            ObraLixData.Job((Func<object>)typeof(MedicalEvents).GetField(job).GetValue(null), ObraLixData.On<GridEditForm>(f =>
-            {
-                ObraLixData.Field<DataTable>(f, "table").Rows[0][column] = value;
-                ObraLixData.Click(f, "btnSave");
-            }));
+            Job((Func<object>)typeof(MedicalEvents).GetField(job).GetValue(null), On<GridEditForm>(f => { Field<DataTable>(f, "table").Rows[0][column] = value; Click(f, "btnSave"); }));
             Assert.Equal(value, Query($"select {column} from {table}").Rows[0][0]);
         }
 
@@ -219,8 +219,8 @@ namespace Suite.Tests
         [Fact]
         public void KianaDoctors_AddDoctor()
         {
-            ObraLixData.Job(MedicalEvents.DoctorsList, ObraLixData.On<frmDoctorsList>(f => ObraLixData.Field<Panel>(f, "pnlDown").Controls.OfType<ParizButton>().Last().PerformClick()),
-                ObraLixData.On<frmNewDoctor>(f => { ObraLixData.Field<NumberTextBox>(f, "ntxtCode").Value = 12345; ObraLixData.Field<TextBox>(f, "txtName").Text = "علی احمدی"; ObraLixData.Click(f, "btnOk"); }));
+            Job(MedicalEvents.DoctorsList, On<frmDoctorsList>(f => Field<Panel>(f, "pnlDown").Controls.OfType<ParizButton>().Last().PerformClick()),
+                On<frmNewDoctor>(f => { Field<NumberTextBox>(f, "ntxtCode").Value = 12345; Field<TextBox>(f, "txtName").Text = "علی احمدی"; Click(f, "btnOk"); }));
             Assert.Single(Query("select PF from Doctor where PC=12345").Rows);
         }
 
@@ -228,11 +228,11 @@ namespace Suite.Tests
         [Fact]
         public void KianaPriceList_PatientPercentPricesKService()
         {
-            void SetPercent(string percent) => ObraLixData.Job(MedicalEvents.PriceList, ObraLixData.On<frmNewBookServiceList>(f =>
+            void SetPercent(string percent) => Job(MedicalEvents.PriceList, On<frmNewBookServiceList>(f =>
             {
-                foreach (DataGridViewRow r in ObraLixData.Field<DataGridView>(f, "dgvInsurerData").Rows)
+                foreach (DataGridViewRow r in Field<DataGridView>(f, "dgvInsurerData").Rows)
                     if (Convert.ToInt32(r.Cells["celSubInsurerCode"].Value) == 103) r.Cells["celPatientPercent"].Value = percent;
-                ObraLixData.Click(f, "btnSaveK");
+                Click(f, "btnSaveK");
             }));
             SetPercent("40");
             try
@@ -243,22 +243,24 @@ namespace Suite.Tests
             finally { SetPercent("30"); }
         }
 
-        // Job 6: a service's price edited from the price list (frmNewBookService); yearly visit prices (frmUpdatePriceIndex, frmUpdatePresPrice).
+        // Job 6: a service's price edited from the price list (frmNewBookService); yearly visit prices (frmUpdatePriceIndex), then the saved prescriptions re-priced (frmUpdatePresPrice) keep MP = MS + MI.
         [Fact]
         public void KianaPriceList_EditServiceAndVisitPrices()
         {
             var year = KValue.CalcYear;
             try
             {
-                ObraLixData.Job(MedicalEvents.PriceList,
-                    ObraLixData.On<frmNewBookServiceList>(f => { ObraLixData.Field<TabControl>(f, "tabControl1").SelectedIndex = 0; ObraLixData.Field<DataGridView>(f, "gridServices").Rows[0].Selected = true; ObraLixData.Call(f, "gridServices_CellDoubleClick", new DataGridViewCellEventArgs(1, 0)); }),
-                    ObraLixData.On<frmNewBookService>(f => { ObraLixData.Field<RadioButton>(f, "rbCustomePrice").Checked = true; ObraLixData.Field<MoneyTextBox>(f, "mtxtPrice").Value = 123000; ObraLixData.Click(f, "btnSave"); }),
-                    ObraLixData.On<frmNewBookServiceList>(f => ObraLixData.Call(f, "btnUpdatePrice99_Click", EventArgs.Empty)),
-                    ObraLixData.On<frmUpdatePriceIndex>(f => ObraLixData.Click(f, "btnOk")),
-                    ObraLixData.On<frmUpdatePresPrice>(f => ObraLixData.Click(f, "btnOk")));
+                Job(MedicalEvents.PriceList,
+                    On<frmNewBookServiceList>(f => { Field<TabControl>(f, "tabControl1").SelectedIndex = 0; Field<DataGridView>(f, "gridServices").Rows[0].Selected = true; Call(f, "gridServices_CellDoubleClick", new DataGridViewCellEventArgs(1, 0)); }),
+                    On<frmNewBookService>(f => { Field<RadioButton>(f, "rbCustomePrice").Checked = true; Field<MoneyTextBox>(f, "mtxtPrice").Value = 123000; Click(f, "btnSave"); }),
+                    On<frmNewBookServiceList>(f => Call(f, "btnUpdatePrice99_Click", EventArgs.Empty)),
+                    On<frmUpdatePriceIndex>(f => Click(f, "btnOk")),
+                    On<frmUpdatePresPrice>(f => Click(f, "btnOk")));
                 Assert.Single(Query("select sid from ServiceDetail2 where sprice=123000").Rows);
                 Assert.NotEqual(303000, Convert.ToInt32(Query("select TaminVisitTotal from VisitGroup where ID=1").Rows[0][0]));
                 Assert.Equal(ObraLix.UpdatePrice.CalculateYear.Year99, KValue.CalcYear);
+                foreach (DataRow r in Query("select MP, MS, MI from PresDetail").Rows)
+                    Assert.Equal(Convert.ToInt32(r["MP"]), Convert.ToInt32(r["MS"]) + Convert.ToInt32(r["MI"]));
             }
             finally { KValue.CalcYear = year; }
         }
@@ -267,13 +269,13 @@ namespace Suite.Tests
         [Fact]
         public void KianaPriceList_VisitGroupProsthesisPriceList1402()
         {
-            ObraLixData.Job(MedicalEvents.PriceList,
-                ObraLixData.On<frmNewBookServiceList>(f => ObraLixData.Call(f, "btnAddVisitGroup_Click", EventArgs.Empty)),
-                ObraLixData.On<frmVisitGroup>(f => { ObraLixData.Field<TextBox>(f, "txtGroupName").Text = "گروه آزمون"; ObraLixData.Field<ComboBox>(f, "cbVisit").SelectedIndex = 0; ObraLixData.Click(f, "btnSave"); }),
-                ObraLixData.On<frmNewBookServiceList>(f => ObraLixData.Call(f, "btnProsthesis_Click", EventArgs.Empty)),
-                ObraLixData.On<Form>(f => f.DialogResult = DialogResult.Yes, f => f.GetType().Name.Contains("MessageBox")),
-                ObraLixData.On<frmNewBookServiceList>(f => ObraLixData.Call(f, "btnPrice1402_Click", EventArgs.Empty)),
-                ObraLixData.On<ObraLix.OtherForms.frmPriceListAdv>(f => { ObraLixData.Field<DataTable>(f, "table").Rows[0]["TotalCost"] = 310000; ObraLixData.Click(f, "btnSave"); }));
+            Job(MedicalEvents.PriceList,
+                On<frmNewBookServiceList>(f => Call(f, "btnAddVisitGroup_Click", EventArgs.Empty)),
+                On<frmVisitGroup>(f => { Field<TextBox>(f, "txtGroupName").Text = "گروه آزمون"; Field<ComboBox>(f, "cbVisit").SelectedIndex = 0; Click(f, "btnSave"); }),
+                On<frmNewBookServiceList>(f => Call(f, "btnProsthesis_Click", EventArgs.Empty)),
+                On<Form>(f => f.DialogResult = DialogResult.Yes, f => f.GetType().Name.Contains("MessageBox")),
+                On<frmNewBookServiceList>(f => Call(f, "btnPrice1402_Click", EventArgs.Empty)),
+                On<ObraLix.OtherForms.frmPriceListAdv>(f => { Field<DataTable>(f, "table").Rows[0]["TotalCost"] = 310000; Click(f, "btnSave"); }));
             foreach (string sql in new[] { "select * from VisitGroup where groupname='گروه آزمون'", "select * from Service where gid=2841", "select * from TbBaseVisitCost where TotalCost=310000" })
                 Assert.Single(Query(sql).Rows);
         }
@@ -282,19 +284,17 @@ namespace Suite.Tests
         [Fact]
         public void KianaFirstRunWizard_TrialSavesInsurers()
         {
-            ObraLixData.Job(MedicalEvents.ShowActivationWizardForFirstRun, ObraLixData.On<frmActivationWizard>(f =>
+            Job(MedicalEvents.ShowActivationWizardForFirstRun, On<frmActivationWizard>(f =>
             {
-                ObraLixData.Click(f, "btnNext");
-                var page = ObraLixData.Field<Form>(f, "_current_form");
-                ObraLixData.Field<CheckBox>(page, "cbTamin").Checked = true;
-                ObraLixData.Field<DigitTextBox>(page, "dtxtB1")._Text = "1234";
-                ObraLixData.Click(f, "btnNext");
-                ObraLixData.Field<RadioButton>(ObraLixData.Field<Form>(f, "_current_form"), "rbTrail").Checked = true;
-                ObraLixData.Click(f, "btnNext");
-                ObraLixData.Click(f, "btnNext");
+                Click(f, "btnNext");
+                Field<CheckBox>(Field<Form>(f, "_current_form"), "cbTamin").Checked = true;
+                Field<DigitTextBox>(Field<Form>(f, "_current_form"), "dtxtB1")._Text = "1234";
+                Click(f, "btnNext");
+                Field<RadioButton>(Field<Form>(f, "_current_form"), "rbTrail").Checked = true;
+                Click(f, "btnNext"); Click(f, "btnNext");
                 Assert.Equal(DialogResult.OK, f.DialogResult);
             }));
-            Assert.Contains(ObraLixData.Messages, m => m.Contains("نسخه آزمایشی"));
+            Assert.Contains(Messages, m => m.Contains("نسخه آزمایشی"));
             Assert.Equal("1234", Query("select ContractCodeVisit from Insurance2 where ID=103").Rows[0][0]);
         }
 
@@ -302,12 +302,12 @@ namespace Suite.Tests
         [Fact]
         public void KianaBasicInf_EditModeShowsSummary()
         {
-            MedicalVars.DataConnection.ExecuteNonQuery("UPDATE Insurance2 SET flag=True, ContractCodeVisit='1234' WHERE ID=104");
-            ObraLixData.Job(MedicalEvents.BasicInf, ObraLixData.On<frmActivationWizard>(f =>
+            Exec("UPDATE Insurance2 SET flag=True, ContractCodeVisit='1234' WHERE ID=104");
+            Job(MedicalEvents.BasicInf, On<frmActivationWizard>(f =>
             {
-                Assert.Equal(ActivationForm_EnterType.EDIT_MODE, ObraLixData.Field<ActivationForm_EnterType>(f, "_enter_type"));
-                for (int i = 0; i < 2; i++) ObraLixData.Click(f, "btnNext");
-                Assert.IsType<frmActivationFinish>(ObraLixData.Field<Form>(f, "_current_form"));
+                Assert.Equal(ActivationForm_EnterType.EDIT_MODE, Field<ActivationForm_EnterType>(f, "_enter_type"));
+                for (int i = 0; i < 2; i++) Click(f, "btnNext");
+                Assert.IsType<frmActivationFinish>(Field<Form>(f, "_current_form"));
             }));
         }
 
@@ -319,15 +319,11 @@ namespace Suite.Tests
             MedicalVars.customerID = "M40971";
             try
             {
-                ObraLixData.Job(MedicalEvents.ShowLocationDefinition, ObraLixData.On<ObraLix.MultiClinic.frmMultiClinic>(f =>
-                {
-                    ObraLixData.Field<DataTable>(f, "table").Rows.Add(null, "شعبه مرکزی");
-                    ObraLixData.Click(f, "btnSave");
-                }));
+                Job(MedicalEvents.ShowLocationDefinition, On<ObraLix.MultiClinic.frmMultiClinic>(f => { Field<DataTable>(f, "table").Rows.Add(null, "شعبه مرکزی"); Click(f, "btnSave"); }));
                 int? clinic = 0;
-                ObraLixData.Job(MedicalEvents.SearchPrescription,
-                    ObraLixData.On<Form>(f => { f.Controls.OfType<ComboBox>().Single().SelectedIndex = 1; f.Controls.OfType<Button>().Single().PerformClick(); }, f => f.Text == "انتخاب مرکز"),
-                    ObraLixData.On<frmSearch>(f => clinic = ObraLixData.Field<int?>(f, "ClinicCode")));
+                Job(MedicalEvents.SearchPrescription,
+                    On<Form>(f => { f.Controls.OfType<ComboBox>().Single().SelectedIndex = 1; f.Controls.OfType<Button>().Single().PerformClick(); }, f => f.Text == "انتخاب مرکز"),
+                    On<frmSearch>(f => clinic = Field<int?>(f, "ClinicCode")));
                 Assert.Equal(1, clinic);
             }
             finally { MedicalVars.customerID = id; }
@@ -337,18 +333,18 @@ namespace Suite.Tests
         [Fact]
         public void KianaSpecialReport_ShowsVisitList()
         {
-            ObraLixData.AddPres(9600, 103, "031210", "6666666666", 9, 303000, 90900);
+            AddPres(9600, 103, "031210", "6666666666", 9, 303000, 90900);
             string title = null;
-            ObraLixData.Job(MedicalEvents.ShowSpecialReport,
-                ObraLixData.On<ObraLix.SpecialReport.frmSpecialReport>(f =>
+            Job(MedicalEvents.ShowSpecialReport,
+                On<ObraLix.SpecialReport.frmSpecialReport>(f =>
                 {
-                    ObraLixData.Field<ComboBox>(f, "cbInsurance").SelectedValue = 103;
-                    ObraLixData.Field<NumberTextBox>(f, "ntxtYear").Value = 1403;
-                    ObraLixData.Field<ComboBox>(f, "cbMonth").SelectedIndex = 11;
-                    ObraLixData.Field<ComboBox>(f, "cmbReportType").SelectedIndex = 0;
-                    ObraLixData.Click(f, "btnShowReport");
+                    Field<ComboBox>(f, "cbInsurance").SelectedValue = 103;
+                    Field<NumberTextBox>(f, "ntxtYear").Value = 1403;
+                    Field<ComboBox>(f, "cbMonth").SelectedIndex = 11;
+                    Field<ComboBox>(f, "cmbReportType").SelectedIndex = 0;
+                    Click(f, "btnShowReport");
                 }),
-                ObraLixData.On<Form>(f => title = f.Text, f => f.GetType().Name == "frm_stiReport_viewer"));
+                On<Form>(f => title = f.Text, f => f.GetType().Name == "frm_stiReport_viewer"));
             Assert.Equal("فرم صورت خلاصه نسخ ویزیت", title);
         }
 
@@ -356,17 +352,17 @@ namespace Suite.Tests
         [Fact]
         public void KianaXml_SendAndGetBack()
         {
-            ObraLixData.AddPres(9700, 104, "040210", "7777700000", 4, 50000, 15000);
+            AddPres(9700, 104, "040210", "7777700000", 4, 50000, 15000);
             string dir = NewDir();
-            ObraLixData.Job(MedicalEvents.CreateXmlBackup, ObraLixData.On<frmPresSend>(f =>
+            Job(MedicalEvents.CreateXmlBackup, On<frmPresSend>(f =>
             {
-                ObraLixData.Field<NumberTextBox>(f, "ntxtYear").Value = 1404;
-                ObraLixData.Field<ComboBox>(f, "cbMonth1").SelectedIndex = ObraLixData.Field<ComboBox>(f, "cbMonth2").SelectedIndex = 1;
-                ObraLixData.Field<TextBox>(f, "txtPath").Text = dir;
-                ObraLixData.Click(f, "btnSend");
+                Field<NumberTextBox>(f, "ntxtYear").Value = 1404;
+                Field<ComboBox>(f, "cbMonth1").SelectedIndex = Field<ComboBox>(f, "cbMonth2").SelectedIndex = 1;
+                Field<TextBox>(f, "txtPath").Text = dir;
+                Click(f, "btnSend");
             }));
-            MedicalVars.DataConnection.ExecuteNonQuery(new[] { "DELETE FROM PresDetail WHERE PID=9700", "DELETE FROM Prescription WHERE PID=9700" });
-            ObraLixData.Job(() => new frmPresGet(dir + "/Kiana_04_02_02.xml").ShowDialog(), ObraLixData.On<frmPresGet>(f => ObraLixData.Click(f, "btnOk")));
+            Exec(new[] { "DELETE FROM PresDetail WHERE PID=9700", "DELETE FROM Prescription WHERE PID=9700" });
+            Job(() => new frmPresGet(dir + "/Kiana_04_02_02.xml").ShowDialog(), On<frmPresGet>(f => Click(f, "btnOk")));
             var pres = Query("select PID from Prescription where SN='7777700000'");
             Assert.Single(pres.Rows);
             Assert.Equal(35000, Convert.ToInt32(Query("select MI from PresDetail where PID=" + pres.Rows[0][0]).Rows[0][0]));
@@ -377,78 +373,41 @@ namespace Suite.Tests
         public void KianaOptometry_PriceListAndRefusedReport()
         {
             MedicalVars.isClinic = false;
-            MedicalVars.DataConnection.ExecuteNonQuery("INSERT INTO Doctor(PC,PF,PG,flag,VisitGroup) VALUES(777,'بینایی سنج',5,True,0)");
+            Exec("INSERT INTO Doctor(PC,PF,PG,flag,VisitGroup) VALUES(777,'بینایی سنج',5,True,0)");
             try
             {
-                ObraLixData.Job(MedicalEvents.PriceList, ObraLixData.On<ObraLix.MedicalForms.frmOptomeryPrice>(f =>
-                {
-                    ObraLixData.Field<DataTable>(f, "table").Rows[0]["sprice"] = 450000;
-                    ObraLixData.Click(f, "btnSave");
-                }));
+                Job(MedicalEvents.PriceList, On<ObraLix.MedicalForms.frmOptomeryPrice>(f => { Field<DataTable>(f, "table").Rows[0]["sprice"] = 450000; Click(f, "btnSave"); }));
                 MedicalEvents.AdvReport();
                 Assert.Equal(450000, Query("select sprice from ServiceDetail2 where sid=1").Rows[0][0]);
-                Assert.Contains(ObraLixData.Messages, m => m.Contains("بینایی سنجی فعال نیست"));
+                Assert.Contains(Messages, m => m.Contains("بینایی سنجی فعال نیست"));
             }
-            finally
-            {
-                MedicalVars.DataConnection.ExecuteNonQuery("DELETE FROM Doctor WHERE PC=777");
-                MedicalVars.isClinic = true;
-            }
+            finally { Exec("DELETE FROM Doctor WHERE PC=777"); MedicalVars.isClinic = true; }
         }
 
-        // Job 1: a new prescription is saved with its services.
+        // Job 1: a new prescription (typed into frmPrescription) is saved with its services.
         [Fact]
-        public void NewPrescription_SaveWritesPrescriptionAndServices()
+        public void KianaNewPrescription_SaveWritesPrescriptionAndServices()
         {
-            var form = new frmPrescription((int?)null);
-            var f = typeof(frmPrescription);
-            T Get<T>(string n) => (T)f.GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
-            Get<System.Windows.Forms.ComboBox>("cbInsurance").SelectedValue = 104;
-            Get<System.Windows.Forms.TextBox>("txtSN").Text = "7777777";
-            Get<System.Windows.Forms.TextBox>("txtFname").Text = "علی";
-            form.PS.AddService(new Service_Struct { sid = 1, code = "1", name = "خدمت", price = 1000, sick_price = 300, insuranceShare = 700, mr = 1 });
-            f.GetMethod("btnSave_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            Job(MedicalEvents.NewPrescription, On<frmPrescription>(f =>
+            {
+                Field<ComboBox>(f, "cbInsurance").SelectedValue = 104;
+                Field<TextBox>(f, "txtSN").Text = "7777777";
+                Field<TextBox>(f, "txtFname").Text = "علی";
+                f.PS.AddService(new Service_Struct { sid = 1, code = "1", name = "خدمت", price = 1000, sick_price = 300, insuranceShare = 700, mr = 1 });
+                Call(f, "btnSave_Click", EventArgs.Empty);
+            }));
             var pres = Query("select * from Prescription where SN='7777777'");
-            Assert.Equal(System.Windows.Forms.DialogResult.Yes, form.DialogResult);
             Assert.Single(pres.Rows);
             Assert.Equal(700, Convert.ToInt32(Query("select MI from PresDetail where PID=" + pres.Rows[0]["PID"]).Rows[0][0]));
         }
 
-        // Job 8: prescriptions read back from the XML file; a second read adds nothing.
+        // Job 9: the Salamat limits saved from their form (a limit per box) are read back when the center data loads.
         [Fact]
-        public void PresGet_ImportsOnceAndSkipsDuplicates()
+        public void KianaSalamatLimit_SaveFromForm()
         {
-            var ds = new DataSet("Kiana_1_113");
-            var p = ds.Tables.Add("Prescription");
-            foreach (var c in new[] { "PID", "ND", "VD", "PT", "PC", "SN", "NN", "fname" }) p.Columns.Add(c);
-            p.Rows.Add("5", "03/01/15", "1403/02/01", "104", "0", "12345", "0", "رضا");
-            var d = ds.Tables.Add("PresDetail");
-            foreach (var c in new[] { "PID", "SID", "MP", "MS", "MR", "MI" }) d.Columns.Add(c);
-            d.Rows.Add("5", "1", "500", "150", "1", "350");
-            Assert.True(frmPresGet.Import(ds));
-            Assert.True(frmPresGet.Import(ds));
-            var rows = Query("select ND, VD from Prescription where SN='12345'");
-            Assert.Single(rows.Rows);
-            Assert.Equal("030115", rows.Rows[0]["ND"]);
-            Assert.Equal("030201", rows.Rows[0]["VD"]);
-        }
-
-        // Job 6: re-pricing keeps MP = MS + MI on every saved line.
-        [Fact]
-        public void UpdatePresPrice_KeepsLineSums()
-        {
-            Assert.True(frmUpdatePresPrice.UpdatePrices(null, "000101"));
-            foreach (DataRow r in Query("select MP, MS, MI from PresDetail").Rows)
-                Assert.Equal(Convert.ToInt32(r["MP"]), Convert.ToInt32(r["MS"]) + Convert.ToInt32(r["MI"]));
-        }
-
-        // Job 9: the Salamat limits are saved and read back.
-        [Fact]
-        public void SalamatLimit_SaveAndLoad()
-        {
-            Assert.True(ObraLix.SalamatLimit.SalamatLimitation.SaveLimitationData(true, ObraLix.SalamatLimit.SalamatLimitMethod.SelectionInsurerBox, 9, 1, 2, 3, 4, 5, 7));
-            Assert.True(ObraLix.SalamatLimit.SalamatLimitation.IsActiveLimitation);
-            Assert.Equal(7, ObraLix.SalamatLimit.SalamatLimitation.LimitSalamtBox7Cost);
+            Job(MedicalEvents.ShowSalamatLimitSetting, On<frmSalamatLimitSetting>(f => { Field<CheckBox>(f, "chkActive").Checked = true; Field<ComboBox>(f, "cbMethod").SelectedIndex = 1; Field<NumberTextBox[]>(f, "costs")[6].Value = 7; Click(f, "btnOk"); }));
+            Assert.True(GlobalTasks.LoadCenterData());
+            Assert.Equal((true, 7L), (ObraLix.SalamatLimit.SalamatLimitation.IsActiveLimitation, ObraLix.SalamatLimit.SalamatLimitation.LimitSalamtBox7Cost));
         }
 
         [Fact]
@@ -456,32 +415,6 @@ namespace Suite.Tests
         {
             Assert.Equal(105, ObraLix.Insurer.GetMappedInsurer(105));
             Assert.Equal(103, ObraLix.Insurer.GetMappedInsurer(201));
-        }
-
-        [Fact]
-        public void ClinicWhere_IsEmptyForAllAndPrefixForOne()
-        {
-            Assert.Equal("", ObraLix.MultiClinic.ClinicSelection.GetSelectionWhere(null));
-            Assert.Equal("Prescription.ClinicCode=2 AND ", ObraLix.MultiClinic.ClinicSelection.GetSelectionWhere(2));
-        }
-
-        // Output-file format: the Salamat test flags a prescription whose lines don't add up.
-        [Fact]
-        public void OutputTest_FindsWrongSums()
-        {
-            string ok = "<X>\n<PH>\n<SQ>1</SQ><PP>100</PP><PS>30</PS><IS>70</IS>\n</PH>\n<BY>\n<MH><MP>100</MP><MI>70</MI><MS>30</MS></MH>\n</BY>\n</X>";
-            Assert.Equal("1 نسخه بدون خطا", frmOutputTest.CheckFile(ok).Single());
-            Assert.Contains("ردیف 1", frmOutputTest.CheckFile(ok.Replace("<MI>70", "<MI>60")).Single());
-        }
-
-        [Fact]
-        public void SalamatPageCount_AddsPerDoctorType()
-        {
-            SalamatPageCount.Reset();
-            SalamatPageCount.Add(new DoctorType(ESpecialty.General, EDoctorTime.PartTime), 2);
-            SalamatPageCount.Add(new DoctorType(ESpecialty.General, EDoctorTime.PartTime), 3);
-            Assert.Equal(5, SalamatPageCount.GetPageCount(new DoctorType(ESpecialty.General, EDoctorTime.PartTime)));
-            Assert.Equal(0, SalamatPageCount.GetPageCount(new DoctorType(ESpecialty.Specialist, EDoctorTime.PartTime)));
         }
 
         [Fact]

@@ -77,6 +77,12 @@ namespace Suite.Tests
 
         static void Click(object form, string button) => F<Button>(form, button).PerformClick();
 
+        // A button that has no field, found by its text.
+        static void Press(Control c, string text) => Find<Button>(c, b => b.Text == text).PerformClick();
+
+        static T Find<T>(Control c, Func<T, bool> match) where T : Control =>
+            c.Controls.OfType<T>().FirstOrDefault(match) ?? c.Controls.Cast<Control>().Select(x => Find(x, match)).FirstOrDefault(x => x != null);
+
         // Acts on the next form of type T once it is shown (modally), then closes it.
         static void When<T>(Action<T> act, bool close = true) where T : Form
         {
@@ -265,6 +271,182 @@ namespace Suite.Tests
             });
             Run(MedicalEvents.DoctorsList);
             Assert.True("دکتر نمونه".Equals(Scalar("SELECT PF FROM Doctor WHERE PC=777")), string.Join("\n", messages));
+        }
+
+        static readonly Dictionary<Type, int> groups = new Dictionary<Type, int> { { Type.KianaRad, 11 }, { Type.KianaLab, 1 }, { Type.Physiotherapy, 1 } };
+
+        // Job 5, tariffs: the book (frmNewBookServiceList -> frmNewBookService), group shares, the Niroo physiotherapy degree,
+        // the 96 sector coefficients and the insurers' co-pay and price column (frmServiceList).
+        [Theory]
+        [InlineData(Type.KianaRad)]
+        [InlineData(Type.KianaLab)]
+        [InlineData(Type.Physiotherapy)]
+        public void Tariffs_EditBookSharesAndCoefficients(Type type)
+        {
+            Start(type);
+            string detail = MedicalVars.dbPrefix + "ServiceDetail";
+            When<frmNewBookServiceList>(l =>
+            {
+                F<ComboBox>(l, "cbInsurance").SelectedValue = 104;
+                F<ComboBox>(l, "cbGroup").SelectedValue = groups[type];
+                Assert.Equal(codes[type], F<DataGridView>(l, "gridServices").Rows[0].Cells["scode"].Value);
+                When<frmNewBookService>(s =>
+                {
+                    F<TextBox>(s, "txtServiceName").Text = "خدمت ویرایش شده";
+                    F<RadioButton>(s, "rbCustomePrice").Checked = true;
+                    F<MoneyTextBox>(s, "mtxtPrice").Value = 500000;
+                    F<MoneyTextBox>(s, "mtxtFranshiz").Value = 150000;
+                    Click(s, "btnSave");
+                });
+                Press(l, "ویرایش");
+                When<RadMain.OtherForms.frmGroupRole>(g =>
+                {
+                    F<ComboBox>(g, "cbInsurer").SelectedValue = 104;
+                    F<ComboBox>(g, "cbServiceGroup").SelectedValue = groups[type];
+                    F<MoneyTextBox>(g, "mtxtPatientShare").Value = 10;
+                    F<MoneyTextBox>(g, "mtxtInsurerShare").Value = 90;
+                    Click(g, "btnSave");
+                });
+                Press(l, "سهم گروه ها");
+                When<RadMain.Update.Price.frmUpdatePrice96>(u => { F<RadioButton>(u, "rbPrivate").Checked = true; Click(u, "btnUpdateIndex"); });
+                Press(l, "تعرفه سال 96");
+                When<frmServiceList>(s =>
+                {
+                    F<MoneyTextBox>(s, "mtxtNirooFranshiz").Value = 20;
+                    F<RadioButton>(s, "rbNirooPriceKH").Checked = true;
+                    Click(s, "btnSaveFranshiz");
+                    F<TabControl>(s, "tabControl1").SelectedIndex = 1;
+                });
+                Press(l, "لیست خدمات");
+                if (type != Type.Physiotherapy) return;
+                When<RadMain.Physiotherapy.frmPhyPriceNiroo>(p =>
+                {
+                    F<CheckBox>(p, "chkPhyNirooKDegree").Checked = true;
+                    F<RadioButton>(p, "rbPhyNirooKDegree2").Checked = true;
+                    Click(p, "btnUpdatePrice");
+                });
+                Press(l, "نیروهای مسلح");
+            });
+            Run(MedicalEvents.PriceList);
+            Assert.Equal("خدمت ویرایش شده", Scalar("SELECT sname FROM " + detail + " WHERE price=500000 AND franshiz=150000 AND insuranceType=104"));
+            Assert.Equal(10, Convert.ToInt32(Scalar("SELECT PatientPercent FROM TbInsurerGroup WHERE SubInsurerCode=104 AND GroupCode=" + groups[type])));
+            Assert.Equal(196000, Convert.ToInt32(Scalar("SELECT KValuePrivate FROM Center")));
+            Assert.Equal("kh", Scalar("SELECT priceStatus FROM Insurance2 WHERE ID=104 AND franshiz=20"));
+            if (type == Type.Physiotherapy)
+                Assert.Equal(444000, Convert.ToInt32(Scalar("SELECT KValue FROM TbKValue WHERE KType='NirooTechnicalK'")));
+        }
+
+        // Job 5: re-pricing saved prescriptions follows a changed tariff (and leaves unchanged ones alone).
+        [Theory]
+        [InlineData(Type.KianaRad)]
+        [InlineData(Type.KianaLab)]
+        [InlineData(Type.Physiotherapy)]
+        public void Reprice_SavedPrescriptionFollowsTariff(Type type)
+        {
+            Start(type);
+            NewPrescription(type);
+            When<frmUpdatePresPrice>(f =>
+            {
+                DataTable dt; var cm = new OleDbCommand("SELECT P.PT, P.PC, P.janbaz, P.soldier, P.ND, D.SID, D.MR, D.OrganCount, D.MP, D.MS, D.MI FROM Prescription P INNER JOIN PresDetail D ON P.PID = D.PID WHERE P.ND >= ? AND P.ND <= ? AND (1=0 OR P.PT=104)"); cm.Parameters.AddWithValue("?", "020101"); cm.Parameters.AddWithValue("?", "021229"); Database.Query(MedicalVars.dataConnectionString, cm, out dt);
+                var r = dt.Rows[0]; System.Collections.Generic.List<int> l2; Price.FillDoctor2KList(out l2);
+                Price.GetServicePriceForUpdate(null, (int)r["PT"], (int)r["PC"], false, false, (int)r["SID"], (int)r["MR"], l2, out int a, out int b, out int c, 1, r["ND"].ToString());
+                throw new Exception(string.Join(",", r.ItemArray) + " => " + a + "," + b + "," + c + " " + r["MP"].GetType());
+                Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, "UPDATE " + MedicalVars.dbPrefix + "ServiceDetail SET price=400000, franshiz=100000"));
+                Assert.Equal(1, f.UpdatePrices("020101", "021229", true, true, true));
+            });
+            Run(MedicalEvents.UpdatePriceForSavedPres);
+            Assert.Equal("400000 100000 300000", string.Join(" ", new[] { "MP", "MS", "MI" }.Select(c => Scalar("SELECT " + c + " FROM PresDetail"))));
+        }
+
+        // Job 5: service selection (not physiotherapy) takes a group off the prescription lists.
+        [Theory]
+        [InlineData(Type.KianaRad)]
+        [InlineData(Type.KianaLab)]
+        public void ServiceSelection_TurnsAGroupOff(Type type)
+        {
+            Start(type);
+            When<frmSelectGroup>(g => { F<CheckedListBox>(g, "clbGroups").SetItemChecked(0, false); Click(g, "btnSave"); });
+            Run(MedicalEvents.ServiceSelection);
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM " + MedicalVars.dbPrefix + "Service WHERE flag=False")));
+        }
+
+        // Job 5 cover settings and job 6 system parameters, with the cover samples: both choose the Salamat cover.
+        [Theory]
+        [InlineData(Type.KianaRad)]
+        [InlineData(Type.KianaLab)]
+        [InlineData(Type.Physiotherapy)]
+        public void CoverAndParameters_Saved(Type type)
+        {
+            Start(type);
+            When<frmCover>(c => { F<RadioButton[]>(c, "rbCodes")[1].Checked = true; Press(c, "ثبت"); });
+            Run(MedicalEvents.ReportCoverSetting);
+            Assert.Equal(SalamatCover.CODE_09FM11303, Parameters.SalamatCoverCode);
+            When<RadMain.OtherForms.frmParameters>(p =>
+            {
+                Assert.True(F<RadioButton>(p, "rb09FM11303").Checked);
+                When<frmPreviewSample>(s => Assert.NotNull(Find<PictureBox>(s, b => true).Image));
+                Call(p, "pb09FM00402_Click");
+                F<RadioButton>(p, "rb09FM00402").Checked = true;
+                F<CheckBox>(p, "chkTaminRoundAfterCalcQuantity").Checked = true;
+                Click(p, "btnSave");
+            }, false);
+            Run(MedicalEvents.LoadSystemParameters);
+            Assert.Equal(SalamatCover.CODE_09FM00402, Parameters.SalamatCoverCode);
+            Assert.True(Parameters.TaminRoundAfterCalcQuantity);
+            Assert.Equal("1", Scalar("SELECT ParamValue FROM Paramaters WHERE ParamName='Price1402StartMonth'"));
+        }
+
+        // Job 6: basic information, the activation wizard in edit mode (name -> insurers -> finish) for an activated clinic.
+        [Theory]
+        [InlineData(Type.KianaRad)]
+        [InlineData(Type.Physiotherapy)]
+        public void BasicInfo_EditsNameAndContracts(Type type)
+        {
+            Start(type);
+            DordeRa.Activation.ActivationModule.LastResult.CustomerCode = MedicalVars.nirooPreCode + "5678";
+            When<frmActivationWizard>(w =>
+            {
+                F<TextBox>(F<Form>(w, "_current_form"), "txtDoctorName").Text = "مرکز ویرایش شده";
+                Click(w, "btnNext");
+                F<DigitTextBox>(F<Form>(w, "_current_form"), "dtxtNirooCode")._Text = "5678";
+                F<CheckBox>(F<Form>(w, "_current_form"), "chkNaft").Checked = true;
+                Click(w, "btnNext");
+                Assert.Contains("مرکز ویرایش شده", F<TextBox>(F<Form>(w, "_current_form"), "txtSummary").Text);
+                Click(w, "btnNext");
+            }, false);
+            Run(MedicalEvents.BasicInf);
+            Application.DoEvents(); // takes the quit message of BasicInf's Application.ExitThread, which would end the next dialog
+            Assert.Equal("5678", Scalar("SELECT contractCode FROM Insurance2 WHERE ID=104"));
+            Assert.Equal(true, Scalar("SELECT flag FROM Insurance2 WHERE ID=201"));
+        }
+
+        // Job 7: the first-run wizard (type -> name -> insurers -> trial -> finish) through the start's event.
+        [Theory]
+        [InlineData(Type.KianaRad, true)]
+        [InlineData(Type.KianaLab, true)]
+        [InlineData(Type.Physiotherapy, false)]
+        public void FirstRun_TrialChoiceSaves(Type type, bool clinic)
+        {
+            Start(type);
+            When<frmActivationWizard>(w =>
+            {
+                Form page() => F<Form>(w, "_current_form");
+                F<RadioButton>(page(), clinic ? "rbClinic" : "rbDoctorOffice").Checked = true;
+                Click(w, "btnNext");
+                F<TextBox>(page(), "txtDoctorName").Text = "دکتر سعیدی";
+                F<NumberTextBox>(page(), "ntxtDoctorCode").Value = 4321;
+                F<ComboBox>(page(), "cmbPhysiotherapyType").SelectedIndex = 1;
+                Click(w, "btnNext");
+                F<DigitTextBox>(page(), "dtxtTaminCode")._Text = "2222";
+                Click(w, "btnNext");
+                Assert.True(F<RadioButton>(page(), "rbTrail").Checked);
+                Click(w, "btnNext");
+                Click(w, "btnNext");
+            }, false);
+            Run(MedicalEvents.ShowActivationWizardForFirstRun);
+            Assert.Contains(messages, m => m.Contains("نسخه آزمایشی"));
+            Assert.Equal("2222", Scalar("SELECT contractCode FROM Insurance2 WHERE ID=103"));
+            Assert.Equal(clinic ? "پزشک" : "دکتر سعیدی", Scalar("SELECT PF FROM Doctor"));
         }
 
         // Job 7: the update steps registered at startup for each product (radiology 1,2,4-10; laboratory 1-9; all 11-47).

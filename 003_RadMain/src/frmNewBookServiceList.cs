@@ -76,7 +76,7 @@ namespace RadMain
 
         private void btnGroupRole_Click(object sender, EventArgs e) { new frmGroupRole().ShowDialog(); }
 
-        private void btnPhyNiroo_Click(object sender, EventArgs e) { new frmPhyPriceNiroo(CalculateYear.Year1402).ShowDialog(); }
+        private void btnPhyNiroo_Click(object sender, EventArgs e) { new frmPhyPriceNiroo(CalculateYear.Year99Dey).ShowDialog(); }
 
         private void btnPrice96_Click(object sender, EventArgs e) { UpdatePrice96.ShowUpdateForm96(); }
     }

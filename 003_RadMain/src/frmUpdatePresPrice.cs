@@ -58,10 +58,11 @@ namespace RadMain
                 {
                     progressBar1.Value++;
                     int mp, ms, mi;
+                    // New lines are priced for one organ and saved with OrganCount 0, so 0 counts as 1.
                     if (!Price.GetServicePriceForUpdate(con, Convert.ToInt32(dr["PT"]), Convert.ToInt32(dr["PC"]),
                         !dr.IsNull("janbaz") && Convert.ToBoolean(dr["janbaz"]), !dr.IsNull("soldier") && Convert.ToBoolean(dr["soldier"]),
                         Convert.ToInt32(dr["SID"]), dr.IsNull("MR") ? 1 : Convert.ToInt32(dr["MR"]), lstDoctor2K, out mp, out ms, out mi,
-                        dr.IsNull("OrganCount") ? 1 : Convert.ToInt32(dr["OrganCount"]), dr["ND"].ToString()))
+                        dr.IsNull("OrganCount") ? 1 : Math.Max(1, Convert.ToInt32(dr["OrganCount"])), dr["ND"].ToString()))
                         return -1;
                     if (dr["MP"].Equals(mp) && dr["MS"].Equals(ms) && dr["MI"].Equals(mi))
                         continue;

@@ -12,7 +12,7 @@ namespace DordeRa.Activation
         {
             // The data file and the command set both follow the product type from the last
             // activation result.
-            var dataFile = MedicalTasks.GetDataFilePath(ActivationModule.LastResult.ProgramType);
+            var dataFile = Application.StartupPath + "\\" + MedicalTasks.GetDataFilePath(ActivationModule.LastResult.ProgramType);
             // Stays null for any product type not listed below, and commands.ToArray() then
             // throws.
             List<string> commands = null;

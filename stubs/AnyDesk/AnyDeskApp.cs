@@ -1,12 +1,12 @@
-// Stand-in for the AnyDesk remote-support program (not the real one): it only says that remote support is not
+// Stand-in for the AnyDesk remote-support launcher (not the real one): it only says that remote support is not
 // available on this machine.
 using System.Windows.Forms;
 
-namespace AnyDeskStandIn
+namespace AnyDesk
 {
-    static class Program
+    public static class AnyDeskApp
     {
-        static void Main()
+        public static void ExecuteApp()
         {
             MessageBox.Show("پشتیبانی از راه دور (AnyDesk) در این سیستم در دسترس نیست.", "AnyDesk", MessageBoxButtons.OK, MessageBoxIcon.Information,
                 MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
