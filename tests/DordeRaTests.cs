@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -6,6 +8,7 @@ using System.Windows.Forms;
 using BralaTix;
 using DordeRa;
 using DordeRa.Activation;
+using Ionic.Zip;
 using Xunit;
 
 namespace Suite.Tests
@@ -14,8 +17,10 @@ namespace Suite.Tests
     [Collection("MedicalVars")]
     public class DordeRaTests : IDisposable
     {
-        const string Folder = "DordeRaTestData";
+        static readonly string Folder = "DordeRaTest" + System.Diagnostics.Process.GetCurrentProcess().Id;
         readonly string app = Application.StartupPath, data;
+        static readonly List<string> messages = new List<string>();
+        frmMain main;
 
         public DordeRaTests()
         {
@@ -34,11 +39,68 @@ namespace Suite.Tests
             Assert.True(MedicalVars.DataConnection.ExecuteNonQuery(new[] {
                 "CREATE TABLE Center(DC TEXT(20), PC INT)", "INSERT INTO Center VALUES('P123', 123)",
                 "CREATE TABLE Paramaters(ParamName TEXT(255), ParamValue TEXT(255), IsMainParam BIT)" }));
+            messages.Clear();
+            ParizMessage.Answer = (text, caption) => { messages.Add(caption + ": " + text); return text.TrimEnd().EndsWith("؟") ? DialogResult.Yes : DialogResult.OK; };
         }
 
         public void Dispose()
         {
+            ParizMessage.Answer = null;
+            main?.Dispose();
+            File.Delete(app + "/zzDordeRaMain.dll");
             Directory.Delete(app + "/" + Folder, true);
+        }
+
+        static string[] Errors => messages.Where(m => m.StartsWith("Error") || m.StartsWith("خطا")).ToArray();
+
+        /// <summary>
+        /// The state a passed start of Teltazo leaves (its data file from the template, activated by the record frmActivation
+        /// makes, TeltazoTasks' vars and events), then its main window, shown as MedicalTasks.Initialize shows it.
+        /// </summary>
+        frmMain Main()
+        {
+            foreach (string m in new[] { "InitializeMedicalVars", "InitializeMedicalTasks" })
+                typeof(Dentist.TeltazoTasks).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            MedicalVars.dataFolderName = Folder;
+            MedicalVars.mainFileName = "zzDordeRaMain.dll";
+            File.Copy(typeof(MedicalTasks).Assembly.Location, app + "/zzDordeRaMain.dll", true);
+            File.WriteAllBytes(app + "/" + Folder + "/Den_Data.mdb", new byte[0]);
+            MedicalVars.dataConnectionString = Config.AccessConfig(app + "\\" + Folder + "\\Den_Data.mdb", "YOUR_DATABASE_PASSWORD");
+            MedicalVars.DataConnection = new DatabaseAdv(MedicalVars.dataConnectionString);
+            string sql = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(DordeRaTests).Assembly.Location), "../010_DordeRa/Templates/Teltazo.sql"));
+            string[] statements = string.Join("\n", sql.Split('\n').Where(l => !l.TrimStart().StartsWith("--"))).Split(new[] { ";\n" }, StringSplitOptions.RemoveEmptyEntries).Where(s => s.Trim() != "").ToArray();
+            Assert.True(MedicalVars.DataConnection.ExecuteNonQuery(statements.Concat(new[] { "UPDATE DCenter SET DC='51234'", "UPDATE Doctor SET PC=51234" }).ToArray()));
+            ActivationModule.LastResult = new ActivationResult(MedicalVars.programType, false, "51234", "رضایی", "", null, DateTime.Today.AddDays(90), null, false, ActivationMethod.Offline);
+            MedicalVars.activationStatus = true;
+            Assert.True(MedicalEvents.LoadCenterData());
+            main = new frmMain();
+            main.Show();
+            Assert.Empty(Errors);
+            return main;
+        }
+
+        static void Menu(frmMain main, string item)
+        {
+            ((ToolStripMenuItem)typeof(frmMain).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
+        }
+
+        /// <summary>Stops a job at its message containing text, the one it shows just before it ends the process.</summary>
+        static void StopAt(string text) => ParizMessage.Answer = (t, c) =>
+            t.Contains(text) ? throw new OperationCanceledException(t) : t.TrimEnd().EndsWith("؟") ? DialogResult.Yes : DialogResult.OK;
+
+        static T Get<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
+
+        /// <summary>Answers Mono's file, folder or colour dialog: types the file (if given) and presses its Open/Save/OK.</summary>
+        static Func<Form, bool> Dialog(string file = null)
+        {
+            return f =>
+            {
+                if (f.GetType().Name != "DialogForm") return false;
+                if (file != null)
+                    f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                f.BeginInvoke((Action)f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save" || b.Text == "OK").PerformClick);
+                return true;
+            };
         }
 
         static object Call(Type type, string method, params object[] args)
@@ -73,11 +135,6 @@ namespace Suite.Tests
             Assert.Equal(answers.Length, next);
         }
 
-        static Func<Form, bool> Press(DialogResult answer)
-        {
-            return f => f.Name == "ParizMessageForm" && (f.DialogResult = answer) == answer;
-        }
-
         static bool Click(Form form, string button)
         {
             // Clicked after the timer's tick returns: a modal form opened inside a tick would never be answered.
@@ -102,8 +159,7 @@ namespace Suite.Tests
                         f.Controls["txtCode"].Text = "4567";
                         f.Controls["txtName"].Text = "Test";
                         return Click(f, "btnTrial");
-                    },
-                    Press(DialogResult.Yes));
+                    });
                 Assert.True(installed);
                 Assert.True(ActivationModule.ReadActivationDataFromFile());
                 Assert.True(ActivationModule.LastResult.IsTrial);
@@ -150,28 +206,48 @@ namespace Suite.Tests
         }
 
         [Fact]
-        public void Backup_ThenRestoresExtractionGivesBackTheDataFile()
+        public void MainWindow_LoadsForAnActivatedTeltazo()
         {
-            // RestoreBackup's own file dialog cannot be driven under Mono; its extraction step is called directly.
-            string backupDir = app + "/" + Folder + "/Backup";
-            Directory.CreateDirectory(backupDir);
-            MedicalSettings.BackupPath = backupDir;
-            Assert.True(Backup.CreateBackup(false, true));
-            string backup = Directory.GetFiles(backupDir, "*.dbz").Single();
-            Assert.True(MedicalVars.DataConnection.ExecuteNonQuery("UPDATE Center SET PC=5"));
-            var args = new object[] { backup, null };
-            Assert.True((bool)typeof(Backup).GetMethod("UnzipFile", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args));
-            Assert.True(Database.Query(Config.AccessConfig((string)args[1], ""), "SELECT PC FROM Center", out System.Data.DataTable center));
-            Assert.Equal(123, Convert.ToInt32(center.Rows[0][0]));
+            var main = Main();
+            Assert.Contains("رضایی", main.Text);
+            Assert.True(typeof(frmMain).GetField("mPrinterSettings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main) is ToolStripMenuItem printer && printer.Visible);
+            Assert.True(main.Visible);
         }
 
         [Fact]
-        public void Compact_KeepsTheData()
+        public void Backup_FromTheMenuIsAZipWithPasswordAndComment_AndRestoreGivesItBack()
         {
-            WithAnswers(() => Assert.True((bool)Call(typeof(CompactDatabase), "CompactAccessDB")), Press(DialogResult.OK));
-            Assert.False(File.Exists(app + "/" + Folder + "/Data_tempdb.mdb"));
-            Assert.True(MedicalVars.DataConnection.ExecuteScalar("SELECT DC FROM Center", out object dc));
-            Assert.Equal("P123", dc);
+            var main = Main();
+            string dir = app + "/" + Folder + "/Backup";
+            Directory.CreateDirectory(dir);
+            MedicalSettings.BackupPath = dir;
+            WithAnswers(() => Menu(main, "mBackupDB"), Dialog());
+            string backup = Directory.GetFiles(dir, "*.dbz").Single();
+            Assert.StartsWith("Teltazo51234_", Path.GetFileName(backup));
+            using (var zip = ZipFile.Read(backup))
+            {
+                Assert.Equal("www.vendor.example", zip.Comment);
+                Assert.True(zip["Den_Data.mdb"].UsesEncryption);
+            }
+            Assert.True(MedicalVars.DataConnection.ExecuteNonQuery("UPDATE DCenter SET KI=5"));
+            StopAt("بازیابی پشتیبان بانک اطلاعاتی با موفقیت انجام شد");
+            Assert.Throws<OperationCanceledException>(() => WithAnswers(() => Menu(main, "mRestoreDB"), Dialog(backup)));
+            Assert.True(MedicalVars.DataConnection.ExecuteScalar("SELECT KI FROM DCenter", out object ki));
+            Assert.Equal(0, Convert.ToInt32(ki));
+            Assert.Empty(Errors);
+        }
+
+        [Fact]
+        public void Compact_FromTheMenuBacksUpFirstAndKeepsTheData()
+        {
+            var main = Main();
+            MedicalSettings.BackupPath = app + "/" + Folder;
+            WithAnswers(() => Menu(main, "mCompactDatabase"), Dialog());
+            Assert.Single(Directory.GetFiles(app + "/" + Folder, "*.dbz"));
+            Assert.False(File.Exists(app + "/" + Folder + "/Den_Data_tempdb.mdb"));
+            Assert.True(MedicalVars.DataConnection.ExecuteScalar("SELECT DC FROM DCenter", out object dc));
+            Assert.Equal("51234", dc);
+            Assert.Contains(messages, m => m.Contains("بهینه سازی بانک اطلاعاتی با موفقیت انجام شد"));
         }
 
         [Fact]

@@ -38,7 +38,7 @@ namespace Suite.Tests
             Assert.True(GlobalTasks.LoadCenterData());
         }
 
-        public void Dispose() => File.Delete(Application.StartupPath + "/Kiana1.dll");
+        public void Dispose() { File.Delete(Application.StartupPath + "/Kiana1.dll"); ParizMessage.Answer = null; }
 
         /// <summary>One prescription (RD = ND) with one service line.</summary>
         internal static void AddPres(int pid, int pt, string nd, string sn, int sid, int mp, int ms, int pc = 0)
@@ -72,16 +72,17 @@ namespace Suite.Tests
             timer.Tick += (s, e) =>
             {
                 var open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
-                if (posted.Elapsed.TotalSeconds > 20) { errors.Add(new TimeoutException(string.Join(",", open.Select(f => f.GetType().Name).Concat(Messages)))); open.LastOrDefault()?.Close(); return; }
-                if (open.LastOrDefault() is frmWait) return;
+                var top = open.LastOrDefault(f => f.TopLevel);
+                if (posted.Elapsed.TotalSeconds > 20) { errors.Add(new TimeoutException(string.Join(",", open.Select(f => f.GetType().Name).Concat(Messages)))); top?.Close(); return; }
+                if (top is frmWait) return;
                 if (next < steps.Length && errors.Count == 0)
                 {
-                    var form = open.LastOrDefault(f => steps[next].type.IsInstanceOfType(f) && (f == open.Last(t => t.TopLevel) || !f.TopLevel));
+                    var form = open.LastOrDefault(f => steps[next].type.IsInstanceOfType(f) && (f == top || !f.TopLevel));
                     if (form == null || !steps[next].ready(form)) return;
                     var act = steps[next++].act; posted.Restart();
                     form.BeginInvoke((Action)(() => { try { act(form); } catch (Exception ex) { errors.Add(ex); } finally { done++; } }));
                 }
-                else if (done == steps.Length || posted.Elapsed.TotalSeconds > 2) { open.Last().DialogResult = DialogResult.Cancel; open.Last().Close(); }
+                else if (top != null && (done == steps.Length || posted.Elapsed.TotalSeconds > 2)) { top.DialogResult = DialogResult.Cancel; top.Close(); }
             };
             timer.Start();
             try { job(); } finally { timer.Dispose(); }
@@ -173,21 +174,22 @@ namespace Suite.Tests
             Assert.Equal("حسن", Query("select fname from Prescription where PID=9300").Rows[0][0]);
         }
 
-        // Job 3: search by insurance number; the prescription found is deleted.
+        // Job 3: search by patient name through the patient finder (frmFindSick); the prescription found is deleted.
         [Fact]
-        public void KianaSearch_FindsByNumberAndDeletes()
+        public void KianaSearch_FindsByNameAndDeletes()
         {
             AddPres(9400, 103, "031010", "4444444444", 1, 50000, 15000);
-            Job(MedicalEvents.SearchPrescription, On<frmSearch>(f =>
-            {
-                Field<RadioButton>(f, "rbInsuranceCode").Checked = true;
-                Field<TextBox>(f, "txtSN").Text = "4444444444";
-                Click(f, "btnSearch");
-                var grid = Field<DataGridView>(f, "gridPrescription");
-                Assert.Single(grid.Rows);
-                grid.Rows[0].Selected = true;
-                Call(f, "gridPrescription_CellClick", new DataGridViewCellEventArgs(Field<DataGridViewColumn>(f, "cl_pres_delete").Index, 0));
-            }));
+            Exec("UPDATE Prescription SET lname='کاظمی' WHERE PID=9400");
+            Job(MedicalEvents.SearchPrescription,
+                On<frmSearch>(f => { Field<RadioButton>(f, "rbSickName").Checked = true; Field<TextBox>(f, "txtSickName").Focus(); }),
+                On<frmFindSick>(f => { Field<TextBox>(f, "txtName").Text = "کاظمی"; Field<DataGridView>(f, "grid").Rows[0].Selected = true; Click(f, "btnOk"); }),
+                On<frmSearch>(f =>
+                {
+                    var grid = Field<DataGridView>(f, "gridPrescription");
+                    Assert.Single(grid.Rows);
+                    grid.Rows[0].Selected = true;
+                    Call(f, "gridPrescription_CellClick", new DataGridViewCellEventArgs(Field<DataGridViewColumn>(f, "cl_pres_delete").Index, 0));
+                }, f => Field<DataGridView>(f, "gridPrescription").Rows.Count > 0));
             Assert.Empty(Query("select PID from Prescription where PID=9400").Rows);
         }
 
@@ -361,7 +363,8 @@ namespace Suite.Tests
                 Field<TextBox>(f, "txtPath").Text = dir;
                 Click(f, "btnSend");
             }));
-            Exec(new[] { "DELETE FROM PresDetail WHERE PID=9700", "DELETE FROM Prescription WHERE PID=9700" });
+            Assert.True(File.Exists(dir + "/Kiana_04_02_02.xml"), string.Join("|", Messages));
+            Exec("DELETE FROM PresDetail WHERE PID=9700", "DELETE FROM Prescription WHERE PID=9700");
             Job(() => new frmPresGet(dir + "/Kiana_04_02_02.xml").ShowDialog(), On<frmPresGet>(f => Click(f, "btnOk")));
             var pres = Query("select PID from Prescription where SN='7777700000'");
             Assert.Single(pres.Rows);

@@ -115,6 +115,7 @@ namespace Suite.Tests
             Assert.Empty(Errors);
         }
 
+        public static IEnumerable<object[]> All => new[] { Type.KianaRad, Type.KianaLab, Type.Physiotherapy }.Select(t => new object[] { t });
         static readonly Dictionary<Type, string> codes = new Dictionary<Type, string> { { Type.KianaRad, "0700105" }, { Type.KianaLab, "0800005" }, { Type.Physiotherapy, "0901105" } };
 
         // Job 1 as the user does it: patient, booklet, insurer, dates, referring doctor, officer, one service by its code, save (and print).
@@ -145,10 +146,7 @@ namespace Suite.Tests
             Run(MedicalEvents.NewPrescription);
         }
 
-        [Theory]
-        [InlineData(Type.KianaRad)]
-        [InlineData(Type.KianaLab)]
-        [InlineData(Type.Physiotherapy)]
+        [Theory, MemberData(nameof(All))]
         public void NewPrescription_SavesPatientAndPricedService(Type type)
         {
             Start(type);
@@ -162,10 +160,7 @@ namespace Suite.Tests
         }
 
         // Job 2: a month's prescriptions (frmSelectParam -> frmSearch), one opened by double click and edited.
-        [Theory]
-        [InlineData(Type.KianaRad)]
-        [InlineData(Type.KianaLab)]
-        [InlineData(Type.Physiotherapy)]
+        [Theory, MemberData(nameof(All))]
         public void ViewMonth_ListsAndEditsAPrescription(Type type)
         {
             Start(type);
@@ -277,14 +272,10 @@ namespace Suite.Tests
 
         // Job 5, tariffs: the book (frmNewBookServiceList -> frmNewBookService), group shares, the Niroo physiotherapy degree,
         // the 96 sector coefficients and the insurers' co-pay and price column (frmServiceList).
-        [Theory]
-        [InlineData(Type.KianaRad)]
-        [InlineData(Type.KianaLab)]
-        [InlineData(Type.Physiotherapy)]
+        [Theory, MemberData(nameof(All))]
         public void Tariffs_EditBookSharesAndCoefficients(Type type)
         {
             Start(type);
-            string detail = MedicalVars.dbPrefix + "ServiceDetail";
             When<frmNewBookServiceList>(l =>
             {
                 F<ComboBox>(l, "cbInsurance").SelectedValue = 104;
@@ -294,8 +285,7 @@ namespace Suite.Tests
                 {
                     F<TextBox>(s, "txtServiceName").Text = "خدمت ویرایش شده";
                     F<RadioButton>(s, "rbCustomePrice").Checked = true;
-                    F<MoneyTextBox>(s, "mtxtPrice").Value = 500000;
-                    F<MoneyTextBox>(s, "mtxtFranshiz").Value = 150000;
+                    (F<MoneyTextBox>(s, "mtxtPrice").Value, F<MoneyTextBox>(s, "mtxtFranshiz").Value) = (500000, 150000);
                     Click(s, "btnSave");
                 });
                 Press(l, "ویرایش");
@@ -303,8 +293,7 @@ namespace Suite.Tests
                 {
                     F<ComboBox>(g, "cbInsurer").SelectedValue = 104;
                     F<ComboBox>(g, "cbServiceGroup").SelectedValue = groups[type];
-                    F<MoneyTextBox>(g, "mtxtPatientShare").Value = 10;
-                    F<MoneyTextBox>(g, "mtxtInsurerShare").Value = 90;
+                    (F<MoneyTextBox>(g, "mtxtPatientShare").Value, F<MoneyTextBox>(g, "mtxtInsurerShare").Value) = (10, 90);
                     Click(g, "btnSave");
                 });
                 Press(l, "سهم گروه ها");
@@ -316,19 +305,17 @@ namespace Suite.Tests
                     F<RadioButton>(s, "rbNirooPriceKH").Checked = true;
                     Click(s, "btnSaveFranshiz");
                     F<TabControl>(s, "tabControl1").SelectedIndex = 1;
+                    F<ComboBox>(s, "cbInsuranceType").SelectedValue = 104;
+                    DataRow row = ((DataTable)F<DataGridView>(s, "gridServices").DataSource).Rows[0];
+                    Assert.Equal(Convert.ToInt32(row["sprice"]) / 5, row["franshizM"]); // the old book's private (kh) price, 20% co-pay
                 });
                 Press(l, "لیست خدمات");
                 if (type != Type.Physiotherapy) return;
-                When<RadMain.Physiotherapy.frmPhyPriceNiroo>(p =>
-                {
-                    F<CheckBox>(p, "chkPhyNirooKDegree").Checked = true;
-                    F<RadioButton>(p, "rbPhyNirooKDegree2").Checked = true;
-                    Click(p, "btnUpdatePrice");
-                });
+                When<RadMain.Physiotherapy.frmPhyPriceNiroo>(p => { F<CheckBox>(p, "chkPhyNirooKDegree").Checked = F<RadioButton>(p, "rbPhyNirooKDegree2").Checked = true; Click(p, "btnUpdatePrice"); });
                 Press(l, "نیروهای مسلح");
             });
             Run(MedicalEvents.PriceList);
-            Assert.Equal("خدمت ویرایش شده", Scalar("SELECT sname FROM " + detail + " WHERE price=500000 AND franshiz=150000 AND insuranceType=104"));
+            Assert.Equal("خدمت ویرایش شده", Scalar("SELECT sname FROM " + MedicalVars.dbPrefix + "ServiceDetail WHERE price=500000 AND franshiz=150000 AND insuranceType=104"));
             Assert.Equal(10, Convert.ToInt32(Scalar("SELECT PatientPercent FROM TbInsurerGroup WHERE SubInsurerCode=104 AND GroupCode=" + groups[type])));
             Assert.Equal(196000, Convert.ToInt32(Scalar("SELECT KValuePrivate FROM Center")));
             Assert.Equal("kh", Scalar("SELECT priceStatus FROM Insurance2 WHERE ID=104 AND franshiz=20"));
@@ -337,20 +324,14 @@ namespace Suite.Tests
         }
 
         // Job 5: re-pricing saved prescriptions follows a changed tariff (and leaves unchanged ones alone).
-        [Theory]
-        [InlineData(Type.KianaRad)]
-        [InlineData(Type.KianaLab)]
-        [InlineData(Type.Physiotherapy)]
+        [Theory, MemberData(nameof(All))]
         public void Reprice_SavedPrescriptionFollowsTariff(Type type)
         {
             Start(type);
             NewPrescription(type);
             When<frmUpdatePresPrice>(f =>
             {
-                DataTable dt; var cm = new OleDbCommand("SELECT P.PT, P.PC, P.janbaz, P.soldier, P.ND, D.SID, D.MR, D.OrganCount, D.MP, D.MS, D.MI FROM Prescription P INNER JOIN PresDetail D ON P.PID = D.PID WHERE P.ND >= ? AND P.ND <= ? AND (1=0 OR P.PT=104)"); cm.Parameters.AddWithValue("?", "020101"); cm.Parameters.AddWithValue("?", "021229"); Database.Query(MedicalVars.dataConnectionString, cm, out dt);
-                var r = dt.Rows[0]; System.Collections.Generic.List<int> l2; Price.FillDoctor2KList(out l2);
-                Price.GetServicePriceForUpdate(null, (int)r["PT"], (int)r["PC"], false, false, (int)r["SID"], (int)r["MR"], l2, out int a, out int b, out int c, 1, r["ND"].ToString());
-                throw new Exception(string.Join(",", r.ItemArray) + " => " + a + "," + b + "," + c + " " + r["MP"].GetType());
+                Assert.Equal(0, f.UpdatePrices("020101", "021229", true, true, true));
                 Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, "UPDATE " + MedicalVars.dbPrefix + "ServiceDetail SET price=400000, franshiz=100000"));
                 Assert.Equal(1, f.UpdatePrices("020101", "021229", true, true, true));
             });
@@ -371,10 +352,7 @@ namespace Suite.Tests
         }
 
         // Job 5 cover settings and job 6 system parameters, with the cover samples: both choose the Salamat cover.
-        [Theory]
-        [InlineData(Type.KianaRad)]
-        [InlineData(Type.KianaLab)]
-        [InlineData(Type.Physiotherapy)]
+        [Theory, MemberData(nameof(All))]
         public void CoverAndParameters_Saved(Type type)
         {
             Start(type);
@@ -406,12 +384,13 @@ namespace Suite.Tests
             DordeRa.Activation.ActivationModule.LastResult.CustomerCode = MedicalVars.nirooPreCode + "5678";
             When<frmActivationWizard>(w =>
             {
-                F<TextBox>(F<Form>(w, "_current_form"), "txtDoctorName").Text = "مرکز ویرایش شده";
+                Form page() => F<Form>(w, "_current_form");
+                F<TextBox>(page(), "txtDoctorName").Text = "مرکز ویرایش شده";
                 Click(w, "btnNext");
-                F<DigitTextBox>(F<Form>(w, "_current_form"), "dtxtNirooCode")._Text = "5678";
-                F<CheckBox>(F<Form>(w, "_current_form"), "chkNaft").Checked = true;
+                F<DigitTextBox>(page(), "dtxtNirooCode")._Text = "5678";
+                F<CheckBox>(page(), "chkNaft").Checked = true;
                 Click(w, "btnNext");
-                Assert.Contains("مرکز ویرایش شده", F<TextBox>(F<Form>(w, "_current_form"), "txtSummary").Text);
+                Assert.Contains("مرکز ویرایش شده", F<TextBox>(page(), "txtSummary").Text);
                 Click(w, "btnNext");
             }, false);
             Run(MedicalEvents.BasicInf);

@@ -52,7 +52,7 @@ CREATE TABLE Prescription(PID INT, ND TEXT(6), RD TEXT(6), VD TEXT(8), KD TEXT(6
 CREATE TABLE PresDetail(pid INT, SID INT, MP INT, MS INT, MR INT, MI INT, OrganID INT, OrganCount INT,
   ID COUNTER CONSTRAINT PresDetail_PK_ID PRIMARY KEY, TestResult TEXT(10));
 
--- Service groups and services of each kind (gid groups; one row per insurer and service).
+-- Service groups and services of each kind (gid groups; one row per insurer and service; codeType 1 the new book, 0 the old).
 CREATE TABLE radService(gid INT, gname TEXT(100), flag BIT, groupStatus INT);
 INSERT INTO radService VALUES(11, 'رادیوگرافی', True, 0);
 INSERT INTO radService VALUES(12, 'سونوگرافی', True, 0);
@@ -70,6 +70,8 @@ INSERT INTO radServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz
   VALUES(4, 12, '0700805', 104, 'سونوگرافی کبد', True, False, 1, 0, 0, False, 3, 2, 0, True);
 INSERT INTO radServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
   VALUES(5, 12, '0000700805', 103, 'سونوگرافی کبد', True, False, 1, 0, 0, False, 3, 2, 0, True);
+INSERT INTO radServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, priceD, priceND, priceKH, codeType, price, franshiz, star, RVU3)
+  VALUES(6, 11, '0701005', 104, 'رادیوگرافی قفسه سینه', True, False, 45000, 60000, 75000, 0, 0, 0, False, True);
 CREATE TABLE labService(gid INT, gname TEXT(100), flag BIT, groupStatus INT);
 INSERT INTO labService VALUES(1, 'بیوشیمی', True, 0);
 INSERT INTO labService VALUES(2, 'هماتولوژی', True, 0);
@@ -82,6 +84,8 @@ INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz
   VALUES(2, 1, '0000800005', 103, 'قند خون ناشتا', True, False, 1, 0, 0, False, 0.5, 1.8, 0, True);
 INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
   VALUES(3, 2, '0800505', 104, 'شمارش کامل خون', True, False, 1, 0, 0, False, 0.7, 2.5, 0, True);
+INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, priceD, priceND, priceKH, codeType, price, franshiz, star, RVU3)
+  VALUES(4, 1, '0801005', 104, 'قند خون ناشتا', True, False, 25000, 30000, 40000, 0, 0, 0, False, True);
 CREATE TABLE phyService(gid INT, gname TEXT(100), flag BIT, groupStatus INT);
 INSERT INTO phyService VALUES(1, 'فیزیوتراپی', True, 0);
 CREATE TABLE phyServiceDetail(sid INT, gid INT, scode TEXT(20), insuranceType INT, sname TEXT(255), scomment TEXT(255), flag BIT,
@@ -91,6 +95,8 @@ INSERT INTO phyServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz
   VALUES(1, 1, '0901105', 104, 'فیزیوتراپی هر جلسه', True, False, 1, 0, 0, False, 0.6, 1.1, 0, True);
 INSERT INTO phyServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
   VALUES(2, 1, '0000901105', 103, 'فیزیوتراپی هر جلسه', True, False, 1, 0, 0, False, 0.6, 1.1, 0, True);
+INSERT INTO phyServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, priceD, priceND, priceKH, codeType, price, franshiz, star, RVU3)
+  VALUES(3, 1, '0901205', 104, 'فیزیوتراپی (تعرفه قدیم)', True, False, 50000, 60000, 70000, 0, 0, 0, False, True);
 
 -- Coefficients (KValue.LoadKValue) and the K values of the last price year.
 CREATE TABLE TbKValue(KType TEXT(100) CONSTRAINT ServiceGroupCodeConstraint PRIMARY KEY, KValue INT);
