@@ -13,7 +13,7 @@ using Xunit;
 
 namespace Suite.Tests
 {
-    /// <summary>DordeRa: first-run activation, licence checks, backup, compact, expiry and activation codes.</summary>
+    /// <summary>DordeRa: first-run activation, licence checks, expiry, activation codes, and the main window's own jobs.</summary>
     [Collection("MedicalVars")]
     public class DordeRaTests : IDisposable
     {
@@ -53,10 +53,8 @@ namespace Suite.Tests
 
         static string[] Errors => messages.Where(m => m.StartsWith("Error") || m.StartsWith("خطا")).ToArray();
 
-        /// <summary>
-        /// The state a passed start of Teltazo leaves (its data file from the template, activated by the record frmActivation
-        /// makes, TeltazoTasks' vars and events), then its main window, shown as MedicalTasks.Initialize shows it.
-        /// </summary>
+        // The state a passed start of Teltazo leaves (its data file from the template, activated by the record frmActivation
+        // makes, TeltazoTasks' vars and events), then its main window, shown as MedicalTasks.Initialize shows it (Load runs).
         frmMain Main()
         {
             foreach (string m in new[] { "InitializeMedicalVars", "InitializeMedicalTasks" })
@@ -79,54 +77,51 @@ namespace Suite.Tests
             return main;
         }
 
-        static void Menu(frmMain main, string item)
-        {
-            ((ToolStripMenuItem)typeof(frmMain).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
-        }
+        static ToolStripMenuItem Item(frmMain main, string item) => (ToolStripMenuItem)typeof(frmMain).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
 
-        /// <summary>Stops a job at its message containing text, the one it shows just before it ends the process.</summary>
+        static void Menu(frmMain main, string item) => Item(main, item).PerformClick();
+
+        static T Open<T>() => Application.OpenForms.OfType<T>().Single();
+
+        // Stops a job at its message containing text, the one it shows just before it ends the process.
         static void StopAt(string text) => ParizMessage.Answer = (t, c) =>
             t.Contains(text) ? throw new OperationCanceledException(t) : t.TrimEnd().EndsWith("؟") ? DialogResult.Yes : DialogResult.OK;
 
         static T Get<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
-        /// <summary>Answers Mono's file, folder or colour dialog: types the file (if given) and presses its Open/Save/OK.</summary>
-        static Func<Form, bool> Dialog(string file = null)
+        // Answers Mono's file, folder or colour dialog: types the file (if given) in the file name box and presses Open/Save/OK.
+        static Func<Form, bool> Dialog(string file = null) => f =>
         {
-            return f =>
-            {
-                if (f.GetType().Name != "DialogForm") return false;
-                if (file != null)
-                    f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                f.BeginInvoke((Action)f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save" || b.Text == "OK").PerformClick);
-                return true;
-            };
-        }
+            if (f.GetType().Name != "DialogForm") return false;
+            if (file != null) f.Controls.OfType<ComboBox>().Last(c => c.GetType() == typeof(ComboBox)).Text = file;
+            f.BeginInvoke((Action)f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save" || b.Text == "OK").PerformClick);
+            return true;
+        };
 
-        static object Call(Type type, string method, params object[] args)
-        {
-            return type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
-        }
+        static object Call(Type type, string method, params object[] args) => type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
 
-        /// <summary>
-        /// Runs action while a timer answers its modal forms in turn (each answer returns false until its form shows).
-        /// </summary>
+        // Runs action while a timer answers its modal forms in turn (each answer returns false until its form shows).
         static void WithAnswers(Action action, params Func<Form, bool>[] answers)
         {
-            int next = 0;
+            int next = 0, waited = 0;
             string unexpected = "";
             var timer = new Timer { Interval = 300 };
             timer.Tick += (s, e) =>
             {
                 var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                if (form != null && next < answers.Length && answers[next](form))
-                    next++;
-                else if (form != null && next == answers.Length)
+                if (form == null) return;
+                try
                 {
-                    // A form nobody expected is closed, so the test fails instead of hanging.
-                    unexpected += form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)) + "\n";
-                    form.DialogResult = DialogResult.Cancel;
+                    if (next < answers.Length && answers[next](form)) { next++; waited = 0; }
+                    else if (next == answers.Length || ++waited > 30)
+                    {
+                        // A form nobody expected (or still unanswered after 9 s) is closed, so the test fails instead of hanging.
+                        unexpected += form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)) + form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form) + "\n";
+                        form.DialogResult = DialogResult.Cancel;
+                        waited = 0;
+                    }
                 }
+                catch (Exception ex) { unexpected += ex + "\n"; next = answers.Length; }
             };
             timer.Start();
             try { action(); }
@@ -135,12 +130,8 @@ namespace Suite.Tests
             Assert.Equal(answers.Length, next);
         }
 
-        static bool Click(Form form, string button)
-        {
-            // Clicked after the timer's tick returns: a modal form opened inside a tick would never be answered.
-            form.BeginInvoke((Action)((Button)form.Controls.Find(button, true)[0]).PerformClick);
-            return true;
-        }
+        // Clicked after the timer's tick returns: a modal form opened inside a tick would never be answered.
+        static bool Click(Form form, string button) => form.BeginInvoke((Action)Get<Button>(form, button).PerformClick) != null;
 
         [Fact]
         public void FirstRun_TrialInstallsTheDataFolderAndATrialActPrz()
@@ -209,31 +200,22 @@ namespace Suite.Tests
         public void MainWindow_LoadsForAnActivatedTeltazo()
         {
             var main = Main();
-            Assert.Contains("رضایی", main.Text);
-            Assert.True(typeof(frmMain).GetField("mPrinterSettings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main) is ToolStripMenuItem printer && printer.Visible);
-            Assert.True(main.Visible);
+            Assert.True(main.Visible && main.Text.Contains("رضایی") && Item(main, "mPrinterSettings").Available);
         }
 
         [Fact]
         public void Backup_FromTheMenuIsAZipWithPasswordAndComment_AndRestoreGivesItBack()
         {
             var main = Main();
-            string dir = app + "/" + Folder + "/Backup";
-            Directory.CreateDirectory(dir);
-            MedicalSettings.BackupPath = dir;
+            MedicalSettings.BackupPath = app + "/" + Folder;
             WithAnswers(() => Menu(main, "mBackupDB"), Dialog());
-            string backup = Directory.GetFiles(dir, "*.dbz").Single();
-            Assert.StartsWith("Teltazo51234_", Path.GetFileName(backup));
+            string backup = Directory.GetFiles(app + "/" + Folder, "Teltazo51234_*.dbz").Single();
             using (var zip = ZipFile.Read(backup))
-            {
-                Assert.Equal("www.vendor.example", zip.Comment);
-                Assert.True(zip["Den_Data.mdb"].UsesEncryption);
-            }
+                Assert.True(zip.Comment == "www.vendor.example" && zip["Den_Data.mdb"].UsesEncryption);
             Assert.True(MedicalVars.DataConnection.ExecuteNonQuery("UPDATE DCenter SET KI=5"));
             StopAt("بازیابی پشتیبان بانک اطلاعاتی با موفقیت انجام شد");
             Assert.Throws<OperationCanceledException>(() => WithAnswers(() => Menu(main, "mRestoreDB"), Dialog(backup)));
-            Assert.True(MedicalVars.DataConnection.ExecuteScalar("SELECT KI FROM DCenter", out object ki));
-            Assert.Equal(0, Convert.ToInt32(ki));
+            Assert.True(MedicalVars.DataConnection.ExecuteScalar("SELECT KI FROM DCenter", out object ki) && Convert.ToInt32(ki) == 0);
             Assert.Empty(Errors);
         }
 
@@ -245,9 +227,116 @@ namespace Suite.Tests
             WithAnswers(() => Menu(main, "mCompactDatabase"), Dialog());
             Assert.Single(Directory.GetFiles(app + "/" + Folder, "*.dbz"));
             Assert.False(File.Exists(app + "/" + Folder + "/Den_Data_tempdb.mdb"));
-            Assert.True(MedicalVars.DataConnection.ExecuteScalar("SELECT DC FROM DCenter", out object dc));
-            Assert.Equal("51234", dc);
+            Assert.True(MedicalVars.DataConnection.ExecuteScalar("SELECT DC FROM DCenter", out object dc) && (string)dc == "51234");
             Assert.Contains(messages, m => m.Contains("بهینه سازی بانک اطلاعاتی با موفقیت انجام شد"));
+        }
+
+        [Fact]
+        public void BackupSettings_DecideTheF12Backup_AndClosingAsksThroughExit()
+        {
+            var main = Main();
+            string dir = app + "/" + Folder;
+            Menu(main, "mBackupPath");
+            var setting = Open<frmBackupSetting>();
+            Get<TextBox>(setting, "txtBackupPath").Text = dir;
+            WithAnswers(Get<Button>(setting, "btnBrowse").PerformClick, Dialog());
+            Get<CheckBox>(setting, "chkF12").Checked = false;
+            Get<CheckBox>(setting, "chkBackupWithExit").Checked = true;
+            Get<Button>(setting, "btnSave").PerformClick();
+            Assert.True(setting.IsDisposed && MedicalSettings.CreateBackupWithExit && MedicalSettings.BackupPath == dir);
+            Assert.False(Backup.CreateBackup(true, true, true));   // F12 in a prescription form, switched off
+            MedicalSettings.BackupByPressF12Key = true;
+            Assert.True(Backup.CreateBackup(true, true, true));    // no dialog: straight into the folder
+            Assert.Single(Directory.GetFiles(dir, "*.dbz"));
+            // Closing asks through frmExit, whose "yes" backs up as set and ends the process; "no" keeps the program.
+            Menu(main, "mExit");
+            var exit = Open<frmExit>();
+            Get<Button>(exit, "btnNo").PerformClick();
+            Assert.True(exit.IsDisposed && main.Visible);
+            Assert.Empty(Errors);
+        }
+
+        [Fact]
+        public void FormColour_IsChosenThenSetBackToTheDefault()
+        {
+            var main = Main();
+            WithAnswers(() => Menu(main, "mDesiredColor"), f =>
+            {
+                if (f.GetType().Name != "DialogForm") return false;
+                Control white = f.Controls.Cast<Control>().First(c => c.GetType().Name == "BaseColorControl").Controls[10];
+                white.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(white, new object[] { EventArgs.Empty });
+                return Dialog()(f);
+            });
+            Assert.True(main.BackColor.ToArgb() == Color.White.ToArgb() && FormColor.GetColor().ToArgb() == Color.White.ToArgb());
+            Menu(main, "mDefaultColor");
+            Assert.True(main.BackColor == SystemColors.Control && FormColor.GetColor() == SystemColors.Control);
+        }
+
+        [Fact]
+        public void PrinterPositions_AreReadAndSaved()
+        {
+            var main = Main();
+            Menu(main, "mPrinterSettings");
+            var form = Open<frmPrinterSetting>();
+            Assert.Equal(82, Get<NumericUpDown>(form, "numServicesLeft").Value);   // where the last update step (Update22) puts it
+            Get<NumericUpDown>(form, "numSumTop").Value = 120;
+            Get<Button>(form, "btnSave").PerformClick();
+            Assert.True(form.IsDisposed && MedicalVars.DataConnection.ExecuteScalar("SELECT sum_top FROM PrinterSetting", out object top) && Convert.ToInt32(top) == 120);
+        }
+
+        [Fact]
+        public void SalamatOutputFile_IsRenamed()
+        {
+            var main = Main();
+            string file = app + "/" + Folder + "/SALAMAT.txt";
+            File.WriteAllText(file, "x");
+            // The file is put in the box as its browse button would (Mono's file dialog stops at a missing ~/Desktop here).
+            WithAnswers(() => Menu(main, "mChangeSalamatFileName"), f =>
+            {
+                if (f.Name != "frmSalamatFileName") return false;
+                f.Controls["txtFile"].Text = file;
+                f.Controls["txtNewName"].Text = "S14030101";
+                return Click(f, "btnRename");
+            });
+            Assert.True(File.Exists(app + "/" + Folder + "/S14030101.txt") && !File.Exists(file));
+        }
+
+        [Fact]
+        public void Activation_FromTheMainWindow_AsksAnActivatedCopyForANewCode_AndDeletesATrial()
+        {
+            var main = Main();
+            WithAnswers(() => Menu(main, "mActivation"), f =>
+            {
+                if (f.Name != "frmActivation" || f.Controls["btnTrial"].Visible) return false;
+                f.Controls["txtCode"].Text = "51234";
+                f.Controls["txtName"].Text = f.Controls["txtActivationCode"].Text = "123";
+                return Click(f, "btnActivate");
+            }, f => f.Name == "frmActivation" && (f.DialogResult = DialogResult.Cancel) == DialogResult.Cancel);
+            Assert.Contains(messages, m => m.Contains("کد فعالسازی صحیح نیست"));
+            // A trial install: its act.prz is deleted, then the program ends (stopped at the message before).
+            ActivationModule.LastResult.IsTrial = true;
+            MedicalVars.activationStatus = false;
+            try
+            {
+                Assert.True(ActivationModule.SaveActivationDataToFile(ActivationModule.LastResult, false));
+                StopAt("اطلاعات نسخه آزمایشی حذف شد");
+                Assert.Throws<OperationCanceledException>(() => Menu(main, "mActivation"));
+                Assert.False(File.Exists(app + "/act.prz"));
+            }
+            finally { File.Delete(app + "/act.prz"); }
+        }
+
+        [Fact]
+        public void AboutBox_ShowsTheActivation_AndOpensTheAccountNumbers()
+        {
+            var main = Main();
+            Menu(main, "mAboutMe");
+            var about = Open<frmAboutUs>();
+            Assert.Equal("فعال شده توسط رضایی", Get<Label>(about, "lblRegister").Text);
+            Assert.StartsWith("تاریخ اتمام پشتیبانی: ", Get<Label>(about, "lblSupport").Text);
+            WithAnswers(Get<Button>(about, "btnAccount").PerformClick, f => f.Name == "frmAccount" && (f.DialogResult = DialogResult.OK) == DialogResult.OK);
+            about.Close();
+            Assert.Empty(Errors);
         }
 
         [Fact]

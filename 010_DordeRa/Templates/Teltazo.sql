@@ -19,7 +19,7 @@ INSERT INTO Cover(ID, centername, address, tel, mobile, statename, City, Special
 
 CREATE TABLE PrinterSetting(ID INT CONSTRAINT printer_setting_id_pk PRIMARY KEY, services_left INT, services_top INT,
   sum_left INT, sum_top INT);
-INSERT INTO PrinterSetting(ID, services_left, services_top, sum_left, sum_top) VALUES(1, 70, 32, 70, 100);
+INSERT INTO PrinterSetting(ID, services_left, services_top, sum_left, sum_top) VALUES(1, 82, 37, 82, 93);
 
 CREATE TABLE Doctor(PC INT, PF TEXT(50), Exist SMALLINT, DoctorSpecial NVARCHAR(50));
 INSERT INTO Doctor(PC, PF, Exist) VALUES(0, 'دندانپزشک', 1);
