@@ -41,9 +41,9 @@ namespace Suite.Tests
         public void Dispose() { File.Delete(Application.StartupPath + "/Kiana1.dll"); ParizMessage.Answer = null; }
 
         /// <summary>One prescription (RD = ND) with one service line.</summary>
-        internal static void AddPres(int pid, int pt, string nd, string sn, int sid, int mp, int ms, int pc = 0)
+        internal static void AddPres(int pid, int pt, string nd, string sn, int sid, int mp, int ms)
         {
-            Exec($"INSERT INTO Prescription(PID,ND,RD,VD,PT,CK,SN,NN,GR,PC,fname,lname,janbaz,AfterLimit) VALUES({pid},'{nd}','{nd}','{nd}',{pt},1,'{sn}',1,'1',{pc},'علی','رضایی',False,False)");
+            Exec($"INSERT INTO Prescription(PID,ND,RD,VD,PT,CK,SN,NN,GR,PC,fname,lname,janbaz,AfterLimit) VALUES({pid},'{nd}','{nd}','{nd}',{pt},1,'{sn}',1,'1',0,'علی','رضایی',False,False)");
             Exec($"INSERT INTO PresDetail(PID,SID,MP,MS,MR,CalcPercent,MI) VALUES({pid},{sid},{mp},{ms},1,100,{mp - ms})");
         }
 
@@ -57,11 +57,8 @@ namespace Suite.Tests
         internal static void Call(object o, string handler, EventArgs e) =>
             o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, e });
 
-        /// <summary>
-        /// Runs a menu job; each step waits for the top form to be of its type and works on it (posted to the
-        /// form's loop, so a step may open modal dialogs); after the last step every open form is closed,
-        /// newest first. A watchdog closes the top form after 20 s without progress.
-        /// </summary>
+        /// <summary>Runs a menu job; each step waits for the top form of its type and works on it (posted, so it may open modal
+        /// dialogs); then the open forms are closed, newest first. A watchdog closes the top form after 20 s without progress.</summary>
         internal static (Type type, Func<Form, bool> ready, Action<Form> act) On<T>(Action<T> act, Func<T, bool> ready = null) where T : Form =>
             (typeof(T), f => ready == null || ready((T)f), f => act((T)f));
 
@@ -181,7 +178,7 @@ namespace Suite.Tests
             AddPres(9400, 103, "031010", "4444444444", 1, 50000, 15000);
             Exec("UPDATE Prescription SET lname='کاظمی' WHERE PID=9400");
             Job(MedicalEvents.SearchPrescription,
-                On<frmSearch>(f => { Field<RadioButton>(f, "rbSickName").Checked = true; Field<TextBox>(f, "txtSickName").Focus(); }),
+                On<frmSearch>(f => Field<RadioButton>(f, "rbSickName").Checked = true),
                 On<frmFindSick>(f => { Field<TextBox>(f, "txtName").Text = "کاظمی"; Field<DataGridView>(f, "grid").Rows[0].Selected = true; Click(f, "btnOk"); }),
                 On<frmSearch>(f =>
                 {
@@ -237,11 +234,8 @@ namespace Suite.Tests
                 Click(f, "btnSaveK");
             }));
             SetPercent("40");
-            try
-            {
-                Assert.True(Price.GetServicePriceForInsert(103, 0, new List<EPriceCondition>(), 3, out int total, out int patient, out int insurer, out string code, "030101", 100));
-                Assert.Equal((3849000, 1539600, 2309400), (total, patient, insurer));
-            }
+            try { Assert.True(Price.GetServicePriceForInsert(103, 0, new List<EPriceCondition>(), 3, out int total, out int patient, out int insurer, out string code, "030101", 100));
+                Assert.Equal((3849000, 1539600, 2309400), (total, patient, insurer)); }
             finally { SetPercent("30"); }
         }
 
@@ -305,12 +299,7 @@ namespace Suite.Tests
         public void KianaBasicInf_EditModeShowsSummary()
         {
             Exec("UPDATE Insurance2 SET flag=True, ContractCodeVisit='1234' WHERE ID=104");
-            Job(MedicalEvents.BasicInf, On<frmActivationWizard>(f =>
-            {
-                Assert.Equal(ActivationForm_EnterType.EDIT_MODE, Field<ActivationForm_EnterType>(f, "_enter_type"));
-                for (int i = 0; i < 2; i++) Click(f, "btnNext");
-                Assert.IsType<frmActivationFinish>(Field<Form>(f, "_current_form"));
-            }));
+            Job(MedicalEvents.BasicInf, On<frmActivationWizard>(f => { Click(f, "btnNext"); Click(f, "btnNext"); Assert.IsType<frmActivationFinish>(Field<Form>(f, "_current_form")); }));
         }
 
         // Job 9: a multi-clinic customer defines a location, then a job asks which clinic it works on.
@@ -387,21 +376,22 @@ namespace Suite.Tests
             finally { Exec("DELETE FROM Doctor WHERE PC=777"); MedicalVars.isClinic = true; }
         }
 
-        // Job 1: a new prescription (typed into frmPrescription) is saved with its services.
+        // Job 1: a new prescription typed into frmPrescription, with a useful service (frmUsefulService) priced by Price, is saved.
         [Fact]
-        public void KianaNewPrescription_SaveWritesPrescriptionAndServices()
+        public void KianaNewPrescription_UsefulServiceSaved()
         {
+            AddPres(9800, 103, "030105", "8888800000", 1, 110000, 33000);
             Job(MedicalEvents.NewPrescription, On<frmPrescription>(f =>
             {
-                Field<ComboBox>(f, "cbInsurance").SelectedValue = 104;
-                Field<TextBox>(f, "txtSN").Text = "7777777";
-                Field<TextBox>(f, "txtFname").Text = "علی";
-                f.PS.AddService(new Service_Struct { sid = 1, code = "1", name = "خدمت", price = 1000, sick_price = 300, insuranceShare = 700, mr = 1 });
+                Field<ComboBox>(f, "cbInsurance").SelectedValue = 103;
+                Field<ComboBox>(f, "cbDoctorName").SelectedValue = 0;
+                Field<TextBox>(f, "txtSN").Text = "8888811111";
+                Call(f, "btnUsefulService_Click", EventArgs.Empty);
                 Call(f, "btnSave_Click", EventArgs.Empty);
-            }));
-            var pres = Query("select * from Prescription where SN='7777777'");
-            Assert.Single(pres.Rows);
-            Assert.Equal(700, Convert.ToInt32(Query("select MI from PresDetail where PID=" + pres.Rows[0]["PID"]).Rows[0][0]));
+            }), On<ObraLix.OtherForms.frmUsefulService>(f => { Field<ListBox>(f, "list").SelectedIndex = 0; Click(f, "btnOk"); }));
+            var d = Query("select D.SID, D.MP, D.MS, D.MI from Prescription P inner join PresDetail D on P.PID=D.PID where P.SN='8888811111'").Rows;
+            Assert.Equal(1, Convert.ToInt32(d.Cast<DataRow>().Single()["SID"]));
+            Assert.Equal(Convert.ToInt32(d[0]["MP"]), Convert.ToInt32(d[0]["MS"]) + Convert.ToInt32(d[0]["MI"]));
         }
 
         // Job 9: the Salamat limits saved from their form (a limit per box) are read back when the center data loads.

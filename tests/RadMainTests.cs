@@ -40,7 +40,7 @@ namespace Suite.Tests
             }
             foreach (string m in new[] { "InitializeMedicalVars", "InitializeMedicalTasks", "InitializeUpdateList" })
                 typeof(RadTasks).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            MedicalVars.activationStatus = true;
+            MedicalVars.activationStatus = MedicalVars.isClinic = true; // as Initialize leaves them for an activated clinic
             DordeRa.Activation.ActivationModule.LastResult = new DordeRa.Activation.ActivationResult { ProgramType = type, IsClinic = true, CustomerCode = "E1234", CustomerName = "مرکز نمونه" };
             messages.Clear();
             ParizMessage.Answer = (text, caption) => { messages.Add(caption + ": " + text); return text.TrimEnd().EndsWith("؟") ? DialogResult.Yes : DialogResult.OK; };

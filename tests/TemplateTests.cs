@@ -23,9 +23,9 @@ namespace Suite.Tests
         static readonly List<string> messages = new List<string>();
 
         // The product's template unzipped into <dir>\<data folder> as the first run does; returns dir.
-        static string Unpack(Type type)
+        static string Unpack(Type type, string dir = null)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "tpl_" + Guid.NewGuid().ToString("N"));
+            dir = dir ?? Path.Combine(Path.GetTempPath(), "tpl_" + Guid.NewGuid().ToString("N"));
             string folder = Path.Combine(dir, MedicalTasks.GetDataFolderName(type));
             Directory.CreateDirectory(folder);
             var stream = type == Type.Teltazo ? AppStream.Teltazo : type == Type.Kiana ? AppStream.Kiana
@@ -69,17 +69,16 @@ namespace Suite.Tests
         [InlineData(Type.Physiotherapy, 47, "SELECT PF FROM Doctor WHERE PG=1")]
         public void FirstRun_TemplateUnzipsAndPassesActivation(Type type, int version, string doctorQuery)
         {
-            string dir = Unpack(type);
-            // DatabaseActivation opens the data file by its relative path, from the program's folder.
-            string old = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = dir;
-            try
-            {
-                ActivationModule.LastResult = new ActivationResult { ProgramType = type, CustomerCode = "51234", CustomerName = "نام" };
-                Assert.True(DatabaseActivation.UpdateDatabase(true));
-            }
-            finally { Environment.CurrentDirectory = old; }
+            // DatabaseActivation opens the data file in the program's folder.
+            string dir = Unpack(type, Application.StartupPath);
+            try { FirstRun(type, version, doctorQuery, dir); }
+            finally { Directory.Delete(Path.Combine(dir, MedicalTasks.GetDataFolderName(type)), true); File.Delete(dir + "/t.zip"); }
+        }
 
+        static void FirstRun(Type type, int version, string doctorQuery, string dir)
+        {
+            ActivationModule.LastResult = new ActivationResult { ProgramType = type, CustomerCode = "51234", CustomerName = "نام" };
+            Assert.True(DatabaseActivation.UpdateDatabase(true));
             Start(type, dir);
             Assert.Equal(version, Convert.ToInt32(Scalar("SELECT version FROM tblVersion WHERE ID = 1")));
             Assert.Equal("51234", (string)Scalar("select dc from " + (type == Type.Teltazo ? "DCenter" : "Center")));

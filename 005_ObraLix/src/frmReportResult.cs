@@ -163,7 +163,7 @@ namespace ObraLix
                 _Result_Report = true;
 
                 // Close Wait Form               
-                ThreadFunction.SetControlVisible(WaitForm, WaitForm, false);
+                ThreadFunction.SetControlVisible(this, WaitForm, false);
                 try
                 {
                     con.Close();
@@ -183,7 +183,7 @@ namespace ObraLix
 
                 Error.SaveToFile(ex, "Error 442");
                 _Result_Report = false;
-                ThreadFunction.SetControlVisible(WaitForm, WaitForm, false);
+                ThreadFunction.SetControlVisible(this, WaitForm, false);
                 ParizMessage.ShowOkMessage("خطای شماره 442", ParizMessageIcon.Actions, "Error 442");
             }
             finally
@@ -240,7 +240,7 @@ namespace ObraLix
             {
                 _Result_Report = false;
                 Error.SaveToFile(exc, "Error 443");
-                ThreadFunction.SetControlVisible(WaitForm, WaitForm, false);
+                ThreadFunction.SetControlVisible(this, WaitForm, false);
                 // Any failure to prepare the folder is reported as a request to pick another
                 // output path.
                 ParizMessage.ShowOkMessage("لطفا مسیر دیگری را جهت فایل خروجی انتخاب نمایید!", ParizMessageIcon.Actions, "Error 443");
@@ -368,7 +368,7 @@ namespace ObraLix
                 if (!MedicalVars.DataConnection.ExecuteQuery(con, sqlCommand, out DataTable presTable))
                 {
                     _Result_Report = false;
-                    ThreadFunction.SetControlVisible(WaitForm, WaitForm, false);
+                    ThreadFunction.SetControlVisible(this, WaitForm, false);
                     ParizMessage.ShowOkMessage("خطای شماره 444", ParizMessageIcon.Actions, "Error 444");
                     return false;
                 }
@@ -476,7 +476,7 @@ namespace ObraLix
             {
                 Error.SaveToFile(exc, "Error 445");
                 _Result_Report = false;
-                ThreadFunction.SetControlVisible(WaitForm, WaitForm, false);
+                ThreadFunction.SetControlVisible(this, WaitForm, false);
                 ParizMessage.ShowOkMessage("خطای شماره 445", ParizMessageIcon.Actions, "Error 445");
                 return false;
             }
@@ -815,7 +815,7 @@ namespace ObraLix
                         if (!MedicalVars.DataConnection.ExecuteQuery(con, sqlCommand, out DataTable table))
                         {
                             _Result_Report = false;
-                            ThreadFunction.SetControlVisible(WaitForm, WaitForm, false);
+                            ThreadFunction.SetControlVisible(this, WaitForm, false);
                             ParizMessage.ShowOkMessage("خطای شماره 404", ParizMessageIcon.Actions, "Error 404");
                             return false;
                         }
@@ -1057,7 +1057,7 @@ namespace ObraLix
                                 if (!MedicalVars.DataConnection.ExecuteScalar(con, sqlCommand, out object bnameObject))
                                 {
                                     _Result_Report = false;
-                                    ThreadFunction.SetControlVisible(WaitForm, WaitForm, false);
+                                    ThreadFunction.SetControlVisible(this, WaitForm, false);
 
                                     ParizMessage.ShowOkMessage("خطای شماره 446", ParizMessageIcon.Actions, "Error 446");
                                     return false;
@@ -1484,7 +1484,7 @@ namespace ObraLix
             {
                 Error.SaveToFile(exc, "Error 448");
                 _Result_Report = false;
-                ThreadFunction.SetControlVisible(WaitForm, WaitForm, false);
+                ThreadFunction.SetControlVisible(this, WaitForm, false);
                 ParizMessage.ShowOkMessage("خطای شماره 448", ParizMessageIcon.Actions, "Error 448");
                 return false;
             }

@@ -10,8 +10,8 @@ namespace BralaTix
             Digit2,
             Digit4,
             // Other names the apps use: two-digit and four-digit years.
-            Dim2 = Digit2, Short = Digit2, ShortYear = Digit2, TWO_DIG = Digit2, YY = Digit2, Persian = Digit2,
-            FourDigit = Digit4, FourDigits = Digit4, Length4 = Digit4, Long = Digit4, LongYear = Digit4, YYYY = Digit4,
+            Dim2 = Digit2, Long = Digit2, TWO_DIG = Digit2, Persian = Digit2,
+            FourDigit = Digit4, FourDigits = Digit4, Length4 = Digit4, Short = Digit4, ShortYear = Digit4, YY = Digit4, LongYear = Digit4, YYYY = Digit4,
             sh4 = Digit4, LongNoZero = Digit4, Iran = Digit4, Latin = Digit4,
         }
 
