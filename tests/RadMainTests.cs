@@ -15,14 +15,18 @@ namespace Suite.Tests
 {
     /// <summary>RadMain (ElmeRix.dll): radiology, laboratory and physiotherapy, behind the licence checks.</summary>
     [Collection("MedicalVars")]
-    public class RadMainTests
+    public class RadMainTests : IDisposable
     {
         static readonly List<string> messages = new List<string>();
         static Exception dialogError;
 
+        public void Dispose() => File.Delete(Application.StartupPath + "/ElmeRix.dll");
+
         // The state a passed start leaves (MedicalTasks.Initialize): product, data file from the template, RadTasks' vars and events.
         static void Start(Type type)
         {
+            // Report footers read the version of StartupPath\ElmeRix.dll; under dotnet test StartupPath is the test host's folder.
+            File.Copy(typeof(RadTasks).Assembly.Location, Application.StartupPath + "/ElmeRix.dll", true);
             MedicalVars.programType = type;
             MedicalVars.dataFolderName = MedicalTasks.GetDataFolderName(type);
             string dir = Path.Combine(Path.GetTempPath(), "rad_" + Guid.NewGuid().ToString("N"));
