@@ -9,6 +9,7 @@ using BralaTix;
 using Dentist;
 using DordeRa;
 using Xunit;
+using static Suite.Tests.FormDriver;
 
 namespace Suite.Tests
 {
@@ -16,7 +17,6 @@ namespace Suite.Tests
     [Collection("MedicalVars")]
     public class DentistTests : IDisposable
     {
-        static readonly List<string> messages = new List<string>();
         static Exception dialogError;
         static string dir;
 
@@ -33,9 +33,7 @@ namespace Suite.Tests
             File.WriteAllBytes(db, new byte[0]);
             MedicalVars.dataConnectionString = Config.AccessConfig(db, "pw");
             MedicalVars.DataConnection = new DatabaseAdv(MedicalVars.dataConnectionString);
-            string sql = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(DentistTests).Assembly.Location), "../010_DordeRa/Templates/Teltazo.sql"));
-            string[] statements = string.Join("\n", sql.Split('\n').Where(l => !l.TrimStart().StartsWith("--"))).Split(new[] { ";\n" }, StringSplitOptions.RemoveEmptyEntries).Where(s => s.Trim() != "").ToArray();
-            Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, statements));
+            Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, Template("Teltazo")));
             Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, "UPDATE Doctor SET PC=51234"));
             foreach (string m in new[] { "InitializeMedicalVars", "InitializeMedicalTasks", "InitializeUpdateList" })
                 typeof(TeltazoTasks).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
@@ -43,8 +41,7 @@ namespace Suite.Tests
             MedicalVars.useNestedWindow = false;
             MedicalVars.activationStatus = true;
             Parameters.ReloadSystemParameters();
-            messages.Clear();
-            ParizMessage.Answer = (text, caption) => { messages.Add(caption + ": " + text); return text.TrimEnd().EndsWith("؟") ? DialogResult.Yes : DialogResult.OK; };
+            Listen();
             DordeRa.Activation.ActivationModule.LastResult = new DordeRa.Activation.ActivationResult { ProgramType = MedicalVars.programType, CustomerCode = "51234", CustomerName = "نام" };
             Assert.True(MedicalEvents.LoadCenterData(), string.Join("|", messages));
         }
@@ -54,29 +51,6 @@ namespace Suite.Tests
             File.Delete(Application.StartupPath + "/MainDen.dll");
             if (dir != null) Directory.Delete(dir, true);
         }
-
-        static string[] Errors => messages.Where(m => m.StartsWith("Error") || m.StartsWith("خطا")).ToArray();
-
-        static object Scalar(string sql)
-        {
-            Assert.True(Database.ExecuteScalar(MedicalVars.dataConnectionString, sql, out object o));
-            return o;
-        }
-
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.FlattenHierarchy).GetValue(o)
-            ?? throw new Exception(name);
-
-        static void Call(object o, string name, params object[] args)
-        {
-            for (System.Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (m != null) { m.Invoke(o, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args); return; }
-            }
-            throw new MissingMethodException(name);
-        }
-
-        static void Click(object form, string button) => F<Button>(form, button).PerformClick();
 
         static readonly List<Timer> timers = new List<Timer>();
 

@@ -10,6 +10,7 @@ using DordeRa;
 using DordeRa.Activation;
 using Ionic.Zip;
 using Xunit;
+using static Suite.Tests.FormDriver;
 
 namespace Suite.Tests
 {
@@ -19,7 +20,6 @@ namespace Suite.Tests
     {
         static readonly string Folder = "DordeRaTest" + System.Diagnostics.Process.GetCurrentProcess().Id;
         readonly string app = Application.StartupPath, data;
-        static readonly List<string> messages = new List<string>();
         frmMain main;
 
         public DordeRaTests()
@@ -39,8 +39,7 @@ namespace Suite.Tests
             Assert.True(MedicalVars.DataConnection.ExecuteNonQuery(new[] {
                 "CREATE TABLE Center(DC TEXT(20), PC INT)", "INSERT INTO Center VALUES('P123', 123)",
                 "CREATE TABLE Paramaters(ParamName TEXT(255), ParamValue TEXT(255), IsMainParam BIT)" }));
-            messages.Clear();
-            ParizMessage.Answer = (text, caption) => { messages.Add(caption + ": " + text); return text.TrimEnd().EndsWith("؟") ? DialogResult.Yes : DialogResult.OK; };
+            Listen();
         }
 
         public void Dispose()
@@ -50,8 +49,6 @@ namespace Suite.Tests
             File.Delete(app + "/zzDordeRaMain.dll");
             Directory.Delete(app + "/" + Folder, true);
         }
-
-        static string[] Errors => messages.Where(m => m.StartsWith("Error") || m.StartsWith("خطا")).ToArray();
 
         // The state a passed start of Teltazo leaves (its data file from the template, activated by the record frmActivation
         // makes, TeltazoTasks' vars and events), then its main window, shown as MedicalTasks.Initialize shows it (Load runs).
@@ -65,9 +62,7 @@ namespace Suite.Tests
             File.WriteAllBytes(app + "/" + Folder + "/Den_Data.mdb", new byte[0]);
             MedicalVars.dataConnectionString = Config.AccessConfig(app + "\\" + Folder + "\\Den_Data.mdb", "YOUR_DATABASE_PASSWORD");
             MedicalVars.DataConnection = new DatabaseAdv(MedicalVars.dataConnectionString);
-            string sql = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(DordeRaTests).Assembly.Location), "../010_DordeRa/Templates/Teltazo.sql"));
-            string[] statements = string.Join("\n", sql.Split('\n').Where(l => !l.TrimStart().StartsWith("--"))).Split(new[] { ";\n" }, StringSplitOptions.RemoveEmptyEntries).Where(s => s.Trim() != "").ToArray();
-            Assert.True(MedicalVars.DataConnection.ExecuteNonQuery(statements.Concat(new[] { "UPDATE DCenter SET DC='51234'", "UPDATE Doctor SET PC=51234" }).ToArray()));
+            Assert.True(MedicalVars.DataConnection.ExecuteNonQuery(Template("Teltazo").Concat(new[] { "UPDATE DCenter SET DC='51234'", "UPDATE Doctor SET PC=51234" }).ToArray()));
             ActivationModule.LastResult = new ActivationResult(MedicalVars.programType, false, "51234", "رضایی", "", null, DateTime.Today.AddDays(90), null, false, ActivationMethod.Offline);
             MedicalVars.activationStatus = true;
             Assert.True(MedicalEvents.LoadCenterData());

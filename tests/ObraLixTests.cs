@@ -11,17 +11,16 @@ using DordeRa;
 using ObraLix;
 using Xunit;
 using static Suite.Tests.ObraLixData;
+using static Suite.Tests.FormDriver;
 
 namespace Suite.Tests
 {
     /// <summary>Sets the state a passed licence check leaves: the Kiana data file (from its template) as the connection.</summary>
     public class ObraLixData : IDisposable
     {
-        public static readonly List<string> Messages = new List<string>();
-
         public ObraLixData()
         {
-            ParizMessage.Answer = (text, caption) => { Messages.Add(caption + ": " + text); return text.TrimEnd().EndsWith("؟") ? DialogResult.Yes : DialogResult.OK; };
+            Listen();
             string dir = Path.Combine(Path.GetTempPath(), "obralix_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             using (var zip = File.Create(dir + "/t.zip")) DordeRa.Activation.ActivationModule.CopyStream(MedicalDatabase.AppStream.Kiana, zip);
@@ -49,14 +48,6 @@ namespace Suite.Tests
 
         internal static void Exec(params string[] sql) => Assert.True(MedicalVars.DataConnection.ExecuteNonQuery(sql));
 
-        internal static T Field<T>(object o, string name) =>
-            (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
-
-        internal static void Click(object o, string button) => Field<Button>(o, button).PerformClick();
-
-        internal static void Call(object o, string handler, EventArgs e) =>
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, e });
-
         /// <summary>Runs a menu job; each step waits for the top form of its type and works on it (posted, so it may open modal
         /// dialogs); then the open forms are closed, newest first. A watchdog closes the top form after 20 s without progress.</summary>
         internal static (Type type, Func<Form, bool> ready, Action<Form> act) On<T>(Action<T> act, Func<T, bool> ready = null) where T : Form =>
@@ -70,7 +61,7 @@ namespace Suite.Tests
             {
                 var open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
                 var top = open.LastOrDefault(f => f.TopLevel);
-                if (posted.Elapsed.TotalSeconds > 20) { errors.Add(new TimeoutException(string.Join(",", open.Select(f => f.GetType().Name).Concat(Messages)))); top?.Close(); return; }
+                if (posted.Elapsed.TotalSeconds > 20) { errors.Add(new TimeoutException(string.Join(",", open.Select(f => f.GetType().Name).Concat(messages)))); top?.Close(); return; }
                 if (top is frmWait) return;
                 if (next < steps.Length && errors.Count == 0)
                 {
@@ -91,7 +82,7 @@ namespace Suite.Tests
     {
         static DataTable Query(string sql) { MedicalVars.DataConnection.ExecuteQuery(sql, out DataTable t); return t; }
 
-        public ObraLixTests() => Messages.Clear();
+        public ObraLixTests() => messages.Clear();
 
         static string NewDir() { string d = Path.Combine(Path.GetTempPath(), "kout" + Guid.NewGuid().ToString("N")); Directory.CreateDirectory(d); return d; }
 
@@ -100,9 +91,9 @@ namespace Suite.Tests
         {
             string dir = NewDir();
             Job(MedicalEvents.OutputFile,
-                On<frmOutputStart>(f => { Field<NumberTextBox>(f, "ntxtYear").Value = 1403; Field<ComboBox>(f, "cbInsurance").SelectedValue = insurer; Field<ComboBox>(f, "cbMonth").SelectedIndex = month - 1; }),
-                On<ObraLix.OutputForms.frmOutput>(f => { Click(f, "btnNext"); Field<TextBox>(f, "txtPath").Text = dir; Click(f, "btnNext"); }),
-                On<frmOutputResult>(f => Field<OutputReports>(f, "reports").ShowReport(f.listView1.Items.Count - 1), f => f.btnOpenFolder.Visible));
+                On<frmOutputStart>(f => { F<NumberTextBox>(f, "ntxtYear").Value = 1403; F<ComboBox>(f, "cbInsurance").SelectedValue = insurer; F<ComboBox>(f, "cbMonth").SelectedIndex = month - 1; }),
+                On<ObraLix.OutputForms.frmOutput>(f => { Click(f, "btnNext"); F<TextBox>(f, "txtPath").Text = dir; Click(f, "btnNext"); }),
+                On<frmOutputResult>(f => F<OutputReports>(f, "reports").ShowReport(f.listView1.Items.Count - 1), f => f.btnOpenFolder.Visible));
             return dir;
         }
 
@@ -113,7 +104,7 @@ namespace Suite.Tests
             Exec("INSERT INTO ServiceDetail2(sid,gid,scode,insuranceType,sname,sprice,flag) VALUES(100,14,'970001',105,'ویزیت',303000,True)");
             AddPres(9500, 1052, "031110", "5555555555", 5, 110000, 33000);
             Exec("INSERT INTO PresDetail(PID,SID,MP,MS,MR,CalcPercent,MI) VALUES(9500,100,303000,90900,1,100,212100)");
-            Job(MedicalEvents.LoadSystemParameters, On<frmParameters>(f => { Field<CheckBox>(f, "chkSalamatSeparateVisSer").Checked = true; Click(f, "btnSave"); }));
+            Job(MedicalEvents.LoadSystemParameters, On<frmParameters>(f => { F<CheckBox>(f, "chkSalamatSeparateVisSer").Checked = true; Click(f, "btnSave"); }));
             try
             {
                 Assert.True(Parameters.SalamatSeparateVisSer);
@@ -121,9 +112,9 @@ namespace Suite.Tests
                 foreach (string part in new[] { "Visit", "Service" })
                     Job(MedicalEvents.ShowOutputTest, On<frmOutputTest>(f =>
                     {
-                        Field<TextBox>(f, "txtFile").Text = dir + "/SALAMAT_1403_11/" + part + "/NOS15.TXT";
+                        F<TextBox>(f, "txtFile").Text = dir + "/SALAMAT_1403_11/" + part + "/NOS15.TXT";
                         Click(f, "btnOk");
-                        Assert.Equal("1 نسخه بدون خطا", Field<TextBox>(f, "txtResult").Text);
+                        Assert.Equal("1 نسخه بدون خطا", F<TextBox>(f, "txtResult").Text);
                     }));
             }
             finally { Exec("UPDATE Paramaters SET ParamValue='0' WHERE ParamName='SalamatSeparateVisSer'"); Parameters.ReloadSystemParameters(); }
@@ -140,7 +131,7 @@ namespace Suite.Tests
         {
             AddPres(9000 + pt, pt, "030710", "1111111111", sid, 110000, 33000);
             string dir = Output(insurer, 7);
-            Assert.Empty(Messages);
+            Assert.Empty(messages);
             Assert.Contains("<PP>110000</PP><PS>33000</PS><IS>77000</IS>", File.ReadAllText(Path.Combine(dir, file)));
             Assert.True(File.Exists(Path.Combine(dir, file.Split('/')[0] + ".zip")));
         }
@@ -152,10 +143,10 @@ namespace Suite.Tests
             AddPres(9200, 103, "030810", "2222222222", 1, 110000, 33000);
             string dir = NewDir();
             Job(MedicalEvents.AdvReport,
-                On<frmOutputStart>(f => { Field<NumberTextBox>(f, "ntxtYear").Value = 1403; Field<ComboBox>(f, "cbInsurance").SelectedValue = 103; Field<ComboBox>(f, "cbMonth").SelectedIndex = 7; }),
-                On<frmReportWizard>(f => { for (int i = 0; i < 4; i++) Click(f, "btnNext"); Field<TextBox>(f, "txtPath").Text = dir; Click(f, "btnNext"); }),
-                On<frmReportResult>(f => { }, f => Field<Control>(f, "btnOpenFolder").Visible));
-            Assert.Empty(Messages);
+                On<frmOutputStart>(f => { F<NumberTextBox>(f, "ntxtYear").Value = 1403; F<ComboBox>(f, "cbInsurance").SelectedValue = 103; F<ComboBox>(f, "cbMonth").SelectedIndex = 7; }),
+                On<frmReportWizard>(f => { for (int i = 0; i < 4; i++) Click(f, "btnNext"); F<TextBox>(f, "txtPath").Text = dir; Click(f, "btnNext"); }),
+                On<frmReportResult>(f => { }, f => F<Control>(f, "btnOpenFolder").Visible));
+            Assert.Empty(messages);
             Assert.True(File.Exists(dir + "/Report_TaminEjtemaei_1403_08/report.pdf") && File.Exists(dir + "/Report_TaminEjtemaei_1403_08/cover.pdf"));
         }
 
@@ -165,9 +156,9 @@ namespace Suite.Tests
         {
             AddPres(9300, 104, "030910", "3333333333", 4, 50000, 15000);
             Job(MedicalEvents.ViewPrescription,
-                On<frmSelectParam>(f => { Field<NumberTextBox>(f, "ntxtYear").Value = 1403; Field<ComboBox>(f, "cbInsurance").SelectedValue = 104; Field<ComboBox>(f, "cbMonth").SelectedIndex = 8; Click(f, "btnOk"); }),
-                On<frmSearch>(f => { Field<DataGridView>(f, "gridPrescription").Rows[0].Selected = true; Call(f, "gridPrescription_CellDoubleClick", new DataGridViewCellEventArgs(1, 0)); }),
-                On<frmPrescription>(f => { Field<TextBox>(f, "txtFname").Text = "حسن"; Call(f, "btnSave_Click", EventArgs.Empty); }));
+                On<frmSelectParam>(f => { F<NumberTextBox>(f, "ntxtYear").Value = 1403; F<ComboBox>(f, "cbInsurance").SelectedValue = 104; F<ComboBox>(f, "cbMonth").SelectedIndex = 8; Click(f, "btnOk"); }),
+                On<frmSearch>(f => { F<DataGridView>(f, "gridPrescription").Rows[0].Selected = true; Call(f, "gridPrescription_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0)); }),
+                On<frmPrescription>(f => { F<TextBox>(f, "txtFname").Text = "حسن"; Call(f, "btnSave_Click"); }));
             Assert.Equal("حسن", Query("select fname from Prescription where PID=9300").Rows[0][0]);
         }
 
@@ -178,15 +169,15 @@ namespace Suite.Tests
             AddPres(9400, 103, "031010", "4444444444", 1, 50000, 15000);
             Exec("UPDATE Prescription SET lname='کاظمی' WHERE PID=9400");
             Job(MedicalEvents.SearchPrescription,
-                On<frmSearch>(f => Field<RadioButton>(f, "rbSickName").Checked = true),
-                On<frmFindSick>(f => { Field<TextBox>(f, "txtName").Text = "کاظمی"; Field<DataGridView>(f, "grid").Rows[0].Selected = true; Click(f, "btnOk"); }),
+                On<frmSearch>(f => F<RadioButton>(f, "rbSickName").Checked = true),
+                On<frmFindSick>(f => { F<TextBox>(f, "txtName").Text = "کاظمی"; F<DataGridView>(f, "grid").Rows[0].Selected = true; Click(f, "btnOk"); }),
                 On<frmSearch>(f =>
                 {
-                    var grid = Field<DataGridView>(f, "gridPrescription");
+                    var grid = F<DataGridView>(f, "gridPrescription");
                     Assert.Single(grid.Rows);
                     grid.Rows[0].Selected = true;
-                    Call(f, "gridPrescription_CellClick", new DataGridViewCellEventArgs(Field<DataGridViewColumn>(f, "cl_pres_delete").Index, 0));
-                }, f => Field<DataGridView>(f, "gridPrescription").Rows.Count > 0));
+                    Call(f, "gridPrescription_CellClick", null, new DataGridViewCellEventArgs(F<DataGridViewColumn>(f, "cl_pres_delete").Index, 0));
+                }, f => F<DataGridView>(f, "gridPrescription").Rows.Count > 0));
             Assert.Empty(Query("select PID from Prescription where PID=9400").Rows);
         }
 
@@ -195,9 +186,9 @@ namespace Suite.Tests
         public void KianaInsurers_AddInsurerAndBox()
         {
             Job(MedicalEvents.Insurer, On<ObraLix.OtherForms.frmInsurer>(f => Click(f, "btnNew")),
-                On<frmNewInsurer>(f => { Field<TextBox>(f, "txtName").Text = "بیمه آزمون"; Click(f, "btnOk"); }));
+                On<frmNewInsurer>(f => { F<TextBox>(f, "txtName").Text = "بیمه آزمون"; Click(f, "btnOk"); }));
             Job(MedicalEvents.InsurerBox, On<ObraLix.OtherForms.frmInsurerBox>(f => Click(f, "btnNew")),
-                On<frmNewInsurerBox>(f => { Field<ComboBox>(f, "cbInsurer").SelectedValue = 401; Field<TextBox>(f, "txtName").Text = "عادی"; Click(f, "btnOk"); }));
+                On<frmNewInsurerBox>(f => { F<ComboBox>(f, "cbInsurer").SelectedValue = 401; F<TextBox>(f, "txtName").Text = "عادی"; Click(f, "btnOk"); }));
             Assert.Equal("بیمه آزمون", Query("select bname from insurance2 where id=401").Rows[0][0]);
             Assert.Equal("عادی", Query("select SubInsName from InsuranceMethod where SubInsCode=4011").Rows[0][0]);
         }
@@ -210,7 +201,7 @@ namespace Suite.Tests
         [InlineData("DoctorsList", "Doctor", "PF", "دکتر رضا")]
         public void KianaTableForms_SaveEdit(string job, string table, string column, object value)
         {
-            Job((Func<object>)typeof(MedicalEvents).GetField(job).GetValue(null), On<GridEditForm>(f => { Field<DataTable>(f, "table").Rows[0][column] = value; Click(f, "btnSave"); }));
+            Job((Func<object>)typeof(MedicalEvents).GetField(job).GetValue(null), On<GridEditForm>(f => { F<DataTable>(f, "table").Rows[0][column] = value; Click(f, "btnSave"); }));
             Assert.Equal(value, Query($"select {column} from {table}").Rows[0][0]);
         }
 
@@ -218,8 +209,8 @@ namespace Suite.Tests
         [Fact]
         public void KianaDoctors_AddDoctor()
         {
-            Job(MedicalEvents.DoctorsList, On<frmDoctorsList>(f => Field<Panel>(f, "pnlDown").Controls.OfType<ParizButton>().Last().PerformClick()),
-                On<frmNewDoctor>(f => { Field<NumberTextBox>(f, "ntxtCode").Value = 12345; Field<TextBox>(f, "txtName").Text = "علی احمدی"; Click(f, "btnOk"); }));
+            Job(MedicalEvents.DoctorsList, On<frmDoctorsList>(f => F<Panel>(f, "pnlDown").Controls.OfType<ParizButton>().Last().PerformClick()),
+                On<frmNewDoctor>(f => { F<NumberTextBox>(f, "ntxtCode").Value = 12345; F<TextBox>(f, "txtName").Text = "علی احمدی"; Click(f, "btnOk"); }));
             Assert.Single(Query("select PF from Doctor where PC=12345").Rows);
         }
 
@@ -229,7 +220,7 @@ namespace Suite.Tests
         {
             void SetPercent(string percent) => Job(MedicalEvents.PriceList, On<frmNewBookServiceList>(f =>
             {
-                foreach (DataGridViewRow r in Field<DataGridView>(f, "dgvInsurerData").Rows)
+                foreach (DataGridViewRow r in F<DataGridView>(f, "dgvInsurerData").Rows)
                     if (Convert.ToInt32(r.Cells["celSubInsurerCode"].Value) == 103) r.Cells["celPatientPercent"].Value = percent;
                 Click(f, "btnSaveK");
             }));
@@ -247,9 +238,9 @@ namespace Suite.Tests
             try
             {
                 Job(MedicalEvents.PriceList,
-                    On<frmNewBookServiceList>(f => { Field<TabControl>(f, "tabControl1").SelectedIndex = 0; Field<DataGridView>(f, "gridServices").Rows[0].Selected = true; Call(f, "gridServices_CellDoubleClick", new DataGridViewCellEventArgs(1, 0)); }),
-                    On<frmNewBookService>(f => { Field<RadioButton>(f, "rbCustomePrice").Checked = true; Field<MoneyTextBox>(f, "mtxtPrice").Value = 123000; Click(f, "btnSave"); }),
-                    On<frmNewBookServiceList>(f => Call(f, "btnUpdatePrice99_Click", EventArgs.Empty)),
+                    On<frmNewBookServiceList>(f => { F<TabControl>(f, "tabControl1").SelectedIndex = 0; F<DataGridView>(f, "gridServices").Rows[0].Selected = true; Call(f, "gridServices_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0)); }),
+                    On<frmNewBookService>(f => { F<RadioButton>(f, "rbCustomePrice").Checked = true; F<MoneyTextBox>(f, "mtxtPrice").Value = 123000; Click(f, "btnSave"); }),
+                    On<frmNewBookServiceList>(f => Call(f, "btnUpdatePrice99_Click")),
                     On<frmUpdatePriceIndex>(f => Click(f, "btnOk")),
                     On<frmUpdatePresPrice>(f => Click(f, "btnOk")));
                 Assert.Single(Query("select sid from ServiceDetail2 where sprice=123000").Rows);
@@ -266,12 +257,12 @@ namespace Suite.Tests
         public void KianaPriceList_VisitGroupProsthesisPriceList1402()
         {
             Job(MedicalEvents.PriceList,
-                On<frmNewBookServiceList>(f => Call(f, "btnAddVisitGroup_Click", EventArgs.Empty)),
-                On<frmVisitGroup>(f => { Field<TextBox>(f, "txtGroupName").Text = "گروه آزمون"; Field<ComboBox>(f, "cbVisit").SelectedIndex = 0; Click(f, "btnSave"); }),
-                On<frmNewBookServiceList>(f => Call(f, "btnProsthesis_Click", EventArgs.Empty)),
+                On<frmNewBookServiceList>(f => Call(f, "btnAddVisitGroup_Click")),
+                On<frmVisitGroup>(f => { F<TextBox>(f, "txtGroupName").Text = "گروه آزمون"; F<ComboBox>(f, "cbVisit").SelectedIndex = 0; Click(f, "btnSave"); }),
+                On<frmNewBookServiceList>(f => Call(f, "btnProsthesis_Click")),
                 On<Form>(f => f.DialogResult = DialogResult.Yes, f => f.GetType().Name.Contains("MessageBox")),
-                On<frmNewBookServiceList>(f => Call(f, "btnPrice1402_Click", EventArgs.Empty)),
-                On<ObraLix.OtherForms.frmPriceListAdv>(f => { Field<DataTable>(f, "table").Rows[0]["TotalCost"] = 310000; Click(f, "btnSave"); }));
+                On<frmNewBookServiceList>(f => Call(f, "btnPrice1402_Click")),
+                On<ObraLix.OtherForms.frmPriceListAdv>(f => { F<DataTable>(f, "table").Rows[0]["TotalCost"] = 310000; Click(f, "btnSave"); }));
             foreach (string sql in new[] { "select * from VisitGroup where groupname='گروه آزمون'", "select * from Service where gid=2841", "select * from TbBaseVisitCost where TotalCost=310000" })
                 Assert.Single(Query(sql).Rows);
         }
@@ -283,14 +274,14 @@ namespace Suite.Tests
             Job(MedicalEvents.ShowActivationWizardForFirstRun, On<frmActivationWizard>(f =>
             {
                 Click(f, "btnNext");
-                Field<CheckBox>(Field<Form>(f, "_current_form"), "cbTamin").Checked = true;
-                Field<DigitTextBox>(Field<Form>(f, "_current_form"), "dtxtB1")._Text = "1234";
+                F<CheckBox>(F<Form>(f, "_current_form"), "cbTamin").Checked = true;
+                F<DigitTextBox>(F<Form>(f, "_current_form"), "dtxtB1")._Text = "1234";
                 Click(f, "btnNext");
-                Field<RadioButton>(Field<Form>(f, "_current_form"), "rbTrail").Checked = true;
+                F<RadioButton>(F<Form>(f, "_current_form"), "rbTrail").Checked = true;
                 Click(f, "btnNext"); Click(f, "btnNext");
                 Assert.Equal(DialogResult.OK, f.DialogResult);
             }));
-            Assert.Contains(Messages, m => m.Contains("نسخه آزمایشی"));
+            Assert.Contains(messages, m => m.Contains("نسخه آزمایشی"));
             Assert.Equal("1234", Query("select ContractCodeVisit from Insurance2 where ID=103").Rows[0][0]);
         }
 
@@ -299,7 +290,7 @@ namespace Suite.Tests
         public void KianaBasicInf_EditModeShowsSummary()
         {
             Exec("UPDATE Insurance2 SET flag=True, ContractCodeVisit='1234' WHERE ID=104");
-            Job(MedicalEvents.BasicInf, On<frmActivationWizard>(f => { Click(f, "btnNext"); Click(f, "btnNext"); Assert.IsType<frmActivationFinish>(Field<Form>(f, "_current_form")); }));
+            Job(MedicalEvents.BasicInf, On<frmActivationWizard>(f => { Click(f, "btnNext"); Click(f, "btnNext"); Assert.IsType<frmActivationFinish>(F<Form>(f, "_current_form")); }));
         }
 
         // Job 9: a multi-clinic customer defines a location, then a job asks which clinic it works on.
@@ -310,11 +301,11 @@ namespace Suite.Tests
             MedicalVars.customerID = "M40971";
             try
             {
-                Job(MedicalEvents.ShowLocationDefinition, On<ObraLix.MultiClinic.frmMultiClinic>(f => { Field<DataTable>(f, "table").Rows.Add(null, "شعبه مرکزی"); Click(f, "btnSave"); }));
+                Job(MedicalEvents.ShowLocationDefinition, On<ObraLix.MultiClinic.frmMultiClinic>(f => { F<DataTable>(f, "table").Rows.Add(null, "شعبه مرکزی"); Click(f, "btnSave"); }));
                 int? clinic = 0;
                 Job(MedicalEvents.SearchPrescription,
                     On<Form>(f => { f.Controls.OfType<ComboBox>().Single().SelectedIndex = 1; f.Controls.OfType<Button>().Single().PerformClick(); }, f => f.Text == "انتخاب مرکز"),
-                    On<frmSearch>(f => clinic = Field<int?>(f, "ClinicCode")));
+                    On<frmSearch>(f => clinic = F<int?>(f, "ClinicCode")));
                 Assert.Equal(1, clinic);
             }
             finally { MedicalVars.customerID = id; }
@@ -329,10 +320,10 @@ namespace Suite.Tests
             Job(MedicalEvents.ShowSpecialReport,
                 On<ObraLix.SpecialReport.frmSpecialReport>(f =>
                 {
-                    Field<ComboBox>(f, "cbInsurance").SelectedValue = 103;
-                    Field<NumberTextBox>(f, "ntxtYear").Value = 1403;
-                    Field<ComboBox>(f, "cbMonth").SelectedIndex = 11;
-                    Field<ComboBox>(f, "cmbReportType").SelectedIndex = 0;
+                    F<ComboBox>(f, "cbInsurance").SelectedValue = 103;
+                    F<NumberTextBox>(f, "ntxtYear").Value = 1403;
+                    F<ComboBox>(f, "cbMonth").SelectedIndex = 11;
+                    F<ComboBox>(f, "cmbReportType").SelectedIndex = 0;
                     Click(f, "btnShowReport");
                 }),
                 On<Form>(f => title = f.Text, f => f.GetType().Name == "frm_stiReport_viewer"));
@@ -347,12 +338,12 @@ namespace Suite.Tests
             string dir = NewDir();
             Job(MedicalEvents.CreateXmlBackup, On<frmPresSend>(f =>
             {
-                Field<NumberTextBox>(f, "ntxtYear").Value = 1404;
-                Field<ComboBox>(f, "cbMonth1").SelectedIndex = Field<ComboBox>(f, "cbMonth2").SelectedIndex = 1;
-                Field<TextBox>(f, "txtPath").Text = dir;
+                F<NumberTextBox>(f, "ntxtYear").Value = 1404;
+                F<ComboBox>(f, "cbMonth1").SelectedIndex = F<ComboBox>(f, "cbMonth2").SelectedIndex = 1;
+                F<TextBox>(f, "txtPath").Text = dir;
                 Click(f, "btnSend");
             }));
-            Assert.True(File.Exists(dir + "/Kiana_04_02_02.xml"), string.Join("|", Messages));
+            Assert.True(File.Exists(dir + "/Kiana_04_02_02.xml"), string.Join("|", messages));
             Exec("DELETE FROM PresDetail WHERE PID=9700", "DELETE FROM Prescription WHERE PID=9700");
             Job(() => new frmPresGet(dir + "/Kiana_04_02_02.xml").ShowDialog(), On<frmPresGet>(f => Click(f, "btnOk")));
             var pres = Query("select PID from Prescription where SN='7777700000'");
@@ -368,10 +359,10 @@ namespace Suite.Tests
             Exec("INSERT INTO Doctor(PC,PF,PG,flag,VisitGroup) VALUES(777,'بینایی سنج',5,True,0)");
             try
             {
-                Job(MedicalEvents.PriceList, On<ObraLix.MedicalForms.frmOptomeryPrice>(f => { Field<DataTable>(f, "table").Rows[0]["sprice"] = 450000; Click(f, "btnSave"); }));
+                Job(MedicalEvents.PriceList, On<ObraLix.MedicalForms.frmOptomeryPrice>(f => { F<DataTable>(f, "table").Rows[0]["sprice"] = 450000; Click(f, "btnSave"); }));
                 MedicalEvents.AdvReport();
                 Assert.Equal(450000, Query("select sprice from ServiceDetail2 where sid=1").Rows[0][0]);
-                Assert.Contains(Messages, m => m.Contains("بینایی سنجی فعال نیست"));
+                Assert.Contains(messages, m => m.Contains("بینایی سنجی فعال نیست"));
             }
             finally { Exec("DELETE FROM Doctor WHERE PC=777"); MedicalVars.isClinic = true; }
         }
@@ -383,12 +374,12 @@ namespace Suite.Tests
             AddPres(9800, 103, "030105", "8888800000", 1, 110000, 33000);
             Job(MedicalEvents.NewPrescription, On<frmPrescription>(f =>
             {
-                Field<ComboBox>(f, "cbInsurance").SelectedValue = 103;
-                Field<ComboBox>(f, "cbDoctorName").SelectedValue = 0;
-                Field<TextBox>(f, "txtSN").Text = "8888811111";
-                Call(f, "btnUsefulService_Click", EventArgs.Empty);
-                Call(f, "btnSave_Click", EventArgs.Empty);
-            }), On<ObraLix.OtherForms.frmUsefulService>(f => { Field<ListBox>(f, "list").SelectedIndex = 0; Click(f, "btnOk"); }));
+                F<ComboBox>(f, "cbInsurance").SelectedValue = 103;
+                F<ComboBox>(f, "cbDoctorName").SelectedValue = 0;
+                F<TextBox>(f, "txtSN").Text = "8888811111";
+                Call(f, "btnUsefulService_Click");
+                Call(f, "btnSave_Click");
+            }), On<ObraLix.OtherForms.frmUsefulService>(f => { F<ListBox>(f, "list").SelectedIndex = 0; Click(f, "btnOk"); }));
             var d = Query("select D.SID, D.MP, D.MS, D.MI from Prescription P inner join PresDetail D on P.PID=D.PID where P.SN='8888811111'").Rows;
             Assert.Equal(1, Convert.ToInt32(d.Cast<DataRow>().Single()["SID"]));
             Assert.Equal(Convert.ToInt32(d[0]["MP"]), Convert.ToInt32(d[0]["MS"]) + Convert.ToInt32(d[0]["MI"]));
@@ -398,7 +389,7 @@ namespace Suite.Tests
         [Fact]
         public void KianaSalamatLimit_SaveFromForm()
         {
-            Job(MedicalEvents.ShowSalamatLimitSetting, On<frmSalamatLimitSetting>(f => { Field<CheckBox>(f, "chkActive").Checked = true; Field<ComboBox>(f, "cbMethod").SelectedIndex = 1; Field<NumberTextBox[]>(f, "costs")[6].Value = 7; Click(f, "btnOk"); }));
+            Job(MedicalEvents.ShowSalamatLimitSetting, On<frmSalamatLimitSetting>(f => { F<CheckBox>(f, "chkActive").Checked = true; F<ComboBox>(f, "cbMethod").SelectedIndex = 1; F<NumberTextBox[]>(f, "costs")[6].Value = 7; Click(f, "btnOk"); }));
             Assert.True(GlobalTasks.LoadCenterData());
             Assert.Equal((true, 7L), (ObraLix.SalamatLimit.SalamatLimitation.IsActiveLimitation, ObraLix.SalamatLimit.SalamatLimitation.LimitSalamtBox7Cost));
         }

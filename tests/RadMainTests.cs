@@ -9,6 +9,7 @@ using BralaTix;
 using DordeRa;
 using RadMain;
 using Xunit;
+using static Suite.Tests.FormDriver;
 using Type = DordeRa.MedicalVars.ProgramType;
 
 namespace Suite.Tests
@@ -17,7 +18,6 @@ namespace Suite.Tests
     [Collection("MedicalVars")]
     public class RadMainTests : IDisposable
     {
-        static readonly List<string> messages = new List<string>();
         static Exception dialogError;
 
         public void Dispose() => File.Delete(Application.StartupPath + "/ElmeRix.dll");
@@ -35,51 +35,18 @@ namespace Suite.Tests
             File.WriteAllBytes(db, new byte[0]);
             MedicalVars.dataConnectionString = Config.AccessConfig(db, "pw");
             MedicalVars.DataConnection = new DatabaseAdv(MedicalVars.dataConnectionString);
-            string sql = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(GlobalVars).Assembly.Location), "../010_DordeRa/Templates/Rad.sql"));
-            string[] statements = string.Join("\n", sql.Split('\n').Where(l => !l.TrimStart().StartsWith("--"))).Split(new[] { ";\n" }, StringSplitOptions.RemoveEmptyEntries).Where(s => s.Trim() != "").ToArray();
             using (var con = new OleDbConnection(MedicalVars.dataConnectionString))
             {
                 con.Open();
-                foreach (string st in statements) new OleDbCommand(st, con).ExecuteNonQuery();
+                foreach (string st in Template("Rad")) new OleDbCommand(st, con).ExecuteNonQuery();
             }
             foreach (string m in new[] { "InitializeMedicalVars", "InitializeMedicalTasks", "InitializeUpdateList" })
                 typeof(RadTasks).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
             MedicalVars.activationStatus = MedicalVars.isClinic = true; // as Initialize leaves them for an activated clinic
             DordeRa.Activation.ActivationModule.LastResult = new DordeRa.Activation.ActivationResult { ProgramType = type, IsClinic = true, CustomerCode = "E1234", CustomerName = "مرکز نمونه" };
-            messages.Clear();
-            ParizMessage.Answer = (text, caption) => { messages.Add(caption + ": " + text); return text.TrimEnd().EndsWith("؟") ? DialogResult.Yes : DialogResult.OK; };
+            Listen();
             Assert.True(MedicalEvents.LoadCenterData(), string.Join("\n", messages));
         }
-
-        static string[] Errors => messages.Where(m => m.StartsWith("Error") || m.StartsWith("خطا")).ToArray();
-
-        static object Scalar(string sql)
-        {
-            Assert.True(Database.ExecuteScalar(MedicalVars.dataConnectionString, sql, out object o));
-            return o;
-        }
-
-        static T F<T>(object o, string name)
-        {
-            for (System.Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (f != null) return (T)f.GetValue(o);
-            }
-            throw new MissingFieldException(name);
-        }
-
-        static void Call(object o, string name, params object[] args)
-        {
-            for (System.Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                MethodInfo m = t.GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-                if (m != null) { m.Invoke(o, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args); return; }
-            }
-            throw new MissingMethodException(name);
-        }
-
-        static void Click(object form, string button) => F<Button>(form, button).PerformClick();
 
         // A button that has no field, found by its text.
         static void Press(Control c, string text) => Find<Button>(c, b => b.Text == text).PerformClick();

@@ -10,6 +10,7 @@ using DordeRa;
 using DordeRa.Activation;
 using MedicalDatabase;
 using Xunit;
+using static Suite.Tests.FormDriver;
 using Type = DordeRa.MedicalVars.ProgramType;
 
 namespace Suite.Tests
@@ -20,8 +21,6 @@ namespace Suite.Tests
     [Collection("MedicalVars")]
     public class TemplateTests
     {
-        static readonly List<string> messages = new List<string>();
-
         // The product's template unzipped into <dir>\<data folder> as the first run does; returns dir.
         static string Unpack(Type type, string dir = null)
         {
@@ -53,12 +52,6 @@ namespace Suite.Tests
         }
 
         static bool DBUpdate() => (bool)typeof(MedicalTasks).GetMethod("DBUpdate", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-
-        static object Scalar(string sql)
-        {
-            Assert.True(Database.ExecuteScalar(MedicalVars.dataConnectionString, sql, out object o), sql);
-            return o;
-        }
 
         [Theory]
         [InlineData(Type.Kiana, 113, "SELECT PF FROM DOCTOR WHERE PC=1234")]

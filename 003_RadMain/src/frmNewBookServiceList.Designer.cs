@@ -2,15 +2,6 @@ namespace RadMain
 {
     partial class frmNewBookServiceList
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-                components.Dispose();
-            base.Dispose(disposing);
-        }
-
         private BralaTix.ParizButton NewButton(string text, BralaTix.ParizButton.Mode mode, int x, int y, System.EventHandler click)
         {
             BralaTix.ParizButton button = new BralaTix.ParizButton();

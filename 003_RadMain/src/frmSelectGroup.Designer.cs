@@ -2,15 +2,6 @@ namespace RadMain
 {
     partial class frmSelectGroup
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-                components.Dispose();
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
             this.clbGroups = new System.Windows.Forms.CheckedListBox();

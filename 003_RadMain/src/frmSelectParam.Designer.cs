@@ -2,15 +2,6 @@ namespace RadMain
 {
     partial class frmSelectParam
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-                components.Dispose();
-            base.Dispose(disposing);
-        }
-
         private void AddRow(string text, System.Windows.Forms.Control control, int row)
         {
             System.Windows.Forms.Label label = new System.Windows.Forms.Label();

@@ -14,13 +14,10 @@ namespace RadMain
     /// </summary>
     internal partial class frmSelectParam : Form
     {
-        private readonly ParamSelectionReason reason;
-
         public frmSelectParam(ParamSelectionReason reason)
         {
             InitializeComponent();
             BackColor = MedicalVars.formBackColor;
-            this.reason = reason;
             PersianCalendar pc = new PersianCalendar();
             ntxtYear.Value = pc.GetYear(DateTime.Now);
             for (int i = 1; i <= 12; i++)

@@ -22,7 +22,7 @@ namespace ObraLix
         SuperSpecialist = 3,
         Fellowship = 2,
         Specialist = 1,
-        General = 0,
-        Empty = -1
+        Empty = -1,
+        General = 0
     }
 }

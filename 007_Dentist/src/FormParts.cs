@@ -70,24 +70,13 @@ namespace Dentist
     {
         internal static bool Run(string sql, params object[] values)
         {
-            try
-            {
-                using (OleDbConnection con = new OleDbConnection(DordeRa.MedicalVars.dataConnectionString))
-                {
-                    con.Open();
-                    OleDbCommand cmd = new OleDbCommand(sql, con);
-                    foreach (object value in values)
-                        cmd.Parameters.Add(new OleDbParameter("?", value ?? System.DBNull.Value));
-                    cmd.ExecuteNonQuery();
-                }
+            OleDbCommand cmd = new OleDbCommand(sql);
+            foreach (object value in values)
+                cmd.Parameters.Add(new OleDbParameter("?", value ?? System.DBNull.Value));
+            if (BralaTix.Database.NonQuery(DordeRa.MedicalVars.dataConnectionString, cmd))
                 return true;
-            }
-            catch (System.Exception ex)
-            {
-                BralaTix.Error.SaveToFile(ex, "Error 380");
-                BralaTix.ParizMessage.ShowOkMessage("خطای شماره 380", BralaTix.ParizMessageIcon.Error, "Error 380");
-                return false;
-            }
+            BralaTix.ParizMessage.ShowOkMessage("خطای شماره 380", BralaTix.ParizMessageIcon.Error, "Error 380");
+            return false;
         }
 
         internal static System.Data.DataTable Table(string sql, string error)

@@ -20,7 +20,7 @@ namespace Dentist
     class GlobalConstants
     {
         internal enum GroupCode { MedicalDiagnosis = 1, Posterior = 20, NotFixed = 35, Implant = 41, Ortho = 10, OnlyVisit = 51 }
-        internal enum VisitTypeCode { General = 1, Specialist = 2, Imaging = 3 }
+        internal enum VisitTypeCode { Imaging = 3 }
     }
 
     /// <summary>
@@ -29,10 +29,8 @@ namespace Dentist
     enum GraphiCostVersion
     {
         Year1398Public = 20,
-        Year1400Government = 40,
         Year1400Private = 41,
         Year1400Public = 42,
-        Year1402Government = 50,
         Year1402Private = 51,
         Year1402Public = 52,
         Year1402Charity = 53

@@ -9,6 +9,6 @@ namespace Dentist
 
         internal PersianText(string text) { Text = text ?? ""; }
 
-        internal string GetConvertedString() { return Text.Replace('\u064A', '\u06CC').Replace('\u0643', '\u06A9'); }
+        internal string GetConvertedString() { return new BralaTix.BrireriaSafeString(BralaTix.CharacterChangeMode.ArabicToPersian).SafeString(Text); }
     }
 }

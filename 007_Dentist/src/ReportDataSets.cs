@@ -8,16 +8,13 @@ namespace Dentist
     /// </summary>
     static class ReportTables
     {
-        internal static DataTable Make(DataSet owner, string name, string columns)
+        internal static DataTable Make(DataTable table, string columns)
         {
-            DataTable table = new DataTable(name);
             foreach (string column in columns.Split(','))
             {
                 string[] part = column.Split(':');
                 table.Columns.Add(part[0], part.Length > 1 ? Type.GetType("System." + part[1]) : typeof(string));
             }
-            if (owner != null)
-                owner.Tables.Add(table);
             return table;
         }
     }
@@ -35,8 +32,7 @@ namespace Dentist
         {
             public ReportTableDataTable() : base("ReportTable")
             {
-                foreach (DataColumn c in ReportTables.Make(null, "x", "RD,name,SN,services,MP:Int64,code,rowNo:Int32,MS:Int64").Columns)
-                    Columns.Add(c.ColumnName, c.DataType);
+                ReportTables.Make(this, "RD,name,SN,services,MP:Int64,code,rowNo:Int32,MS:Int64");
             }
 
             public void AddReportTableRow(string RD, string name, string SN, string services, long MP, string code, int rowNo, long MS)
@@ -52,7 +48,7 @@ namespace Dentist
         public ReportDataSetAdv()
         {
             DataSetName = "ReportDataSetAdv";
-            ReportTables.Make(this, "pres", "SQ,fullname,SN,MP:Int32,MS:Int32,ND,RD,PF,sname");
+            Tables.Add(ReportTables.Make(new DataTable("pres"), "SQ,fullname,SN,MP:Int32,MS:Int32,ND,RD,PF,sname"));
         }
     }
 
@@ -62,7 +58,7 @@ namespace Dentist
         public ds_total_list()
         {
             DataSetName = "ds_total_list";
-            ReportTables.Make(this, "total_list", "PC,PF,B103:Int32,B104:Int32,B109:Int32,B1051:Int32,B1052:Int32,B1053:Int32,B1054:Int32,B1055:Int32,B1056:Int32,B1057:Int32,B1058:Int32");
+            Tables.Add(ReportTables.Make(new DataTable("total_list"), "PC,PF,B103:Int32,B104:Int32,B109:Int32,B1051:Int32,B1052:Int32,B1053:Int32,B1054:Int32,B1055:Int32,B1056:Int32,B1057:Int32,B1058:Int32"));
         }
     }
 
@@ -72,7 +68,7 @@ namespace Dentist
         public ds_khadamat_visit()
         {
             DataSetName = "ds_khadamat_visit";
-            ReportTables.Make(this, "khadamat_visit", "sq1,fullname1,nd1,sn1,sq2,fullname2,nd2,sn2");
+            Tables.Add(ReportTables.Make(new DataTable("khadamat_visit"), "sq1,fullname1,nd1,sn1,sq2,fullname2,nd2,sn2"));
         }
     }
 }

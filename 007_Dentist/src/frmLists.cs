@@ -64,9 +64,11 @@ namespace Dentist
             for (int i = 1; i <= 9; i++)
                 clbSpecial.Items.Add(DoctorSpecial.ConvertNumberToString(i.ToString()));
             if (isNew) return;
-            DataRow dr;
-            if (!Database.Query(MedicalVars.dataConnectionString, "select * from Doctor where PC=" + pc, out dr) || dr == null)
+            var cmd = new OleDbCommand("select * from Doctor where PC=?");
+            cmd.Parameters.Add(new OleDbParameter("?", pc));
+            if (!Database.Query(MedicalVars.dataConnectionString, cmd, out DataTable dt) || dt == null || dt.Rows.Count == 0)
                 return;
+            DataRow dr = dt.Rows[0];
             ntxtPC.Value = pc;
             txtName.Text = Convert.ToString(dr["PF"]);
             foreach (string s in Convert.ToString(dr["DoctorSpecial"]).Split('-'))
@@ -104,21 +106,11 @@ namespace Dentist
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
-            DataTable dt = new DataTable();
-            try
-            {
-                using (OleDbConnection con = new OleDbConnection(MedicalVars.dataConnectionString))
-                {
-                    OleDbDataAdapter da = new OleDbDataAdapter("select distinct SN, NE + ' ' + FY AS SickName from Prescription where NE + ' ' + FY like ? order by SN", con);
-                    da.SelectCommand.Parameters.Add(new OleDbParameter("?", "%" + txtName.Text.Trim() + "%"));
-                    da.Fill(dt);
-                }
-            }
-            catch (Exception ex)
-            {
-                Error.SaveToFile(ex, "Error 382");
+            OleDbCommand cmd = new OleDbCommand("select distinct SN, NE + ' ' + FY AS SickName from Prescription where NE + ' ' + FY like ? order by SN");
+            cmd.Parameters.Add(new OleDbParameter("?", "%" + txtName.Text.Trim() + "%"));
+            DataTable dt;
+            if (!Database.Query(MedicalVars.dataConnectionString, cmd, out dt))
                 ParizMessage.ShowOkMessage("خطای شماره 382", ParizMessageIcon.Error, "Error 382");
-            }
             gridSick.DataSource = dt;
         }
 

@@ -141,8 +141,9 @@ namespace Dentist
                 int insurer = InsurerCode;
                 if (insurer != 103 && insurer != 105)
                     insurer = 103;
-                DataTable dt;
-                if (!Database.Query(MedicalVars.dataConnectionString, "select id, tname from BookletType where InsuranceID=" + insurer + " order by id", out dt))
+                var cmd = new OleDbCommand("select id, tname from BookletType where InsuranceID=? order by id");
+                cmd.Parameters.Add(new OleDbParameter("?", insurer));
+                if (!Database.Query(MedicalVars.dataConnectionString, cmd, out DataTable dt))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 218", ParizMessageIcon.Error, "Error 218");
                     return false;
@@ -200,17 +201,19 @@ namespace Dentist
         {
             try
             {
-                DataRow dr;
-                if (!Database.Query(MedicalVars.dataConnectionString, "select * from Prescription where ID=" + PresID, out dr) || dr == null)
+                var cmd = new OleDbCommand("select * from Prescription where ID=?");
+                cmd.Parameters.Add(new OleDbParameter("?", PresID));
+                if (!Database.Query(MedicalVars.dataConnectionString, cmd, out DataTable pres) || pres == null || pres.Rows.Count == 0)
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 221", ParizMessageIcon.Error, "Error 221");
                     return false;
                 }
-                DataTable services;
-                string q = @"SELECT PresDetail.sid, Service.name + ' - ' + ServiceDetail2.sname AS fullname, ServiceDetail2.scode AS MG, MP, MS, MR
+                DataRow dr = pres.Rows[0];
+                cmd = new OleDbCommand(@"SELECT PresDetail.sid, Service.name + ' - ' + ServiceDetail2.sname AS fullname, ServiceDetail2.scode AS MG, MP, MS, MR
                     FROM Service INNER JOIN (ServiceDetail2 INNER JOIN PresDetail ON ServiceDetail2.sid = PresDetail.sid)
-                    ON Service.id = ServiceDetail2.gid where PresDetail.id = " + PresID;
-                if (!Database.Query(MedicalVars.dataConnectionString, q, out services))
+                    ON Service.id = ServiceDetail2.gid where PresDetail.id = ?");
+                cmd.Parameters.Add(new OleDbParameter("?", PresID));
+                if (!Database.Query(MedicalVars.dataConnectionString, cmd, out DataTable services))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 222", ParizMessageIcon.Error, "Error 222");
                     return false;

@@ -845,7 +845,7 @@ namespace BralaTix {
         
         
         EN,
-        Persian = FA, Farsi = FA, English = EN,
+        Persian = FA, Farsi = FA,
         Both,
     }
     

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using BralaTix;
 using DordeRa;
 
 namespace RalbelioStartup
@@ -34,7 +35,7 @@ namespace RalbelioStartup
             var path = Path.Combine(Application.StartupPath, file);
             if (!File.Exists(path))
             {
-                MessageBox.Show("این نرم افزار (" + file + ") هنوز نصب نشده است!", "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ParizMessage.ShowOkMessage("این نرم افزار (" + file + ") هنوز نصب نشده است!", ParizMessageIcon.Error, "خطا");
                 return;
             }
             Assembly.LoadFile(path).GetType(program).GetMethod("Main").Invoke(null, args);

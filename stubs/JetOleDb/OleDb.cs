@@ -20,7 +20,6 @@ namespace JetOleDb
         internal Dictionary<string, HashSet<string>> TextColumns; // table -> text columns (string '+' rule); null = reread
         string connectionString;
 
-        public OleDbConnection() { }
         public OleDbConnection(string connectionString) { this.connectionString = connectionString; }
         public override string ConnectionString { get => connectionString; set => connectionString = value; }
         public override string Database => "";
@@ -49,8 +48,7 @@ namespace JetOleDb
         protected override void Dispose(bool disposing) { if (disposing) Close(); base.Dispose(disposing); }
         public new OleDbTransaction BeginTransaction() => (OleDbTransaction)BeginDbTransaction(IsolationLevel.Unspecified);
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => new OleDbTransaction(this, Sqlite.BeginTransaction());
-        public new OleDbCommand CreateCommand() => new OleDbCommand(null, this);
-        protected override DbCommand CreateDbCommand() => CreateCommand();
+        protected override DbCommand CreateDbCommand() => new OleDbCommand(null, this);
     }
 
     public sealed class OleDbTransaction : DbTransaction
@@ -174,7 +172,6 @@ namespace JetOleDb
 
     public sealed class OleDbDataAdapter : DbDataAdapter
     {
-        public OleDbDataAdapter() { }
         public OleDbDataAdapter(OleDbCommand selectCommand) { SelectCommand = selectCommand; }
         public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection) : this(new OleDbCommand(selectCommandText, selectConnection)) { }
         public new OleDbCommand SelectCommand { get => (OleDbCommand)base.SelectCommand; set => base.SelectCommand = value; }

@@ -1,5 +1,5 @@
 // Stand-in for Stimulsoft.Report.StiReport (the commercial report engine is not served here).
-// Keeps the template bytes and the registered data; Render counts pages (one per RowsPerPage rows);
+// Keeps the registered data; Render counts pages (one per RowsPerPage rows);
 // ExportDocument(Pdf) writes a minimal PDF that lists the data as text; Print does nothing.
 using System;
 using System.Collections;
@@ -9,7 +9,6 @@ using System.Text;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Dictionary;
 using Stimulsoft.Report.Export;
-using Stimulsoft.Report.Units;
 
 namespace Stimulsoft.Report
 {
@@ -18,20 +17,12 @@ namespace Stimulsoft.Report
     public class StiReport
     {
         const int RowsPerPage = 40;
-        public byte[] Template;
         public DataSet DataSet = new DataSet();
         public StiDictionary Dictionary = new StiDictionary();
-        public StiUnit Unit = new StiUnit();
         public SortedList Components = new SortedList();
         public int PageCount = 1;
 
-        public void Load(Stream stream)
-        {
-            if (stream == null) return; // templates are absent here
-            MemoryStream ms = new MemoryStream();
-            stream.CopyTo(ms);
-            Template = ms.ToArray();
-        }
+        public void Load(Stream stream) { } // templates are absent here
 
         public void RegData(DataSet dataSet)
         {
