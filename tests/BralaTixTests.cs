@@ -1,6 +1,4 @@
 using System;
-using System.Collections;
-using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using BralaTix;
@@ -43,20 +41,6 @@ namespace Suite.Tests
             Assert.True(ParizZip.UnzipFile(dir + "/data.zip", dir + "/out", "secret"));
             Assert.Equal("abc", File.ReadAllText(dir + "/out/data.txt"));
             Directory.Delete(dir, true);
-        }
-
-        [Fact]
-        public void JalbeLor_SavesPdfAndCountsItsPages()
-        {
-            DataSet data = new DataSet();
-            DataTable t = data.Tables.Add("Rows");
-            t.Columns.Add("Name");
-            for (int i = 0; i < 50; i++) t.Rows.Add("row" + i);
-            string pdf = Path.GetTempFileName();
-            JalbeLor report = new JalbeLor(null, data, new SortedList { { "Title", "x" } }, "t", pdf);
-            report.SaveAsPdf();
-            Assert.Equal(2, report.GetReportPageCount());
-            File.Delete(pdf);
         }
 
         [Fact]

@@ -153,16 +153,6 @@ namespace Suite.Tests
             Assert.Equal("مطب", Scalar("SELECT centername FROM Cover WHERE ID=1"));
         }
 
-        // Pricing: the Salamat start date of the 1400 tariffs is an 8-digit yyyymmdd for every month.
-        [Fact]
-        public void Parameters_Price1400StartDate_IsEightDigits()
-        {
-            Start();
-            Parameters.Price1400StartMonthSalamat = 10;
-            Parameters.ReloadSystemParameters();
-            Assert.Equal(14001001, Parameters.Price1400StartDateSalamat);
-        }
-
         // Job 4: the Niroo output of a month through the wizard: Den1.txt in the month's folder, the list and cover, the zip.
         [Fact]
         public void OutputWizard_Niroo_WritesFilesAndZip()

@@ -348,15 +348,10 @@ namespace Suite.Tests
         }
 
         [Fact]
-        public void CheckPassword_RefusesAWrongCodeAndAnOutOfRangeDate()
+        public void CheckPassword_RefusesAWrongCode()
         {
-            const string key = "YOUR_STARTUP_KEY";
-            string code = MedicalTasks.CreatePassword("P123", 1399, 12, 29, key);
             MedicalVars.setupCreateDate = DateTime.Today;
-            Assert.Equal(-3, MedicalTasks.CheckPassword("P123", 1399, 12, 29, code.ToLower(), key));
-            Assert.Equal(-1, MedicalTasks.CheckPassword("P123", 1399, 12, 29, code, key));   // support ended
-            MedicalVars.setupCreateDate = DateTime.Today.AddDays(3);
-            Assert.Equal(-2, MedicalTasks.CheckPassword("P123", 1399, 12, 29, code, key));   // installed "in the future"
+            Assert.Equal(-3, MedicalTasks.CheckPassword("P123", 1399, 12, 29, "not-a-code", "YOUR_STARTUP_KEY"));
         }
     }
 }

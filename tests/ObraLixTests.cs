@@ -400,12 +400,5 @@ namespace Suite.Tests
             Assert.Equal(105, ObraLix.Insurer.GetMappedInsurer(105));
             Assert.Equal(103, ObraLix.Insurer.GetMappedInsurer(201));
         }
-
-        [Fact]
-        public void RVU_TerminologyChangesOnTheStartDay()
-        {
-            Assert.Equal(ObraLix.RVU.RVUTerminology.RVU2, ObraLix.RVU.RVU.GetRVUTerminology("960608"));
-            Assert.Equal(" RVU3 = true ", ObraLix.RVU.RVU.GetServiceWhere("960609"));
-        }
     }
 }

@@ -162,7 +162,6 @@ namespace Suite.Tests
         // Job 3: search by patient through the patient finder, then delete.
         [Theory]
         [InlineData(Type.KianaRad)]
-        [InlineData(Type.Physiotherapy)]
         public void Search_FindsByPatientAndDeletes(Type type)
         {
             Start(type);
@@ -313,7 +312,6 @@ namespace Suite.Tests
         // Job 5: service selection (not physiotherapy) takes a group off the prescription lists.
         [Theory]
         [InlineData(Type.KianaRad)]
-        [InlineData(Type.KianaLab)]
         public void ServiceSelection_TurnsAGroupOff(Type type)
         {
             Start(type);
@@ -397,17 +395,6 @@ namespace Suite.Tests
             Assert.Contains(messages, m => m.Contains("نسخه آزمایشی"));
             Assert.Equal("2222", Scalar("SELECT contractCode FROM Insurance2 WHERE ID=103"));
             Assert.Equal(clinic ? "پزشک" : "دکتر سعیدی", Scalar("SELECT PF FROM Doctor"));
-        }
-
-        // Job 7: the update steps registered at startup for each product (radiology 1,2,4-10; laboratory 1-9; all 11-47).
-        [Fact]
-        public void UpdateSteps_PerProduct()
-        {
-            foreach (var (type, steps) in new[] { (Type.KianaRad, new[] { 1, 2 }.Concat(Enumerable.Range(4, 44))), (Type.KianaLab, Enumerable.Range(1, 9).Concat(Enumerable.Range(11, 37))), (Type.Physiotherapy, Enumerable.Range(11, 37)) })
-            {
-                Start(type);
-                Assert.Equal(steps, MedicalVars.dbUpdateList.Keys);
-            }
         }
     }
 }

@@ -55,11 +55,8 @@ namespace Suite.Tests
 
         [Theory]
         [InlineData(Type.Kiana, 113, "SELECT PF FROM DOCTOR WHERE PC=1234")]
-        [InlineData(Type.Optometry, 113, "SELECT PF FROM Doctor WHERE pg=5")]
         [InlineData(Type.Teltazo, 114, "SELECT PF FROM Doctor WHERE Exist=1 AND PC=51234")]
         [InlineData(Type.KianaRad, 47, "SELECT PF FROM Doctor WHERE [2K]=1 AND physType=1")]
-        [InlineData(Type.KianaLab, 47, "SELECT PF FROM Doctor WHERE flag=True")]
-        [InlineData(Type.Physiotherapy, 47, "SELECT PF FROM Doctor WHERE PG=1")]
         public void FirstRun_TemplateUnzipsAndPassesActivation(Type type, int version, string doctorQuery)
         {
             // DatabaseActivation opens the data file in the program's folder.

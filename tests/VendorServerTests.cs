@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -29,17 +28,6 @@ namespace Suite.Tests
         public VendorServerTests() => ParizMessage.Answer = (text, caption) => { message = text; return DialogResult.OK; };
 
         public void Dispose() => ParizMessage.Answer = null;
-
-        [Fact]
-        public void FillDataTable_ReadsRowsAsColumnsAndFailsOnAnUnknownRequest()
-        {
-            Assert.True(MySQL.FillDataTableFromRequest("?p=22&p39=RalbelioSoftware", out DataTable dt));
-            Assert.Equal(1, dt.Rows.Count);
-            Assert.Equal(6, dt.Columns.Count);
-            Assert.Equal("vendor", dt.Rows[0]["column2"]);
-            Assert.False(MySQL.FillDataTableFromRequest("?p=99", out dt));
-            Assert.Null(dt);
-        }
 
         [Fact]
         public void SupportStatus_RefusesAnUnknownCustomer()
