@@ -74,7 +74,7 @@ namespace RadMain
                 // NirooPhyLastSession parameter is set, take the last-session date instead. If
                 // that date is invalid the result is empty even when the first-session date was
                 // valid.
-                if (MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy)
+                if (MedicalVars.programType == MedicalVars.ProgramType.Unknown)
                 {
                     if (pt == (int)GlobalTasks.InsuranceType.Niroo || (pt == (int)GlobalTasks.InsuranceType.NirooDaru && Parameters.NirooPhyLastSession))
                     {
