@@ -30,9 +30,9 @@ CREATE TABLE Insurance(ID INT CONSTRAINT InsurancePK PRIMARY KEY, bname TEXT(50)
   InsurerCode INT, SubInsurerName TEXT(40), PatientPercent INT, K2InsurerPercent INT, SortIndex INT);
 INSERT INTO Insurance VALUES(103, 'تامین اجتماعی', 1, True, '', 103, 'عادی', 30, 70, 1);
 INSERT INTO Insurance VALUES(104, 'نیروهای مسلح', 1, True, '', 104, 'عادی', 30, 70, 2);
-INSERT INTO Insurance VALUES(1051, 'خدمات درمانی - عادی', 1, True, '', 105, 'عادی', 30, 70, 3);
-INSERT INTO Insurance VALUES(1053, 'خدمات درمانی - جانبازان', 1, True, '', 105, 'جانبازان', 0, 100, 4);
-INSERT INTO Insurance VALUES(1057, 'خدمات درمانی - وظیفه', 1, True, '', 105, 'وظیفه', 0, 100, 5);
+INSERT INTO Insurance VALUES(1051, 'خدمات درمانی - عادی', 1, True, 'NOS1.TXT', 105, 'عادی', 30, 70, 3);
+INSERT INTO Insurance VALUES(1053, 'خدمات درمانی - جانبازان', 1, True, 'NOS3.TXT', 105, 'جانبازان', 0, 100, 4);
+INSERT INTO Insurance VALUES(1057, 'خدمات درمانی - وظیفه', 1, True, 'NOS10.TXT', 105, 'وظیفه', 0, 100, 5);
 INSERT INTO Insurance VALUES(109, 'کمیته امداد امام خمینی', 1, True, '', 109, 'عادی', 0, 100, 6);
 INSERT INTO Insurance VALUES(201, 'صنعت نفت', 1, False, '', 201, 'عادی', 0, 100, 7);
 CREATE TABLE TbInsurerGroup(SubInsurerCode INT NOT NULL, GroupCode INT NOT NULL, InsurerCode INT NOT NULL, PatientPercent INT,
