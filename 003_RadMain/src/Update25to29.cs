@@ -2,6 +2,7 @@ using BralaTix;
 using DordeRa;
 using System;
 using System.Collections.Generic;
+using System.Data.OleDb;
 
 namespace RadMain
 {
@@ -27,8 +28,11 @@ namespace RadMain
         {
             try
             {
-                List<string> cmdList = new List<string>(commands);
-                cmdList.Add("UPDATE tblVersion SET Version=" + version);
+                List<object> cmdList = new List<object>();
+                foreach (string c in commands) cmdList.Add(new OleDbCommand(c));
+                OleDbCommand ver = new OleDbCommand("UPDATE tblVersion SET Version=?");
+                ver.Parameters.AddWithValue("?", version);
+                cmdList.Add(ver);
                 if (Database.NonQuery(MedicalVars.dataConnectionString, cmdList.ToArray()) == false)
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 577", ParizMessageIcon.Error, "Error 577");
