@@ -90,11 +90,11 @@ namespace Suite.Tests
         static readonly Dictionary<Type, string> codes = new Dictionary<Type, string> { { Type.KianaRad, "0700105" }, { Type.KianaLab, "0800005" }, { Type.Physiotherapy, "0901105" } };
 
         // Job 1 as the user does it: patient, booklet, insurer, dates, referring doctor, officer, one service by its code, save (and print).
-        static void NewPrescription(Type type, string serial = "1234567890")
+        static void NewPrescription(Type type, string serial = "1234567890", int pt = 104)
         {
             When<Form>(f =>
             {
-                F<ComboBox>(f, "cbInsurance").SelectedValue = 104;
+                F<ComboBox>(f, "cbInsurance").SelectedValue = pt;
                 F<TextBox>(f, "txtFname").Text = "علی";
                 F<TextBox>(f, "txtLname").Text = "رضایی";
                 F<TextBox>(f, "txtSN").Text = serial;
@@ -147,7 +147,6 @@ namespace Suite.Tests
                     When<Form>(f =>
                     {
                         F<TextBox>(f, "txtFname").Text = "حسن";
-                        F<DateBox>(f, "datePrescription").SetDate("020510"); // physiotherapy keeps the last session (Niroo) as ND
                         Click(f, "btnSave");
                     });
                     Call(s, "gridPrescription_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0));
@@ -185,16 +184,17 @@ namespace Suite.Tests
         [InlineData(Type.KianaRad, 104, "NIROOHAYE_MOSALLAH_1402_05", "RAD1.TXT")]
         [InlineData(Type.KianaLab, 104, "NIROOHAYE_MOSALLAH_1402_05", "AZM1.TXT")]
         [InlineData(Type.Physiotherapy, 104, "NIROOHAYE_MOSALLAH_1402_05", "FIZ.TXT")]
-        public void Output_WritesInsurerFilesListsAndZip(Type type, int insurer, string folder, string file)
+        [InlineData(Type.KianaRad, 1051, "SALAMAT_1402_05", "NOS1.TXT")]
+        public void Output_WritesInsurerFilesListsAndZip(Type type, int pt, string folder, string file)
         {
             Start(type);
-            NewPrescription(type);
+            NewPrescription(type, pt: pt);
             string path = Path.Combine(Path.GetTempPath(), "radout_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(path);
             When<frmOutput>(o =>
             {
                 Form page = F<Form>(o, "_current_form");
-                F<ComboBox>(page, "cbInsurance").SelectedValue = insurer;
+                F<ComboBox>(page, "cbInsurance").SelectedValue = pt > 1000 ? pt / 10 : pt; // Salamat sub-insurers 1051.. belong to 105
                 F<NumberTextBox>(page, "ntxtYear").Value = 1402;
                 F<ComboBox>(page, "cbMonth").SelectedIndex = F<ComboBox>(page, "cbMonthTo").SelectedIndex = 4;
                 Click(o, "btnNext");
@@ -212,7 +212,8 @@ namespace Suite.Tests
             Run(MedicalEvents.OutputFile);
             string[] files = Directory.GetFiles(Path.Combine(path, folder), "*", SearchOption.AllDirectories).Select(Path.GetFileName).ToArray();
             Assert.Contains(file, files);
-            Assert.Contains(files, f => f.EndsWith(".pdf"));
+            Assert.Contains("cover.pdf", files);
+            Assert.Contains(files, f => f.StartsWith("print_") && f.EndsWith(".pdf")); // the list
             Assert.True(File.Exists(Path.Combine(path, folder + ".zip")));
         }
 
