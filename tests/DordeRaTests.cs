@@ -199,6 +199,27 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void Start_UploadsTheZippedDataFileToTheMaker_ButATrialSendsNothing()
+        {
+            string box = Path.Combine(VendorServerTests.server.Folder, "mail");
+            string[] old = Directory.GetFiles(box);
+            Main();
+            // The upload runs on its own thread; its mail, sent after the file, names the file.
+            string mail = null;
+            for (int i = 0; i < 100 && mail == null; i++, System.Threading.Thread.Sleep(100))
+                mail = Directory.GetFiles(box, "*.txt").Except(old).Select(File.ReadAllText).FirstOrDefault(t => t.StartsWith("Database: "));
+            string upload = Directory.GetFiles(box, "*-Teltazo51234_*.dbz").Single(f => mail.Contains(Path.GetFileName(f)));
+            using (var zip = ZipFile.Read(upload))
+                Assert.True(zip["Den_Data.mdb"].UsesEncryption);
+            // A trial start, with no upload recorded, sends nothing.
+            MedicalVars.activationStatus = false;
+            MedicalSettings.SetSetting("LastUploadTime", "", true);
+            old = Directory.GetFiles(box);
+            using (var trial = new frmMain()) { trial.Show(); System.Threading.Thread.Sleep(2000); }
+            Assert.Equal(old, Directory.GetFiles(box));
+        }
+
+        [Fact]
         public void Backup_FromTheMenuIsAZipWithPasswordAndComment_AndRestoreGivesItBack()
         {
             var main = Main();

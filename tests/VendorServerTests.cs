@@ -12,7 +12,7 @@ namespace Suite.Tests
     /// <summary>The jobs that talk to the maker's server, against the stand-in (stubs/VendorServer) on 127.0.0.1.</summary>
     public class VendorServerTests : IDisposable
     {
-        static readonly VendorServer.Server server = Start();
+        internal static readonly VendorServer.Server server = Start();
         string message;
 
         static VendorServer.Server Start()

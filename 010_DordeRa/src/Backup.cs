@@ -330,7 +330,7 @@ namespace DordeRa
         /// If the zip cannot be written, falls back to an unencrypted copy of the database with the
         /// extension swapped to .dbk; returns false only when that copy fails too.
         /// </summary>
-        private static bool CreateZipFile(string src, string des)
+        internal static bool CreateZipFile(string src, string des)
         {
             try
             {
