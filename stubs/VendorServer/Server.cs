@@ -1,7 +1,8 @@
 // Stand-in for the maker's web server (ralbelio_customer.php, activation.php, changes.php, payment.php) and the FTP box
 // where mail attachments go, on 127.0.0.1 only. It is not the maker's server: every licence, activation, account, support
 // and payment question is refused (unknown customer / not paid), the update file lists are empty, and mail (mail\*.txt),
-// attachments (mail\) and statistics (statistics.txt) are stored in its folder.
+// attachments (mail\) and statistics (statistics.txt) are stored in its folder; the changes page lists the update list's
+// entries after the version asked for; the mailbox question is answered only for the code's mail box.
 // Run: mono bin/VendorServer.exe [port=8086] [folder=bin/VendorServer]; the suite finds it through RALBELIO_SERVER.
 using System;
 using System.Collections.Generic;
@@ -56,16 +57,17 @@ namespace VendorServer
                 try
                 {
                     string path = c.Request.Url.AbsolutePath.ToLowerInvariant(), raw = c.Request.RawUrl;
+                    var query = Parse(raw.Contains("?") ? raw.Substring(raw.IndexOf('?') + 1) : "");
                     string page = "";
                     if (path.EndsWith("/activation.php"))
                         // SMS password, customer name, error code, error message, SMS sent, expiry date: refused.
                         page = Rows(new[] { "", "", "1", "اطلاعات شما در سیستم موجود نمی باشد، برای خرید نرم افزار با واحد پشتیبانی تماس بگیرید!", "0", "" });
                     else if (path.EndsWith("/changes.php"))
-                        page = "<html><body dir=\"rtl\">تغییری برای این نسخه ثبت نشده است.</body></html>";
+                        page = Changes(query);
                     else if (path.EndsWith("/payment.php"))
                         page = "<html><body dir=\"rtl\">پرداختی برای این مشتری ثبت نشده است.</body></html>";
                     else if (path.EndsWith("/ralbelio_customer.php"))
-                        page = Customer(Parse(raw.Contains("?") ? raw.Substring(raw.IndexOf('?') + 1) : ""));
+                        page = Customer(query);
                     else
                         c.Response.StatusCode = 404;
                     byte[] b = Encoding.UTF8.GetBytes(page);
@@ -94,6 +96,19 @@ namespace VendorServer
             return "<div><table>" + string.Concat(rows.Select(r => "<tr><td>" + string.Join("</td><td>", r) + "</td></tr>")) + "</table>Success</div>";
         }
 
+        // The update list p=8, p=9 and p=20 serve (file name, size, version, folder, address, then the yymmdd date of the
+        // change, which the code's parsers do not read): empty.
+        static readonly string[][] Updates = new string[0][];
+
+        // frmPreUpdate shows this page: the changes after the version asked for (d, its setup date as yymmdd).
+        static string Changes(Dictionary<string, string> p)
+        {
+            string d;
+            p.TryGetValue("d", out d);
+            return "<html><body dir=\"rtl\"><ul>" + string.Concat(Updates.Where(u => string.CompareOrdinal(u[5], d ?? "") > 0)
+                .Select(u => "<li>" + u[0] + " " + u[2] + "</li>")) + "</ul></body></html>";
+        }
+
         string Customer(Dictionary<string, string> p)
         {
             string v;
@@ -103,7 +118,7 @@ namespace VendorServer
                 case "8":   // update files of the customer (name, size, version, folder, address): none
                 case "9":   // extra files of the customer: none
                 case "20":  // update files of a level: none
-                    return Rows();
+                    return Rows(Updates);
                 case "19":  // statistics
                     File.AppendAllText(Path.Combine(Folder, "statistics.txt"), string.Join("\t", p.Select(kv => kv.Key + "=" + kv.Value)) + Environment.NewLine);
                     return "<div>Success</div>";
@@ -111,7 +126,7 @@ namespace VendorServer
                     File.WriteAllText(Path.Combine(Folder, "mail", DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + ".txt"),
                         (p.TryGetValue("p37", out v) ? v : "") + Environment.NewLine + (p.TryGetValue("p38", out v) ? v : ""));
                     return "<div>Success</div>";
-                case "22":  // mail box: FTP folder, user, password (shifted as BrireriaMail.PasswordRecover undoes), link, server time, minutes
+                case "22" when p.TryGetValue("p39", out v) && v == "RalbelioSoftware":  // the code's mail box (MedicalVars.mailbox): FTP folder, user, password (shifted as BrireriaMail.PasswordRecover undoes), link, server time, minutes
                     return Rows(new[] { "127.0.0.1:" + ((IPEndPoint)ftp.LocalEndpoint).Port + "/mail", "vendor",
                         new string("vendor".Select((ch, i) => (char)(ch + i % 7 + 5)).ToArray()), Path.Combine(Folder, "mail") + Path.DirectorySeparatorChar,
                         DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture), "0" });
