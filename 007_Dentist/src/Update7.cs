@@ -34,9 +34,12 @@ namespace Dentist
         {
             try
             {
-                string[] sql = new string[commands.Length + 1];
-                commands.CopyTo(sql, 0);
-                sql[commands.Length] = "UPDATE tblVersion SET Version=" + version + " WHERE ID=1";
+                object[] sql = new object[commands.Length + 1];
+                for (int i = 0; i < commands.Length; i++)
+                    sql[i] = new OleDbCommand(commands[i]);
+                OleDbCommand setVersion = new OleDbCommand("UPDATE tblVersion SET Version=? WHERE ID=1");
+                setVersion.Parameters.Add(new OleDbParameter("?", version));
+                sql[commands.Length] = setVersion;
                 if (!Database.NonQuery(MedicalVars.dataConnectionString, sql))
                 {
                     ParizMessage.ShowOkMessage("خطای شماره 325", ParizMessageIcon.Error, "Error 325");
