@@ -143,8 +143,23 @@ namespace Suite.Tests
         public void TariffsDoctorsAndCover_OpenAndSave()
         {
             Start();
-            When<frmServiceList>(f => Assert.True(F<DataGridView>(f, "gridNiroo").Rows.Count > 0));
+            // The Niroo tab's service opens for editing with its code, name and prices, and saves.
+            When<frmServiceList>(f =>
+            {
+                F<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                F<DataGridView>(f, "gridNiroo").Rows[0].Selected = true;
+                When<frmNewService>(s =>
+                {
+                    Assert.Equal("40201 ترمیم آمالگام یک سطحی", F<DigitTextBox>(s, "dtxtServiceCode")._Text + " " + F<TextBox>(s, "txtServiceName").Text);
+                    Assert.Equal(3000000, F<MoneyTextBox>(s, "dtxtPriceTotal").Value);
+                    Assert.True(F<MoneyTextBox>(s, "dtxtPricePublic").Value > 0);
+                    F<MoneyTextBox>(s, "dtxtPriceSick").Value = 800000;
+                    Click(s, "btnSave");
+                });
+                Click(f, "btnEdit");
+            });
             Run(MedicalEvents.PriceList);
+            Assert.Equal(800000, Convert.ToInt32(Scalar("SELECT priceSick FROM ServiceDetail2 WHERE sid=4")));
             When<frmNewDoctor>(f => { F<TextBox>(f, "txtName").Text = "دکتر الف"; Click(f, "btnSave"); });
             Run(MedicalEvents.DoctorsList);
             Assert.Equal("دکتر الف", Scalar("SELECT PF FROM Doctor WHERE PC=51234"));

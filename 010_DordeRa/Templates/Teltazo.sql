@@ -94,7 +94,8 @@ CREATE TABLE TbNirooCostGroup(CostGroupCode INT, CostVersion INT, PublicCost INT
 CREATE TABLE TbNirooCostGroupAdv(CostGroupCode INT, CostVersion INT, KValue DOUBLE, MatCost INT, LabCost INT, Cost INT,
   SpecialIndex DOUBLE, ServiceSpecial NVARCHAR(50), CenterDegreeCalc BIT,
   CONSTRAINT TbNirooCostGroupAdv_PK PRIMARY KEY (CostGroupCode, CostVersion));
-INSERT INTO TbNirooCostGroupAdv VALUES(2, 1401, 1, 0, 0, 3000000, 1, '', False);
+-- Update97's row of cost group 2 (the Niroo tariffs of 1399 on, CostVersion 30).
+INSERT INTO TbNirooCostGroupAdv VALUES(2, 30, 97, 402656, 0, 0, 1.5, '6', True);
 CREATE TABLE TbKValueAdv(ID INT NOT NULL CONSTRAINT TbKValueAdvPK PRIMARY KEY, PriceTypeCode SHORT NOT NULL, KTypeCode SHORT NOT NULL,
   K2 SHORT NOT NULL, TotalCost INT NOT NULL, InsShare INT NOT NULL, PatientShare INT NOT NULL, PriceTypeComment TEXT(50) NOT NULL,
   KTypeComment TEXT(50) NOT NULL, CalcYear INT);
