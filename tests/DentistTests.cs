@@ -119,6 +119,34 @@ namespace Suite.Tests
             Assert.Equal(3000000, Convert.ToInt32(Scalar("SELECT MP FROM PresDetail")));
         }
 
+        // The prescription form with its parameters on: the birth date box on the data-entry page, and the default
+        // Salamat visit put on a new Salamat prescription before its first service.
+        [Fact]
+        public void NewPrescription_ParametersOn_BirthDateBoxAndDefaultSalamatVisit()
+        {
+            Start();
+            Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, new[] {
+                "INSERT INTO Paramaters VALUES('ShowBirthDateInDataEntryForm', '1', False)", "INSERT INTO Paramaters VALUES('SalamatDefaultVisit', '000995', False)" }));
+            Parameters.ReloadSystemParameters();
+            When<frmPrescription>(f =>
+            {
+                Assert.True(F<Panel>(f, "pnlBirthDate").Visible);
+                F<ComboBox>(f, "cbInsurance").SelectedValue = 1051;
+                F<TextBox>(f, "txtSN").Text = "123";
+                F<TextBox>(f, "txtFname").Text = "علی";
+                F<TextBox>(f, "txtLname").Text = "رضایی";
+                F<NumberTextBox>(f, "ntxtPageNo").Value = 3;
+                F<DateBox>(f, "datePrescription").SetDate("020510");
+                F<DateBox>(f, "dateExp").SetDate("020610");
+                F<DateBox>(f, "dateRD").SetDate("020512");
+                F<DateBox>(f, "dateBirthEntry").SetDate("13800101");
+                When<frmServiceDetail>(d => Click(d, "btnSavePrescription"));
+                Click(f, "btnAddService");
+            });
+            Run(MedicalEvents.NewPrescription);
+            Assert.Equal("13800101 000995 233000", Scalar("SELECT P.birthDate + ' ' + S.scode + ' ' + CStr(D.MP) FROM (Prescription P INNER JOIN PresDetail D ON P.id = D.id) INNER JOIN ServiceDetail2 S ON D.sid = S.sid"));
+        }
+
         // A saved Niroo prescription of 1402/05 with the priced service sid 4 (3000000, patient 900000).
         static void SavedPrescription(int id = 1, string sn = "1234567890", int pt = 104, int sid = 4)
         {

@@ -30,6 +30,7 @@ namespace Dentist
             btn_print.Visible = false;
             lblTestVersion.Visible = false;
             dtxtDoctorForConfirm.Visible = pnlDoctorForConfirm.Visible = false;
+            pnlBirthDate.Visible = Parameters.ShowBirthDateInDataEntryForm;
         }
 
         public frmPrescription(int presid) : this()
@@ -72,13 +73,14 @@ namespace Dentist
             set { cbInsurance.Enabled = value; }
         }
 
-        /// <summary>Birth date as yyyymmdd; "" when the box holds no valid date.</summary>
+        /// <summary>Birth date of the data-entry page as yyyymmdd; "" when that box is not shown
+        /// (Parameters.ShowBirthDateInDataEntryForm) or holds no valid date.</summary>
         internal string BirthDate
         {
             get
             {
                 DateTime d;
-                if (!dateBirth.IsPersianDate(out d))
+                if (!Parameters.ShowBirthDateInDataEntryForm || !dateBirthEntry.IsPersianDate(out d))
                     return "";
                 string s = DateAdv.PersinaDateTimeToString(d);
                 return s.Substring(0, 4) + s.Substring(5, 2) + s.Substring(8, 2);
@@ -247,7 +249,7 @@ namespace Dentist
                 txtJob.Text = Field(dr, "job");
                 txtDrugs.Text = Field(dr, "drugs");
                 string birth = Field(dr, "BirthDate");
-                if (birth.Length == 8) { dateBirth.SetDate(birth); UpdateAgeBox(); }
+                if (birth.Length == 8) { dateBirth.SetDate(birth); dateBirthEntry.SetDate(birth); UpdateAgeBox(); }
                 for (int l = 1; l <= 11; l++)
                     ((CheckBox)gbSickness.Controls["checkBox" + l]).Checked = dr.Table.Columns.Contains("sickness" + l) && !dr.IsNull("sickness" + l) && Convert.ToBoolean(dr["sickness" + l]);
                 PS.LoadFromDataTable(services);
@@ -261,6 +263,27 @@ namespace Dentist
                 Error.SaveToFile(ex, "Error 224");
                 ParizMessage.ShowOkMessage("خطای شماره 224", ParizMessageIcon.Error, "Error 224");
                 return false;
+            }
+        }
+
+        /// <summary>Puts the default Salamat visit (Parameters.SalamatDefaultVisit) on the prescription, priced for the doctor.</summary>
+        private void AddDefaultVisit(int doctorID)
+        {
+            var cmd = new OleDbCommand(@"select ServiceDetail2.sid, Service.name + ' - ' + ServiceDetail2.sname AS fullname FROM Service INNER JOIN ServiceDetail2
+                ON Service.id = ServiceDetail2.gid where ServiceDetail2.insuranceType=105 and ServiceDetail2.gid=51 and ServiceDetail2.flag=True and ServiceDetail2.scode=?");
+            cmd.Parameters.Add(new OleDbParameter("?", Parameters.SalamatDefaultVisit));
+            if (!Database.Query(MedicalVars.dataConnectionString, cmd, out DataTable dt))
+            {
+                ParizMessage.ShowOkMessage("خطای شماره 393", ParizMessageIcon.Error, "Error 393");
+                return;
+            }
+            if (dt.Rows.Count == 0)
+                return;
+            Service_Struct s = new Service_Struct { sid = Convert.ToInt32(dt.Rows[0]["sid"]), name = Field(dt.Rows[0], "fullname"), service_count = 1 };
+            if (Price.GetServicePriceForInsert(SubInsurerCode, doctorID, false, false, s.sid, 1, PrescriptionDate, out s.price, out s.sick_price, out s.code))
+            {
+                PS.AddService(s);
+                RefreshServiceDetail();
             }
         }
 
@@ -278,6 +301,7 @@ namespace Dentist
                 foreach (TextBox t in new[] { txtAge, txtFatherName, txtAddress, txtPhones, txtJob, txtFileNumber, txtHistory, txtDrugs, txtComments })
                     t.Clear();
                 dateBirth.Clear();
+                dateBirthEntry.Clear();
                 for (int l = 1; l <= 11; l++)
                     ((CheckBox)gbSickness.Controls["checkBox" + l]).Checked = false;
                 doctorForConfirm = "";

@@ -13,7 +13,7 @@ namespace Dentist
         private CheckBox cb_janbaz;
         private RadioButton rb_soldier, rbKadr, rbMale, rbFemale;
         private GroupBox gb_soldier, gbSickness, gbGender;
-        private DateBox datePrescription, dateRD, dateKD, dateExp, dateBirth;
+        private DateBox datePrescription, dateRD, dateKD, dateExp, dateBirth, dateBirthEntry;
         private DigitTextBox dtxtNationalCode, dtxtDoctorForConfirm;
         private NumberTextBox ntxtPageNo, ntxtRP, ntxtPresCount;
         private MoneyTextBox mtxtTotalPrice, mtxtSickPrice, mtxtInsurancePrice, mtxtOtherTotalPrice, mtxtOtherSickPrice, mtxtOtherInsurancePrice;
@@ -21,7 +21,7 @@ namespace Dentist
         private DataGridView gridServices, gridPrescription, gridOtherServices;
         private DataGridViewImageColumn clEdit, clDelete;
         private Label lblSickName, lblTestVersion;
-        private Panel pnlDoctorForConfirm, pnlPatientExtra;
+        private Panel pnlDoctorForConfirm, pnlPatientExtra, pnlBirthDate;
         private ParizButton btnSave, btnAddService, btnLastPage, btnCancel, btn_print, btnClearForm;
 
         private static void ServiceColumns(DataGridView grid)
@@ -70,7 +70,9 @@ namespace Dentist
             pnlDoctorForConfirm = Put(p, new Panel(), "pnlDoctorForConfirm", 20, 146, 210, 26);
             Caption(pnlDoctorForConfirm, "نظام پزشک درخواست", 110, 0);
             dtxtDoctorForConfirm = Put(p, new DigitTextBox(), "dtxtDoctorForConfirm", 20, 146, 90);
-            gridServices = Grid(p, "gridServices", 10, 184, 764, 250);
+            pnlBirthDate = Put(p, new Panel(), "pnlBirthDate", 450, 180, 330, 26);
+            Caption(pnlBirthDate, "تاریخ تولد", 240, 0); dateBirthEntry = Put(pnlBirthDate, new DateBox(), "dateBirthEntry", 110, 0, 120);
+            gridServices = Grid(p, "gridServices", 10, 212, 764, 222);
             ServiceColumns(gridServices);
             clEdit = ImageColumn(gridServices, "clEdit", "ویرایش", global::Dentist.Properties.Resources.gridEdit);
             clDelete = ImageColumn(gridServices, "clDelete", "حذف", global::Dentist.Properties.Resources.GridDelete);

@@ -203,6 +203,10 @@ namespace Dentist
                         return;
                 }
 
+                // A new Salamat prescription gets the default visit before its first service.
+                if (PresID == 0 && PS.ListCount == 0 && InsurerCode == 105)
+                    AddDefaultVisit(doctorID);
+
                 bool janbazi = (cb_janbaz.Visible && cb_janbaz.Checked) ? true : false;
                 bool soldier = (rb_soldier.Visible && rb_soldier.Checked) ? true : false;
 

@@ -60,6 +60,7 @@ CREATE TABLE Service(id INT, name NVARCHAR(250), Flag CHAR(1), uflag BIT, b104 B
 INSERT INTO Service(id, name, Flag, uflag, b104, b105, b103, b106, TaminSalamat1400) VALUES(1, 'تشخیص', '1', True, True, True, True, True, True);
 INSERT INTO Service(id, name, Flag, uflag, b104, b105, b103, b106, TaminSalamat1400) VALUES(2, 'ترمیمی', '1', True, True, True, True, True, True);
 INSERT INTO Service(id, name, Flag, uflag, b104, b105, b103, b106, TaminSalamat1400) VALUES(3, 'جراحی', '1', True, True, True, True, True, True);
+INSERT INTO Service(id, name, Flag, uflag, b104, b105, b103, b106, TaminSalamat1400) VALUES(51, 'ویزیت', '1', True, True, True, True, True, True);
 CREATE TABLE ServiceDetail(id NVARCHAR(10), name TEXT(255), serviceid INT, k INT, Price1 INT, Price2 INT, uflag BIT,
   ServiceType NVARCHAR(2));
 INSERT INTO ServiceDetail VALUES('101', 'معاینه', 1, 10, 0, 0, True, 'K');
@@ -71,6 +72,9 @@ CREATE TABLE priceGroup(gid INT CONSTRAINT PriceGroupConstraint PRIMARY KEY, gna
 INSERT INTO priceGroup VALUES(1, 'معاینه', '', 0, 1500000, 1500000, False, True, 105, False, 0, 0, 0, 0);
 INSERT INTO priceGroup VALUES(2, 'ترمیم', '', 0, 0, 0, True, True, 105, True, 4.5, 5.5, 0, 0);
 INSERT INTO priceGroup VALUES(3, 'کشیدن دندان', '', 0, 0, 0, True, True, 105, True, 4, 4.5, 0, 0);
+-- Visits of the other insurers (Update37's groups 10/20, at YearVisit's government fees of 1401).
+INSERT INTO priceGroup VALUES(10, 'ویزیت عمومی', '', 0, 233000, 233000, False, True, 105, False, 0, 0, 0, 0);
+INSERT INTO priceGroup VALUES(20, 'ویزیت متخصص', '', 0, 290000, 290000, False, True, 105, False, 0, 0, 0, 0);
 INSERT INTO priceGroup VALUES(1020, 'معاینه متخصص', '', 0, 2000000, 2000000, False, True, 105, False, 0, 0, 0, 0);
 CREATE TABLE ServiceDetail2(sid INT CONSTRAINT ServiceDetail2PK PRIMARY KEY, gid INT, scode TEXT(20), insuranceType INT,
   sname TEXT(255), sprice INT, franshizP INT, franshizM INT, K INT, basedOnK BIT, flag BIT, consumable INT,
@@ -86,6 +90,9 @@ INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, flag, consumab
   VALUES(4, 2, '40201', 104, 'ترمیم آمالگام یک سطحی', True, 0, False, 2, False, True, False, 3000000, 900000);
 INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, flag, consumable, janbazService, fk_groupPrice, Soldier, Version1400, basedOnK)
   VALUES(5, 2, '40201', 103, 'ترمیم آمالگام یک سطحی', True, 0, False, 2, False, True, True);
+-- The Salamat visit of Update14, priced from group 10 (Update37) and named by Update42.
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, flag, consumable, janbazService, fk_groupPrice, Soldier, Version1400, basedOnK)
+  VALUES(6, 51, '000995', 105, 'ویزیت دندانپزشک', True, 0, False, 10, False, False, False);
 
 CREATE TABLE AdvancedPrice(ID INT CONSTRAINT AdvPricePK PRIMARY KEY, serviceCode INT, doctorCode INT, insuranceCode INT,
   incrementPercent INT);
