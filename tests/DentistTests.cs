@@ -90,6 +90,18 @@ namespace Suite.Tests
             Assert.Empty(Errors);
         }
 
+        static void Patient(frmPrescription f, int insurer, string serial)
+        {
+            F<ComboBox>(f, "cbInsurance").SelectedValue = insurer;
+            F<TextBox>(f, "txtSN").Text = serial;
+            F<TextBox>(f, "txtFname").Text = "علی";
+            F<TextBox>(f, "txtLname").Text = "رضایی";
+            F<NumberTextBox>(f, "ntxtPageNo").Value = 3;
+            F<DateBox>(f, "datePrescription").SetDate("020510");
+            F<DateBox>(f, "dateExp").SetDate("020610");
+            F<DateBox>(f, "dateRD").SetDate("020512");
+        }
+
         // Job 1: a new prescription typed into the form, one service priced and saved, then printed.
         [Fact]
         public void NewPrescription_SavesPatientAndPricedService()
@@ -97,14 +109,7 @@ namespace Suite.Tests
             Start();
             When<frmPrescription>(f =>
             {
-                F<ComboBox>(f, "cbInsurance").SelectedValue = 104;
-                F<TextBox>(f, "txtSN").Text = "1234567890";
-                F<TextBox>(f, "txtFname").Text = "علی";
-                F<TextBox>(f, "txtLname").Text = "رضایی";
-                F<NumberTextBox>(f, "ntxtPageNo").Value = 3;
-                F<DateBox>(f, "datePrescription").SetDate("020510");
-                F<DateBox>(f, "dateExp").SetDate("020610");
-                F<DateBox>(f, "dateRD").SetDate("020512");
+                Patient(f, 104, "1234567890");
                 When<frmServiceDetail>(d =>
                 {
                     F<TextBox>(d, "dtxtCode").Text = "40201";
@@ -131,14 +136,7 @@ namespace Suite.Tests
             When<frmPrescription>(f =>
             {
                 Assert.True(F<Panel>(f, "pnlBirthDate").Visible);
-                F<ComboBox>(f, "cbInsurance").SelectedValue = 1051;
-                F<TextBox>(f, "txtSN").Text = "123";
-                F<TextBox>(f, "txtFname").Text = "علی";
-                F<TextBox>(f, "txtLname").Text = "رضایی";
-                F<NumberTextBox>(f, "ntxtPageNo").Value = 3;
-                F<DateBox>(f, "datePrescription").SetDate("020510");
-                F<DateBox>(f, "dateExp").SetDate("020610");
-                F<DateBox>(f, "dateRD").SetDate("020512");
+                Patient(f, 1051, "123");
                 F<DateBox>(f, "dateBirthEntry").SetDate("13800101");
                 When<frmServiceDetail>(d => Click(d, "btnSavePrescription"));
                 Click(f, "btnAddService");
