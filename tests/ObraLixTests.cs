@@ -122,11 +122,11 @@ namespace Suite.Tests
 
         // Job 4: one month's output of each insurer: its files in the output folder, the lists and covers, the zip.
         [Theory]
-        [InlineData(103, 103, 1, "TAMIN_EJTEMAEI_1403_07/OP.TXT")]
+        [InlineData(103, 103, 11, "TAMIN_EJTEMAEI_1403_07/OP.TXT")]
         [InlineData(105, 1051, 5, "SALAMAT_1403_07/NOS1.TXT")]
         [InlineData(104, 104, 4, "NIROOHAYE_MOSALLAH_1403_07/ser1.txt")]
         [InlineData(109, 109, 6, "KOMITEH_1403_07/VISIT/NOS1.txt")]
-        [InlineData(301, 3010, 1, "SHAHRDARI_1403_07/OP0.TXT")]
+        [InlineData(301, 3010, 11, "SHAHRDARI_1403_07/OP0.TXT")]
         public void KianaOutput_WritesInsurerFiles(int insurer, int pt, int sid, string file)
         {
             AddPres(9000 + pt, pt, "030710", "1111111111", sid, 110000, 33000);
@@ -136,37 +136,41 @@ namespace Suite.Tests
             Assert.True(File.Exists(Path.Combine(dir, file.Split('/')[0] + ".zip")));
         }
 
-        // Job 5: the advanced report of one month: lists and covers in the report folder.
-        [Fact]
-        public void KianaAdvReport_WritesReports()
+        // Job 5: the advanced report of one month: lists and covers in the report folder; a Salamat report takes every box.
+        [Theory]
+        [InlineData(103, 9200, 103, 11, "Report_TaminEjtemaei_1403_08", "cover.pdf")]
+        [InlineData(105, 9201, 1052, 5, "Report_Khadamat_1403_08", "pres_list.pdf")]
+        public void KianaAdvReport_WritesReports(int insurer, int pid, int pt, int sid, string folder, string list)
         {
-            AddPres(9200, 103, "030810", "2222222222", 1, 110000, 33000);
+            AddPres(pid, pt, "030810", "2222222222", sid, 110000, 33000);
             string dir = NewDir();
             Job(MedicalEvents.AdvReport,
-                On<frmOutputStart>(f => { F<NumberTextBox>(f, "ntxtYear").Value = 1403; F<ComboBox>(f, "cbInsurance").SelectedValue = 103; F<ComboBox>(f, "cbMonth").SelectedIndex = 7; }),
+                On<frmOutputStart>(f => { F<NumberTextBox>(f, "ntxtYear").Value = 1403; F<ComboBox>(f, "cbInsurance").SelectedValue = insurer; F<ComboBox>(f, "cbMonth").SelectedIndex = 7; }),
                 On<frmReportWizard>(f => { for (int i = 0; i < 4; i++) Click(f, "btnNext"); F<TextBox>(f, "txtPath").Text = dir; Click(f, "btnNext"); }),
                 On<frmReportResult>(f => { }, f => F<Control>(f, "btnOpenFolder").Visible));
             Assert.Empty(messages);
-            Assert.True(File.Exists(dir + "/Report_TaminEjtemaei_1403_08/report.pdf") && File.Exists(dir + "/Report_TaminEjtemaei_1403_08/cover.pdf"));
+            Assert.Contains("2222222222", File.ReadAllText(dir + "/" + folder + "/report.pdf"));
+            Assert.True(File.Exists(dir + "/" + folder + "/" + list));
         }
 
-        // Job 2: a month's prescriptions (frmSelectParam, frmSearch); one is opened and saved with a new name.
+        // Job 2: a month's prescriptions (frmSelectParam, frmSearch); one is opened and saved with a new name, keeping its booklet type, page and gender.
         [Fact]
         public void KianaViewMonth_EditsPrescription()
         {
             AddPres(9300, 104, "030910", "3333333333", 4, 50000, 15000);
+            Exec("UPDATE Prescription SET CK=2, NN=7, GR='0' WHERE PID=9300");
             Job(MedicalEvents.ViewPrescription,
                 On<frmSelectParam>(f => { F<NumberTextBox>(f, "ntxtYear").Value = 1403; F<ComboBox>(f, "cbInsurance").SelectedValue = 104; F<ComboBox>(f, "cbMonth").SelectedIndex = 8; Click(f, "btnOk"); }),
                 On<frmSearch>(f => { F<DataGridView>(f, "gridPrescription").Rows[0].Selected = true; Call(f, "gridPrescription_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0)); }),
                 On<frmPrescription>(f => { F<TextBox>(f, "txtFname").Text = "حسن"; Call(f, "btnSave_Click"); }));
-            Assert.Equal("حسن", Query("select fname from Prescription where PID=9300").Rows[0][0]);
+            Assert.Equal("حسن 2 7 0", string.Join(" ", Query("select fname, CK, NN, GR from Prescription where PID=9300").Rows[0].ItemArray));
         }
 
         // Job 3: search by patient name through the patient finder (frmFindSick); the prescription found is deleted.
         [Fact]
         public void KianaSearch_FindsByNameAndDeletes()
         {
-            AddPres(9400, 103, "031010", "4444444444", 1, 50000, 15000);
+            AddPres(9400, 103, "031010", "4444444444", 11, 50000, 15000);
             Exec("UPDATE Prescription SET lname='کاظمی' WHERE PID=9400");
             Job(MedicalEvents.SearchPrescription,
                 On<frmSearch>(f => F<RadioButton>(f, "rbSickName").Checked = true),
@@ -181,12 +185,14 @@ namespace Suite.Tests
             Assert.Empty(Query("select PID from Prescription where PID=9400").Rows);
         }
 
-        // Job 9: a new insurer (frmInsurer, frmNewInsurer), then a box of it (frmInsurerBox, frmNewInsurerBox).
+        // Job 9: two new insurers (frmInsurer, frmNewInsurer) take consecutive ids, then a box of the first (frmInsurerBox, frmNewInsurerBox).
         [Fact]
         public void KianaInsurers_AddInsurerAndBox()
         {
-            Job(MedicalEvents.Insurer, On<ObraLix.OtherForms.frmInsurer>(f => Click(f, "btnNew")),
-                On<frmNewInsurer>(f => { F<TextBox>(f, "txtName").Text = "بیمه آزمون"; Click(f, "btnOk"); }));
+            foreach (string name in new[] { "بیمه آزمون", "بیمه دوم" })
+                Job(MedicalEvents.Insurer, On<ObraLix.OtherForms.frmInsurer>(f => Click(f, "btnNew")),
+                    On<frmNewInsurer>(f => { F<TextBox>(f, "txtName").Text = name; Click(f, "btnOk"); }));
+            Assert.Equal("بیمه دوم", Query("select bname from insurance2 where id=402").Rows[0][0]);
             Job(MedicalEvents.InsurerBox, On<ObraLix.OtherForms.frmInsurerBox>(f => Click(f, "btnNew")),
                 On<frmNewInsurerBox>(f => { F<ComboBox>(f, "cbInsurer").SelectedValue = 401; F<TextBox>(f, "txtName").Text = "عادی"; Click(f, "btnOk"); }));
             Assert.Equal("بیمه آزمون", Query("select bname from insurance2 where id=401").Rows[0][0]);
@@ -212,6 +218,7 @@ namespace Suite.Tests
             Job(MedicalEvents.DoctorsList, On<frmDoctorsList>(f => F<Panel>(f, "pnlDown").Controls.OfType<ParizButton>().Last().PerformClick()),
                 On<frmNewDoctor>(f => { F<NumberTextBox>(f, "ntxtCode").Value = 12345; F<TextBox>(f, "txtName").Text = "علی احمدی"; Click(f, "btnOk"); }));
             Assert.Single(Query("select PF from Doctor where PC=12345").Rows);
+            Exec("DELETE FROM Doctor WHERE PC=12345");
         }
 
         // Job 6 and the pricing rules: the patient percent saved in the price list's insurer grid prices a K-based service from the K values.
@@ -345,44 +352,103 @@ namespace Suite.Tests
             }));
             Assert.True(File.Exists(dir + "/Kiana_04_02_02.xml"), string.Join("|", messages));
             Exec("DELETE FROM PresDetail WHERE PID=9700", "DELETE FROM Prescription WHERE PID=9700");
+            int max = Convert.ToInt32(Query("select max(PID) from Prescription").Rows[0][0]);
             Job(() => new frmPresGet(dir + "/Kiana_04_02_02.xml").ShowDialog(), On<frmPresGet>(f => Click(f, "btnOk")));
             var pres = Query("select PID from Prescription where SN='7777700000'");
-            Assert.Single(pres.Rows);
+            Assert.Equal(max + 1, Convert.ToInt32(pres.Rows.Cast<DataRow>().Single()[0]));
             Assert.Equal(35000, Convert.ToInt32(Query("select MI from PresDetail where PID=" + pres.Rows[0][0]).Rows[0][0]));
         }
 
-        // Job 6 in optometry mode: the price list is the optometry price, and the advanced report is refused.
+        // Jobs 1, 2 and 6 in optometry mode: the price list is the optometry price; a prescription holds the optometry service,
+        // priced for the janbaz box, and shows in the month view; the advanced report is refused.
         [Fact]
-        public void KianaOptometry_PriceListAndRefusedReport()
+        public void KianaOptometry_PriceListPrescriptionAndRefusedReport()
         {
             MedicalVars.isClinic = false;
             Exec("INSERT INTO Doctor(PC,PF,PG,flag,VisitGroup) VALUES(777,'بینایی سنج',5,True,0)");
             try
             {
                 Job(MedicalEvents.PriceList, On<ObraLix.MedicalForms.frmOptomeryPrice>(f => { F<DataTable>(f, "table").Rows[0]["sprice"] = 450000; Click(f, "btnSave"); }));
+                Job(MedicalEvents.NewPrescription, On<frmPrescription>(f =>
+                {
+                    F<ComboBox>(f, "cbInsurance").SelectedValue = 104;
+                    F<ComboBox>(f, "cbDoctorName").SelectedValue = 777;
+                    F<TextBox>(f, "txtSN").Text = "9999900000";
+                    F<CheckBox>(f, "cb_janbaz").Checked = true;
+                    Call(f, "btnSave_Click");
+                }));
+                int rows = 0; var pc = new System.Globalization.PersianCalendar();
+                Job(MedicalEvents.ViewPrescription,
+                    On<frmSelectParam>(f => { F<NumberTextBox>(f, "ntxtYear").Value = pc.GetYear(DateTime.Today); F<ComboBox>(f, "cbInsurance").SelectedValue = 104; F<ComboBox>(f, "cbMonth").SelectedIndex = pc.GetMonth(DateTime.Today) - 1; Click(f, "btnOk"); }),
+                    On<frmSearch>(f => rows = F<DataGridView>(f, "gridPrescription").Rows.Count));
                 MedicalEvents.AdvReport();
                 Assert.Equal(450000, Query("select sprice from ServiceDetail2 where sid=1").Rows[0][0]);
+                Assert.Equal("1 3000000 0", string.Join(" ", Query("select D.SID, D.MP, D.MS from Prescription P inner join PresDetail D on P.PID=D.PID where P.SN='9999900000'").Rows[0].ItemArray));
+                Assert.Equal(1, rows);
                 Assert.Contains(messages, m => m.Contains("بینایی سنجی فعال نیست"));
             }
             finally { Exec("DELETE FROM Doctor WHERE PC=777"); MedicalVars.isClinic = true; }
         }
 
-        // Job 1: a new prescription typed into frmPrescription, with a useful service (frmUsefulService) priced by Price, is saved.
+        // Job 1: a new special (booklet type خاص) Tamin prescription typed into frmPrescription, with a useful service
+        // (frmUsefulService) priced by Price, is saved under the next id; the Tamin output shows it as special, with its page and gender.
         [Fact]
         public void KianaNewPrescription_UsefulServiceSaved()
         {
-            AddPres(9800, 103, "030105", "8888800000", 1, 110000, 33000);
+            AddPres(9800, 103, "030105", "8888800000", 11, 110000, 33000);
+            int max = Convert.ToInt32(Query("select max(PID) from Prescription").Rows[0][0]);
             Job(MedicalEvents.NewPrescription, On<frmPrescription>(f =>
             {
+                F<DateBox>(f, "datePrescription").SetDate(1403, 2, 10);
                 F<ComboBox>(f, "cbInsurance").SelectedValue = 103;
                 F<ComboBox>(f, "cbDoctorName").SelectedValue = 0;
                 F<TextBox>(f, "txtSN").Text = "8888811111";
+                F<NumberTextBox>(f, "ntxtPageNo").Value = 5;
+                F<ComboBox>(f, "cbBookletType").SelectedIndex = 1;
+                F<RadioButton>(f, "rbFemale").Checked = true;
                 Call(f, "btnUsefulService_Click");
                 Call(f, "btnSave_Click");
-            }), On<ObraLix.OtherForms.frmUsefulService>(f => { F<ListBox>(f, "list").SelectedIndex = 0; Click(f, "btnOk"); }));
-            var d = Query("select D.SID, D.MP, D.MS, D.MI from Prescription P inner join PresDetail D on P.PID=D.PID where P.SN='8888811111'").Rows;
-            Assert.Equal(1, Convert.ToInt32(d.Cast<DataRow>().Single()["SID"]));
-            Assert.Equal(Convert.ToInt32(d[0]["MP"]), Convert.ToInt32(d[0]["MS"]) + Convert.ToInt32(d[0]["MI"]));
+            }), On<ObraLix.OtherForms.frmUsefulService>(f => { F<ListBox>(f, "list").SelectedValue = "1"; Click(f, "btnOk"); }));
+            var d = Query("select P.PID, D.SID, D.MP, D.MS, D.MI from Prescription P inner join PresDetail D on P.PID=D.PID where P.SN='8888811111'").Rows;
+            Assert.Equal((max + 1, 11), (Convert.ToInt32(d.Cast<DataRow>().Single()["PID"]), Convert.ToInt32(d[0]["SID"])));
+            Assert.Equal((0, Convert.ToInt32(d[0]["MP"])), (Convert.ToInt32(d[0]["MS"]), Convert.ToInt32(d[0]["MI"])));
+            string op = File.ReadAllText(Path.Combine(Output(103, 2), "TAMIN_EJTEMAEI_1403_02/OP.TXT"));
+            Assert.Contains("<SN>8888811111</SN><GR>0</GR><CK>2</CK>", op);
+            Assert.Contains("<RN>5</RN><NN>5</NN>", op);
+        }
+
+        // Job 1: a Salamat visit picked in frmAddVisit (000999, as Update4 seeds it) is priced and saved.
+        [Fact]
+        public void KianaNewPrescription_SalamatVisitSaved()
+        {
+            Job(MedicalEvents.NewPrescription, On<frmPrescription>(f =>
+            {
+                F<ComboBox>(f, "cbInsurance").SelectedValue = 1052;
+                F<ComboBox>(f, "cbDoctorName").SelectedValue = 0;
+                F<TextBox>(f, "txtSN").Text = "1052000001";
+                Call(f, "btnAddVisit_Click");
+                Call(f, "btnSave_Click");
+            }), On<frmAddVisit>(f => Call(f, "v000999_Click", F<Label>(f, "v000999"), null)));
+            Assert.Empty(messages);
+            Assert.Equal(16, Convert.ToInt32(Query("select D.SID from Prescription P inner join PresDetail D on P.PID=D.PID where P.SN='1052000001'").Rows.Cast<DataRow>().Single()[0]));
+        }
+
+        // Jobs 4 and 5 on a trial install: the output and the advanced report are refused before their result forms open.
+        [Fact]
+        public void KianaTrial_OutputAndReportRefused()
+        {
+            AddPres(9900, 103, "030610", "9900000000", 11, 110000, 33000);
+            string dir = NewDir();
+            void Start(frmOutputStart f) { F<NumberTextBox>(f, "ntxtYear").Value = 1403; F<ComboBox>(f, "cbInsurance").SelectedValue = 103; F<ComboBox>(f, "cbMonth").SelectedIndex = 5; }
+            MedicalVars.activationStatus = false;
+            try
+            {
+                Job(MedicalEvents.OutputFile, On<frmOutputStart>(Start), On<ObraLix.OutputForms.frmOutput>(f => { Click(f, "btnNext"); F<TextBox>(f, "txtPath").Text = dir; Click(f, "btnNext"); }));
+                Job(MedicalEvents.AdvReport, On<frmOutputStart>(Start), On<frmReportWizard>(f => { for (int i = 0; i < 4; i++) Click(f, "btnNext"); F<TextBox>(f, "txtPath").Text = dir; Click(f, "btnNext"); }));
+            }
+            finally { MedicalVars.activationStatus = true; }
+            Assert.Equal(new[] { "نسخه آزمایشی: برای استفاده از امکانات خروجی فایل، ابتدا نرم افزار خود را فعال نمایید!",
+                "نسخه آزمایشی: برای استفاده از امکانات گزارش گیری، ابتدا نرم افزار خود را فعال نمایید!" }, messages);
         }
 
         // Job 9: the Salamat limits saved from their form (a limit per box) are read back when the center data loads.

@@ -626,6 +626,8 @@ namespace ObraLix
 
         private void cb_janbaz_CheckedChanged(object sender, EventArgs e)
         {
+            // In optometry mode the optometry service always stays, and the box reprices it.
+            if (DordeRa.MedicalVars.optometry) { if (PS.UpdateOptometryService(cb_janbaz.Checked)) RefreshServiceDetail(); return; }
             if (this.gridServices.Rows.Count > 0)
             {
                 ParizMessage.ShowOkMessage("با توجه به ثبت اقدام، امکان تغییر این گزینه وجود ندارد. ابتدا اقدامات ثبت شده را حذف نمایید", ParizMessageIcon.Information, "جانباز");

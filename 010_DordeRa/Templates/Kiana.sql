@@ -112,6 +112,7 @@ CREATE TABLE PresDetail(PID INT, SID INT, MP INT, MS INT, MR INT, CalcPercent IN
 
 -- Service groups and the service list (ServiceDetail2, one row per insurer and service).
 CREATE TABLE Service(gid INT CONSTRAINT ServicePK PRIMARY KEY, gname TEXT(100), flag BIT, ufllag INT, groupStatus INT);
+INSERT INTO Service(gid, gname, flag, groupStatus) VALUES(1, 'بینایی سنجی', True, 0);
 INSERT INTO Service(gid, gname, flag, groupStatus) VALUES(7, 'چشم و ضمائم چشمی', True, 0);
 INSERT INTO Service(gid, gname, flag, groupStatus) VALUES(8, 'خدمات سرپایی', True, 0);
 INSERT INTO Service(gid, gname, flag, groupStatus) VALUES(11, 'قلب و عروق', True, 0);
@@ -127,8 +128,12 @@ CREATE TABLE ServiceDetail2(sid INT CONSTRAINT ServiceDetail2PK PRIMARY KEY, gid
   BookCode NVARCHAR(20), oldSID INT, flag BIT, isUserCode BIT, baseOnK BIT, codeType INT, star BIT, sharp BIT, plus BIT,
   prfK DOUBLE, tecK DOUBLE, ansK DOUBLE, IsSurgery BIT, JanbazTotalCost INT, prfKRVU2 DOUBLE, tecKRVU2 DOUBLE,
   nameRVU2 TEXT(255), RVU2 BIT, RVU3 BIT, OutputCode NVARCHAR(10), JanbazPatientShare INT);
+-- The optometry service (scode 8009, group 1, sid 1) that Update51 keeps and Update95 prices for optometry ('C') customers;
+-- Prescription_Service.UpdateOptometryService and frmOptomeryPrice read it as sid 1.
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, JanbazTotalCost, RVU2, RVU3, OutputCode)
+  VALUES(1, 1, '8009', 104, 'عینک طبی', 2000000, 0, 0, True, 1, 0, 0, 0, False, 3000000, True, True, '8009');
 INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU3, OutputCode)
-  VALUES(1, 8, '1', 103, 'اندازه گیری فشارخون', 110000, 0, 0, True, 1, 0, 0, 0, False, True, '1');
+  VALUES(11, 8, '1', 103, 'اندازه گیری فشارخون', 110000, 0, 0, True, 1, 0, 0, 0, False, True, '1');
 INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU3, OutputCode)
   VALUES(2, 8, '6', 103, 'اندازه گیری قندخون با گلوکومتر', 200000, 0, 0, True, 1, 0, 0, 0, False, True, '6');
 INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU3, OutputCode)
@@ -149,6 +154,17 @@ INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, fransh
   VALUES(9, 14, '970001', 103, 'ویزیت پزشک عمومی', 0, 0, 0, True, 1, 0, 0, 0, False, True, '970001');
 INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU3, OutputCode)
   VALUES(10, 14, '970017', 103, 'ویزیت پزشک متخصص', 0, 0, 0, True, 1, 0, 0, 0, False, True, '970017');
+-- Salamat visits (gid 14, insurer 105) as Update4 seeds them; frmAddVisit picks one by scode.
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, scomment, sprice, franshizP, franshizM, KD, KJ, KB, BookCode, oldSID, flag, isUserCode, baseOnK, IsSurgery)
+  VALUES(12, 14, '000995', 105, 'ویزیت خدمت', 'ویزیت', 0, 0, 0, 0, 0, 0, '95', 0, True, False, False, False);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, scomment, sprice, franshizP, franshizM, KD, KJ, KB, BookCode, oldSID, flag, isUserCode, baseOnK, IsSurgery)
+  VALUES(13, 14, '000996', 105, 'ویزیت تصویربرداری', 'ویزیت', 0, 0, 0, 0, 0, 0, '96', 0, True, False, False, False);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, scomment, sprice, franshizP, franshizM, KD, KJ, KB, BookCode, oldSID, flag, isUserCode, baseOnK, IsSurgery)
+  VALUES(14, 14, '000997', 105, 'ویزیت آزمایش', 'ویزیت', 0, 0, 0, 0, 0, 0, '97', 0, True, False, False, False);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, scomment, sprice, franshizP, franshizM, KD, KJ, KB, BookCode, oldSID, flag, isUserCode, baseOnK, IsSurgery)
+  VALUES(15, 14, '000998', 105, 'ویزیت دارو', 'ویزیت', 0, 0, 0, 0, 0, 0, '98', 0, True, False, False, False);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, scomment, sprice, franshizP, franshizM, KD, KJ, KB, BookCode, oldSID, flag, isUserCode, baseOnK, IsSurgery)
+  VALUES(16, 14, '000999', 105, 'ویزیت عادی', 'ویزیت', 0, 0, 0, 0, 0, 0, '99', 0, True, False, False, False);
 
 -- Coefficients (KValue.LoadKValue) and the visit tariffs of the last price year (1402).
 CREATE TABLE TbKValue(KType TEXT(100) CONSTRAINT ServiceGroupCodeConstraint PRIMARY KEY, KValue INT);

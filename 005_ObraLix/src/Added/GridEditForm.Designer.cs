@@ -14,8 +14,8 @@ namespace ObraLix
         {
             grid = new DataGridView { Dock = DockStyle.Fill, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
             pnlDown = new Panel { Dock = DockStyle.Bottom, Height = 44 };
-            btnSave = new ParizButton { Text = "ذخیره", ButtonMode = ParizButton.Mode.Save, Location = new Point(10, 7), Size = new Size(100, 30) };
-            btnClose = new ParizButton { Text = "بازگشت", ButtonMode = ParizButton.Mode.Close, Location = new Point(120, 7), Size = new Size(100, 30) };
+            btnSave = new ParizButton { TextAdv = "ذخیره", ButtonMode = ParizButton.Mode.Save, Location = new Point(10, 7), Size = new Size(100, 30) };
+            btnClose = new ParizButton { TextAdv = "بازگشت", ButtonMode = ParizButton.Mode.Close, Location = new Point(120, 7), Size = new Size(100, 30) };
             btnSave.Click += btnSave_Click;
             btnClose.Click += btnClose_Click;
             pnlDown.Controls.AddRange(new Control[] { btnSave, btnClose });

@@ -46,6 +46,11 @@ namespace ObraLix.OutputForms
                 lstSubInsurer.DisplayMember = "Value";
                 return;
             }
+            if (!MedicalVars.activationStatus)
+            {
+                ParizMessage.ShowOkMessage("برای استفاده از امکانات خروجی فایل، ابتدا نرم افزار خود را فعال نمایید!", ParizMessageIcon.Warning, "نسخه آزمایشی");
+                return;
+            }
             if (txtPath.Text.Trim() == "" || !Directory.Exists(txtPath.Text.Trim()))
             {
                 ParizMessage.ShowOkMessage("مسیر ذخیره فایل های خروجی را انتخاب نمایید!", ParizMessageIcon.Warning, "خروجی فایل");

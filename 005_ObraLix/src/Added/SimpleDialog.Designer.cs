@@ -13,8 +13,8 @@ namespace ObraLix
         {
             pnlFields = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
             pnlDown = new Panel { Dock = DockStyle.Bottom, Height = 44 };
-            btnOk = new ParizButton { Text = "تایید", ButtonMode = ParizButton.Mode.Confirm, Location = new Point(10, 7), Size = new Size(100, 30) };
-            btnCancel = new ParizButton { Text = "انصراف", ButtonMode = ParizButton.Mode.Cancel, DialogResult = DialogResult.Cancel, Location = new Point(120, 7), Size = new Size(100, 30) };
+            btnOk = new ParizButton { TextAdv = "تایید", ButtonMode = ParizButton.Mode.Confirm, Location = new Point(10, 7), Size = new Size(100, 30) };
+            btnCancel = new ParizButton { TextAdv = "انصراف", ButtonMode = ParizButton.Mode.Cancel, DialogResult = DialogResult.Cancel, Location = new Point(120, 7), Size = new Size(100, 30) };
             btnOk.Click += btnOk_Click;
             pnlDown.Controls.AddRange(new Control[] { btnOk, btnCancel });
             Controls.Add(pnlFields);

@@ -85,7 +85,7 @@ namespace ObraLix
         {
             if (txtName.Text.Trim() == "") { ParizMessage.ShowOkMessage("نام بیمه گر را وارد نمایید!", ParizMessageIcon.Warning, Text); return false; }
             if (id != 0) return Sql.Exec("UPDATE insurance2 SET bname=?, flag=? WHERE id=?", txtName.Text.Trim(), chkActive.Checked, id);
-            int newId = Math.Max(400, (int)MedicalVars.DataConnection.MaxField("insurance2", "id")) + 1;
+            int newId = Math.Max(401, (int)MedicalVars.DataConnection.MaxField("insurance2", "id"));
             return Sql.Exec("INSERT INTO insurance2(id,bname,flag) VALUES(?,?,?)", newId, txtName.Text.Trim(), chkActive.Checked);
         }
     }

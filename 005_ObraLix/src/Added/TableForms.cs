@@ -24,7 +24,7 @@ namespace ObraLix.MultiClinic
             using (var frm = new Form { Text = "انتخاب مرکز", RightToLeft = RightToLeft.Yes, StartPosition = FormStartPosition.CenterScreen, ClientSize = new System.Drawing.Size(300, 90), FormBorderStyle = FormBorderStyle.FixedDialog })
             {
                 var cb = new ComboBox { DataSource = dt, DisplayMember = "ClinicName", ValueMember = "ClinicCode", DropDownStyle = ComboBoxStyle.DropDownList, Left = 10, Top = 10, Width = 280 };
-                var ok = new ParizButton { Text = "تایید", ButtonMode = ParizButton.Mode.Confirm, DialogResult = DialogResult.OK, Left = 10, Top = 48, Width = 100 };
+                var ok = new ParizButton { TextAdv = "تایید", ButtonMode = ParizButton.Mode.Confirm, DialogResult = DialogResult.OK, Left = 10, Top = 48, Width = 100 };
                 frm.Controls.Add(cb); frm.Controls.Add(ok); frm.AcceptButton = ok;
                 if (frm.ShowDialog() != DialogResult.OK || cb.SelectedValue == null) return false;
                 int code = Convert.ToInt32(cb.SelectedValue);
@@ -59,7 +59,7 @@ namespace ObraLix
     {
         public frmDoctorsList() : base("لیست پزشکان", "Doctor", "select PC, PF, DegreeCode, VisitGroup, [2k], flag from Doctor order by PC", "PC", false, false, "PF", "DegreeCode", "VisitGroup", "flag")
         {
-            var btnNew = new ParizButton { Text = "پزشک جدید", ButtonMode = ParizButton.Mode.New, Location = new System.Drawing.Point(230, 7), Size = new System.Drawing.Size(100, 30) };
+            var btnNew = new ParizButton { TextAdv = "پزشک جدید", ButtonMode = ParizButton.Mode.New, Location = new System.Drawing.Point(230, 7), Size = new System.Drawing.Size(100, 30) };
             btnNew.Click += (s, e) => { if (new frmNewDoctor().ShowDialog() == DialogResult.OK) LoadTable(); };
             pnlDown.Controls.Add(btnNew);
         }

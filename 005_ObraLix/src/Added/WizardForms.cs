@@ -19,6 +19,8 @@ namespace ObraLix
         readonly int? clinicCode;
         int stage;
         Form page;
+        // The Salamat box: frmOutputStart picks the insurer, not a box, so a Salamat report covers all boxes (0).
+        int Box => bid == 105 ? 0 : bid ?? 0;
         int? bid; int year, month, monthTo, sort1 = 1, sort2 = 2, sort3 = 3, pc, serviceId; bool staff, sortMode, sepPc, sepService;
 
         public frmReportWizard(int? clinicCode)
@@ -48,7 +50,6 @@ namespace ObraLix
             stage = s;
             int m = new System.Globalization.PersianCalendar().GetMonth(DateTime.Now);
             int ins = bid.HasValue ? int.Parse(bid.ToString().Substring(0, 3)) : 0;
-            int sub = bid ?? 0;
             pnlSetting.Visible = s == 4;
             btnBack.Visible = s > 0;
             btnNext.Text = s == 4 ? "ایجاد گزارش" : "مرحله بعد";
@@ -56,8 +57,8 @@ namespace ObraLix
             {
                 case 0: ShowPage(new frmOutputStart(clinicCode, bid ?? (SolmeroSettings.report_bid == 0 ? (int?)null : SolmeroSettings.report_bid), year, month == 0 ? m : month, monthTo == 0 ? m : monthTo, false, false)); break;
                 case 1: ShowPage(new frmReportSort(sortMode, sort1, sort2, sort3)); break;
-                case 2: ShowPage(new frmReportService(ins, sub, year, month, pc, serviceId, sepService)); break;
-                case 3: ShowPage(new frmReportDoctor(ins, sub, year, month, pc, sepPc)); break;
+                case 2: ShowPage(new frmReportService(ins, Box, year, month, pc, serviceId, sepService)); break;
+                case 3: ShowPage(new frmReportDoctor(ins, Box, year, month, pc, sepPc)); break;
                 default: ShowPage(null); break;
             }
         }
@@ -79,6 +80,11 @@ namespace ObraLix
 
         void MakeReport()
         {
+            if (!MedicalVars.activationStatus)
+            {
+                ParizMessage.ShowOkMessage("برای استفاده از امکانات گزارش گیری، ابتدا نرم افزار خود را فعال نمایید!", ParizMessageIcon.Information, "نسخه آزمایشی");
+                return;
+            }
             if (txtPath.Text.Trim() == "" || !Directory.Exists(txtPath.Text.Trim()))
             {
                 ParizMessage.ShowOkMessage("مسیر ذخیره گزارش ها را انتخاب نمایید!", ParizMessageIcon.Warning, "گزارش پیشرفته");
@@ -89,7 +95,7 @@ namespace ObraLix
             SolmeroSettings.report_bid = bid ?? 0;
             SolmeroSettings.report_path = txtPath.Text.Trim();
             int ins = int.Parse(bid.ToString().Substring(0, 3));
-            new frmReportResult(clinicCode, ins, bid ?? 0, false, year, month, monthTo, sort1, sort2, sort3, txtPath.Text.Trim(), pc, sepPc, serviceId, sepService).ShowDialog();
+            new frmReportResult(clinicCode, ins, Box, false, year, month, monthTo, sort1, sort2, sort3, txtPath.Text.Trim(), pc, sepPc, serviceId, sepService).ShowDialog();
         }
 
         private void btnBrowse_Click(object sender, EventArgs e)
@@ -168,7 +174,7 @@ namespace ObraLix
                 string nd = Date6(p["ND"]);
                 if (!Sql.Query("select PID from Prescription where SN=? and ND=? and PT=? and PC=?", out DataTable dup, p["SN"].ToString(), nd, Convert.ToInt32(p["PT"]), Convert.ToInt32(p["PC"]))) return false;
                 if (dup.Rows.Count > 0) continue;
-                pid++; count++;
+                count++;
                 var values = columns.Select(c => c == "ND" ? nd : c == "VD" ? Date6(p[c]) : p[c]).ToList();
                 var cmd = new List<object> { $"INSERT INTO Prescription(PID,{string.Join(",", columns)}) VALUES(?{string.Concat(columns.Select(c => ",?"))})", pid };
                 cmd.AddRange(values);
@@ -177,6 +183,7 @@ namespace ObraLix
                     foreach (DataRow d in data.Tables["PresDetail"].Select("PID='" + p["PID"] + "'"))
                         cmds.Add(new object[] { "INSERT INTO PresDetail(PID,SID,MP,MS,MR,MI,CalcPercent) VALUES(?,?,?,?,?,?,100)", pid,
                             Convert.ToInt32(d["SID"]), Convert.ToInt32(d["MP"]), Convert.ToInt32(d["MS"]), Convert.ToInt32(d["MR"]), Convert.ToInt32(d["MI"]) });
+                pid++;
             }
             if (!Sql.Run(cmds.ToArray())) return false;
             ParizMessage.ShowOkMessage(string.Format("{0} نسخه دریافت شد", count), ParizMessageIcon.Information, "دریافت نسخ");
@@ -192,7 +199,7 @@ namespace ObraLix
         public frmOutputTest() : base("تست خروجی بیمه سلامت")
         {
             txtFile = AddRow("فایل خروجی", new TextBox());
-            var browse = AddRow("", new ParizButton { Text = "انتخاب فایل", ButtonMode = ParizButton.Mode.Search, Width = 120 });
+            var browse = AddRow("", new ParizButton { TextAdv = "انتخاب فایل", ButtonMode = ParizButton.Mode.Search, Width = 120 });
             browse.Click += (s, e) => { using (var ofd = new OpenFileDialog { Filter = "Text|*.txt;*.TXT" }) if (ofd.ShowDialog() == DialogResult.OK) txtFile.Text = ofd.FileName; };
             txtResult = AddRow("نتیجه", new TextBox { Multiline = true, ReadOnly = true, Height = 150, ScrollBars = ScrollBars.Vertical });
         }

@@ -15,7 +15,6 @@ namespace ObraLix
         internal Prescription_Service PS = new Prescription_Service();
         int PresID;
         int? ClinicCode;
-        List<EPriceCondition> lstPriceCondition = new List<EPriceCondition>();
         bool StaffMedicalPlan_IsActive, checkExpDate, changeFirstName, changeLastName, changeExpDate;
 
         string PrescriptionDate => Sql.YYMMDD(datePrescription);
@@ -61,9 +60,22 @@ namespace ObraLix
             dateExp.Clear(); dateKD.Clear(); dateBirth.Clear();
             chkDual.Checked = cb_refer.Checked = cb_janbaz.Checked = false;
             chkStaffMedicalPlan.Checked = false; chkStaffMedicalPlan.Enabled = true;
+            ntxtPageNo.Clear(); cbBookletType.SelectedIndex = 0; rbMale.Checked = true;
             StaffMedicalPlan_IsActive = false;
             changeFirstName = changeLastName = changeExpDate = false;
+            PutOptometryService();
             RefreshServiceDetail();
+        }
+
+        /// <summary>In optometry mode the prescription holds the optometry service (ServiceDetail2 sid 1) under key 1,
+        /// priced for the janbaz box by Prescription_Service.UpdateOptometryService.</summary>
+        void PutOptometryService()
+        {
+            if (!MedicalVars.optometry || !Sql.Query("select scode, sname, sprice, franshizM from ServiceDetail2 where sid=1", out DataTable dt) || dt.Rows.Count == 0) return;
+            DataRow r = dt.Rows[0];
+            int price = Convert.ToInt32(r["sprice"]), sick = Convert.ToInt32(r["franshizM"]);
+            PS.AddService(new Service_Struct { sid = 1, code = r["scode"].ToString(), name = r["sname"].ToString(), price = price, sick_price = sick, insuranceShare = price - sick, mr = 1, calcPercent = 100 });
+            PS.UpdateOptometryService(cb_janbaz.Checked);
         }
 
         void LoadPrescription(int presId)
@@ -87,9 +99,12 @@ namespace ObraLix
             cb_refer.Checked = Flag(r["komitehReferFlag"]);
             StaffMedicalPlan_IsActive = !r.IsNull("StaffMedicalPlan") && Convert.ToInt32(r["StaffMedicalPlan"]) == 1;
             if (StaffMedicalPlan_IsActive) chkStaffMedicalPlan.Checked = true;
-            string sql = string.Format(@"SELECT PresDetail.sid, Service.gname + ' - ' + ServiceDetail2.sname AS fullname, ServiceDetail2.scode AS MG, MP, MS, MR, MI, CalcPercent
-                FROM Service INNER JOIN (ServiceDetail2 INNER JOIN PresDetail ON ServiceDetail2.sid = PresDetail.sid) ON Service.gid = ServiceDetail2.gid where PresDetail.pid = {0}", presId);
-            if (MedicalVars.DataConnection.ExecuteQuery(sql, out DataTable det)) PS.LoadFromDataTable(det);
+            cbBookletType.SelectedIndex = !r.IsNull("CK") && Convert.ToInt32(r["CK"]) == 2 ? 1 : 0;
+            ntxtPageNo.Value = r.IsNull("NN") ? 0 : Convert.ToInt32(r["NN"]);
+            (r["GR"].ToString() == "1" ? rbMale : rbFemale).Checked = true;
+            const string sql = @"SELECT PresDetail.sid, Service.gname + ' - ' + ServiceDetail2.sname AS fullname, ServiceDetail2.scode AS MG, MP, MS, MR, MI, CalcPercent
+                FROM Service INNER JOIN (ServiceDetail2 INNER JOIN PresDetail ON ServiceDetail2.sid = PresDetail.sid) ON Service.gid = ServiceDetail2.gid where PresDetail.pid = ?";
+            if (Sql.Query(sql, out DataTable det, presId)) PS.LoadFromDataTable(det);
             RefreshServiceDetail();
             changeFirstName = changeLastName = changeExpDate = false;
         }
@@ -109,16 +124,21 @@ namespace ObraLix
             mtxtTotalPrice.Value = total; mtxtSickPrice.Value = sick; mtxtInsurancePrice.Value = ins;
         }
 
-        /// <summary>The price conditions follow the patient's boxes and age.</summary>
-        void SetPriceCondition()
+        /// <summary>The price conditions follow the patient's boxes and age as they are when a service is priced, on every path.</summary>
+        List<EPriceCondition> lstPriceCondition
         {
-            lstPriceCondition.Clear();
-            int pt = Convert.ToInt32(cbInsurance.SelectedValue);
-            if (pt == 104 && cb_janbaz.Checked) lstPriceCondition.Add(EPriceCondition.NirooJanbaz);
-            if (pt == 104 && chkStaffMedicalPlan.Checked) lstPriceCondition.Add(EPriceCondition.NirooStaffMedicalPlan);
-            if (pt == 109 && chkDual.Checked) lstPriceCondition.Add(EPriceCondition.KomitehDual);
-            if (pt == 109 && cb_refer.Checked) lstPriceCondition.Add(EPriceCondition.KomitehRefer);
-            if (int.TryParse(txtAge.Text.Trim(), out int age) && age < 7) lstPriceCondition.Add(EPriceCondition.Under7Year);
+            get
+            {
+                var list = new List<EPriceCondition>();
+                int pt = Convert.ToInt32(cbInsurance.SelectedValue);
+                if (pt == 103 && cbBookletType.SelectedIndex == 1) list.Add(EPriceCondition.TaminSpecial);
+                if (pt == 104 && cb_janbaz.Checked) list.Add(EPriceCondition.NirooJanbaz);
+                if (pt == 104 && chkStaffMedicalPlan.Checked) list.Add(EPriceCondition.NirooStaffMedicalPlan);
+                if (pt == 109 && chkDual.Checked) list.Add(EPriceCondition.KomitehDual);
+                if (pt == 109 && cb_refer.Checked) list.Add(EPriceCondition.KomitehRefer);
+                if (int.TryParse(txtAge.Text.Trim(), out int age) && age < 7) list.Add(EPriceCondition.Under7Year);
+                return list;
+            }
         }
 
         /// <summary>Insurer, doctor and date must be chosen before a service is priced.</summary>
@@ -130,7 +150,6 @@ namespace ObraLix
             if (PrescriptionDate == "") { ParizMessage.ShowOkMessage("تاریخ نسخه را به صورت صحیح وارد نمایید!", ParizMessageIcon.Close, "تاریخ نسخه"); datePrescription.Focus(); return false; }
             pt = Convert.ToInt32(cbInsurance.SelectedValue);
             doctor = Convert.ToInt32(cbDoctorName.SelectedValue);
-            SetPriceCondition();
             return true;
         }
 
@@ -197,14 +216,15 @@ namespace ObraLix
                 string sn = txtSN.Text.Trim();
                 if (sn == "") { ParizMessage.ShowOkMessage("شماره بیمه را وارد نمایید!", ParizMessageIcon.Warning, "ثبت نسخه"); txtSN.Focus(); return false; }
                 if (PS.ListCount == 0 && !chkDual.Checked) { ParizMessage.ShowOkMessage("هیچ خدمتی برای نسخه ثبت نشده است!", ParizMessageIcon.Warning, "ثبت نسخه"); return false; }
-                if (GlobalTasks.IsDuplicatePres(sn, 0, PrescriptionDate, pt, PresID, doctor))
+                int nn = ntxtPageNo.IsEmpty() ? 0 : (int)ntxtPageNo.Value;
+                if (GlobalTasks.IsDuplicatePres(sn, nn, PrescriptionDate, pt, PresID, doctor))
                 {
                     ParizMessage.ShowOkMessage("این نسخه قبلا ثبت شده است!", ParizMessageIcon.Warning, "ثبت نسخه");
                     return false;
                 }
                 bool isNew = PresID == 0;
-                int pid = isNew ? (int)MedicalVars.DataConnection.MaxField("Prescription", "PID") + 1 : PresID;
-                object[] values = { PrescriptionDate, PrescriptionDate, Sql.YYMMDD(dateExp), Sql.YYMMDD(dateKD), pt, 1, sn, 0, "1",
+                int pid = isNew ? (int)MedicalVars.DataConnection.MaxField("Prescription", "PID") : PresID;
+                object[] values = { PrescriptionDate, PrescriptionDate, Sql.YYMMDD(dateExp), Sql.YYMMDD(dateKD), pt, cbBookletType.SelectedIndex + 1, sn, nn, rbFemale.Checked ? "0" : "1",
                     doctor, txtFname.Text.Trim(), txtLname.Text.Trim(), cb_janbaz.Checked, chkDual.Checked, cb_refer.Checked,
                     chkStaffMedicalPlan.Checked ? 1 : 0, dtxtNationalCode._Text, Sql.YYMMDD(dateBirth), ClinicCode, false, pid };
                 string cols = "ND,RD,VD,KD,PT,CK,SN,NN,GR,PC,fname,lname,janbaz,IsDual,komitehReferFlag,StaffMedicalPlan,nationalCode,birthDate,ClinicCode,AfterLimit";

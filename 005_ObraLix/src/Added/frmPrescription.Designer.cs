@@ -8,10 +8,12 @@ namespace ObraLix
     {
         private System.ComponentModel.IContainer components = null;
         private ParizButton btnAddService, btnAddVisit, btnSave, btnUsefulService, btnStaffMedicalPlan, btnLastPage, btnClearForm, btnBack, btnNext;
-        private ComboBox cbInsurance, cbDoctorName;
+        private ComboBox cbInsurance, cbDoctorName, cbBookletType;
         private CheckBox cb_janbaz, chkDual, chkStaffMedicalPlan, chkDateLock, cb_refer;
         private DateBox datePrescription, dateExp, dateKD, dateBirth;
         private DigitTextBox dtxtNationalCode;
+        private NumberTextBox ntxtPageNo;
+        private RadioButton rbMale, rbFemale;
         private TextBox txtSN, txtFname, txtLname, txtAge;
         private DataGridView gridServices, gridPrescription, gridOtherServices;
         private DataGridViewTextBoxColumn cl_ID, cl_presid;
@@ -28,7 +30,7 @@ namespace ObraLix
             tabControl1 = new TabControl { Dock = DockStyle.Fill, RightToLeftLayout = true };
             tabPage1 = new TabPage("نسخه (F7)"); tabPage2 = new TabPage("پرونده بیمار (F8)"); tabPage3 = new TabPage("سوابق (F9)");
             tabControl1.TabPages.AddRange(new[] { tabPage1, tabPage2, tabPage3 });
-            panel3 = new Panel { Dock = DockStyle.Top, Height = 150 };
+            panel3 = new Panel { Dock = DockStyle.Top, Height = 180 };
             panel3.Paint += panel3_Paint;
             tabPage1.Controls.Add(panel3);
 
@@ -55,7 +57,12 @@ namespace ObraLix
             cb_refer = C(new CheckBox { Text = "ارجاع" }, 290, y, 65);
             chkStaffMedicalPlan = C(new CheckBox { Text = "طرح پایش سلامت کارکنان" }, 110, y, 175);
             chkDateLock = C(new CheckBox { Text = "قفل تاریخ" }, 10, y, 95);
-            lblTestVersion = L("نسخه آزمایشی", 10, 125);
+            y += 32;
+            L("شماره صفحه", 700, y); ntxtPageNo = C(new NumberTextBox(), 600, y, 90);
+            L("نوع دفترچه", 520, y); cbBookletType = C(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, 400, y, 110);
+            cbBookletType.Items.AddRange(new object[] { "عادی", "خاص" });
+            rbMale = C(new RadioButton { Text = "مرد" }, 320, y, 60); rbFemale = C(new RadioButton { Text = "زن" }, 250, y, 60);
+            lblTestVersion = L("نسخه آزمایشی", 10, y);
 
             gridServices = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, ReadOnly = true, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersVisible = false };
             cl_ID = new DataGridViewTextBoxColumn { Name = "cl_ID", Visible = false };
@@ -69,7 +76,7 @@ namespace ObraLix
 
             var pnlDown = new Panel { Dock = DockStyle.Bottom, Height = 76 };
             tabPage1.Controls.Add(pnlDown);
-            ParizButton B(string text, ParizButton.Mode mode, int x, int yy, System.EventHandler h) { var b = new ParizButton { Text = text, ButtonMode = mode, Location = new Point(x, yy), Size = new Size(100, 30) }; b.Click += h; pnlDown.Controls.Add(b); return b; }
+            ParizButton B(string text, ParizButton.Mode mode, int x, int yy, System.EventHandler h) { var b = new ParizButton { TextAdv = text, ButtonMode = mode, Location = new Point(x, yy), Size = new Size(100, 30) }; b.Click += h; pnlDown.Controls.Add(b); return b; }
             btnAddVisit = B("ویزیت F3", ParizButton.Mode.Add, 690, 4, btnAddVisit_Click);
             btnAddService = B("خدمت F2", ParizButton.Mode.Add, 585, 4, btnAddService_Click);
             btnUsefulService = B("پرکاربرد F4", ParizButton.Mode.List, 480, 4, btnUsefulService_Click);
