@@ -218,7 +218,12 @@ namespace Suite.Tests
             Job(MedicalEvents.DoctorsList, On<frmDoctorsList>(f => F<Panel>(f, "pnlDown").Controls.OfType<ParizButton>().Last().PerformClick()),
                 On<frmNewDoctor>(f => { F<NumberTextBox>(f, "ntxtCode").Value = 12345; F<TextBox>(f, "txtName").Text = "علی احمدی"; Click(f, "btnOk"); }));
             Assert.Single(Query("select PF from Doctor where PC=12345").Rows);
-            Exec("DELETE FROM Doctor WHERE PC=12345");
+            // The advanced report's service page reads every doctor's specialty, the new one's too.
+            AddPres(9210, 103, "030810", "2222222221", 11, 110000, 33000);
+            Job(MedicalEvents.AdvReport, On<frmOutputStart>(f => { F<NumberTextBox>(f, "ntxtYear").Value = 1403; F<ComboBox>(f, "cbInsurance").SelectedValue = 103; F<ComboBox>(f, "cbMonth").SelectedIndex = 7; }),
+                On<frmReportWizard>(f => { Click(f, "btnNext"); Click(f, "btnNext"); }));
+            Assert.Empty(Errors);
+            Exec("DELETE FROM Doctor WHERE PC=12345", "DELETE FROM PresDetail WHERE PID=9210", "DELETE FROM Prescription WHERE PID=9210");
         }
 
         // Job 6 and the pricing rules: the patient percent saved in the price list's insurer grid prices a K-based service from the K values.

@@ -33,7 +33,7 @@ INSERT INTO DoctorType4Cover(ID, tname) VALUES(4, 'روانپزشک');
 -- Doctor and VisitGroup carry the same visit-price columns (steps 4..73 add them to both).
 CREATE TABLE Doctor(PC INT, PF TEXT(50), PN TEXT(50), PG INT, flag BIT, Exist INT,
   TaminVisitTotal INT, TaminVisitFranshiz INT, KhadamatVisitTotal INT, KhadamatVisitFranshiz INT, NirooVisitTotal INT,
-  NirooVisitFranshiz INT, TaminVisitCode INT, VisitGroup INT, specialty INT, komitehVisitTotal INT, komitehVisitFranshiz INT,
+  NirooVisitFranshiz INT, TaminVisitCode INT, VisitGroup INT, specialty INT DEFAULT 0, komitehVisitTotal INT, komitehVisitFranshiz INT,
   KomitehReferVisitTotal INT, KomitehReferVisitFranshiz INT, NirooSoldierVisitTotal INT, NirooSoldierVisitFranshiz INT,
   NirooJanbazVisitTotal INT, NirooJanbazVisitFranshiz INT, FullTime INT, [2K] INT DEFAULT 1, NaftVisitTotal INT,
   NaftVisitFranshiz INT, NaftVisitCode INT, SpecialityTitle NVARCHAR(20), PreDoctorCode NVARCHAR(10), SalamatVisitInsShare INT,
