@@ -438,6 +438,54 @@ namespace Suite.Tests
             Assert.Equal(16, Convert.ToInt32(Query("select D.SID from Prescription P inner join PresDetail D on P.PID=D.PID where P.SN='1052000001'").Rows.Cast<DataRow>().Single()[0]));
         }
 
+        // Job 1: the visit button puts the Niroo visit (90000, as Update4 seeds it) on a Niroo prescription, priced by Price, and saves it.
+        [Fact]
+        public void KianaNewPrescription_NirooVisitSaved()
+        {
+            Job(MedicalEvents.NewPrescription, On<frmPrescription>(f =>
+            {
+                F<DateBox>(f, "datePrescription").SetDate(1403, 3, 10);
+                F<ComboBox>(f, "cbInsurance").SelectedValue = 104;
+                F<ComboBox>(f, "cbDoctorName").SelectedValue = 0;
+                F<TextBox>(f, "txtSN").Text = "1040000001";
+                Call(f, "btnAddVisit_Click");
+                Call(f, "btnSave_Click");
+            }));
+            Assert.Empty(messages);
+            var d = Query("select D.SID, D.MP from Prescription P inner join PresDetail D on P.PID=D.PID where P.SN='1040000001'").Rows.Cast<DataRow>().Single();
+            Assert.Equal((17, 303000), (Convert.ToInt32(d["SID"]), Convert.ToInt32(d["MP"])));
+        }
+
+        // Job 1 under the Niroo staff health plan (customer M27931): the ticked box and its button put on the plan's visit;
+        // the prescription saves as a plan one and reopens with its services locked.
+        [Fact]
+        public void KianaStaffMedicalPlan_SavedAsPlanAndLocked()
+        {
+            string customer = MedicalVars.customerID;
+            MedicalVars.customerID = "M27931";
+            try
+            {
+                Job(MedicalEvents.NewPrescription, On<frmPrescription>(f =>
+                {
+                    F<DateBox>(f, "datePrescription").SetDate(1403, 3, 10);
+                    F<ComboBox>(f, "cbDoctorName").SelectedValue = 0;
+                    F<TextBox>(f, "txtSN").Text = "1040000002";
+                    F<CheckBox>(f, "chkStaffMedicalPlan").Checked = true;
+                    Call(f, "btnStaffMedicalPlan_Click");
+                    Call(f, "btnSave_Click");
+                }));
+            }
+            finally { MedicalVars.customerID = customer; }
+            Assert.Empty(messages);
+            var p = Query("select P.PID, P.PT, P.StaffMedicalPlan, D.SID from Prescription P inner join PresDetail D on P.PID=D.PID where P.SN='1040000002'").Rows.Cast<DataRow>().Single();
+            Assert.Equal((104, 1, 17), (Convert.ToInt32(p["PT"]), Convert.ToInt32(p["StaffMedicalPlan"]), Convert.ToInt32(p["SID"])));
+            using (var f = new frmPrescription(Convert.ToInt32(p["PID"])))
+            {
+                Call(f, "gridServices_CellClick", null, new DataGridViewCellEventArgs(F<DataGridViewColumn>(f, "clDelete").Index, 0));
+                Assert.Equal(1, F<Prescription_Service>(f, "PS").ListCount);
+            }
+        }
+
         // Jobs 4 and 5 on a trial install: the output and the advanced report are refused before their result forms open.
         [Fact]
         public void KianaTrial_OutputAndReportRefused()

@@ -588,6 +588,7 @@ namespace ObraLix
 
         private void chkStaffMedicalPlan_CheckedChanged(object sender, EventArgs e)
         {
+            StaffMedicalPlan_IsActive = chkStaffMedicalPlan.Checked;
             if (chkStaffMedicalPlan.Checked)
             {
                 // The staff plan forces insurance 104, and the checkbox is then disabled so the

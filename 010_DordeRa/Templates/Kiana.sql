@@ -165,6 +165,44 @@ INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, scomment, spri
   VALUES(15, 14, '000998', 105, 'ویزیت دارو', 'ویزیت', 0, 0, 0, 0, 0, 0, '98', 0, True, False, False, False);
 INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, scomment, sprice, franshizP, franshizM, KD, KJ, KB, BookCode, oldSID, flag, isUserCode, baseOnK, IsSurgery)
   VALUES(16, 14, '000999', 105, 'ویزیت عادی', 'ویزیت', 0, 0, 0, 0, 0, 0, '99', 0, True, False, False, False);
+-- Niroo (104) and Komiteh (109) visits (gid 14) as the steps leave them: Update4 seeds 90000 for 104, Update11 clones it
+-- under 109, Update23 renames that clone 1010 and adds 1011 and 1020 after it, Update28 renames 1010; Update28, 39, 40, 50
+-- and 52 add visits with codeType 1, which Update42 marks RVU2 and RVU3 when they were there before it.
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, scomment, sprice, franshizP, franshizM, KD, KJ, KB, BookCode, oldSID, flag, isUserCode, baseOnK, IsSurgery)
+  VALUES(17, 14, '90000', 104, 'ویزیت', 'ویزیت', 0, 0, 0, 0, 0, 0, '99', 0, True, False, False, False);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, scomment, sprice, franshizP, franshizM, KD, KJ, KB, BookCode, oldSID, flag, isUserCode, baseOnK, IsSurgery)
+  VALUES(18, 14, '1010', 109, 'ویزیت پزشک عمومی', 'ویزیت', 0, 0, 0, 0, 0, 0, '99', 0, True, False, False, False);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, scomment, sprice, franshizP, franshizM, KD, KJ, KB, BookCode, oldSID, flag, isUserCode, baseOnK, IsSurgery)
+  VALUES(19, 14, '1011', 109, 'ویزیت ارجاع', 'ویزیت', 0, 0, 0, 0, 0, 0, '99', 0, True, False, False, False);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, scomment, sprice, franshizP, franshizM, KD, KJ, KB, BookCode, oldSID, flag, isUserCode, baseOnK, IsSurgery)
+  VALUES(20, 14, '1020', 109, 'ویزیت پزشک متخصص', 'ویزیت', 0, 0, 0, 0, 0, 0, '99', 0, True, False, False, False);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU2, RVU3)
+  VALUES(21, 14, '1012', 109, 'ویزیت + ارجاع پزشک خانواده', 0, 0, 0, True, 1, 0, 0, 0, False, True, True);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU2, RVU3)
+  VALUES(22, 14, '1013', 109, 'ویزیت داروئی پزشک خانواده', 0, 0, 0, True, 1, 0, 0, 0, False, True, True);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU2, RVU3)
+  VALUES(23, 14, '1014', 109, 'ویزیت آزمایشگاهی پزشک خانواده', 0, 0, 0, True, 1, 0, 0, 0, False, True, True);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU2, RVU3)
+  VALUES(24, 14, '1015', 109, 'ویزیت رادیولوژی پزشک خانواده', 0, 0, 0, True, 1, 0, 0, 0, False, True, True);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU2, RVU3)
+  VALUES(25, 14, '1023', 109, 'ویزیت داروئی پزشک متخصص', 0, 0, 0, True, 1, 0, 0, 0, False, True, True);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU2, RVU3)
+  VALUES(26, 14, '1024', 109, 'ویزیت آزمایشگاهی پزشک متخصص', 0, 0, 0, True, 1, 0, 0, 0, False, True, True);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU2, RVU3)
+  VALUES(27, 14, '1025', 109, 'ویزیت رادیولوژی پزشک متخصص', 0, 0, 0, True, 1, 0, 0, 0, False, True, True);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU2, RVU3)
+  VALUES(28, 14, '1040', 109, 'ویزیت پزشک فوق تخصص', 0, 0, 0, True, 1, 0, 0, 0, False, True, True);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU2, RVU3)
+  VALUES(29, 14, '90001', 104, 'ویزیت دندانپزشک', 0, 0, 0, True, 1, 0, 0, 0, False, True, True);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU2, RVU3)
+  VALUES(30, 14, '90002', 104, 'ویزیت کارشناس بهداشت حرفه ای', 0, 0, 0, True, 1, 0, 0, 0, False, False, False);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU2, RVU3)
+  VALUES(31, 14, '24', 104, 'بررسی کامل پرونده سلامت و اظهار نظر نهایی پزشک عمومی دوره دیده', 0, 0, 0, True, 1, 0, 0, 0, False, False, False);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU2, RVU3)
+  VALUES(32, 14, '1021', 109, 'ویزیت متخصص با فرم ارجاع', 0, 0, 0, True, 1, 0, 0, 0, False, False, False);
+-- The Niroo mammography of the staff health plan (Update50).
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, sprice, franshizP, franshizM, flag, codeType, prfK, tecK, ansK, IsSurgery, RVU3)
+  VALUES(33, 8, '700195', 104, 'ماموگرافی دو طرفه (روی چهار فیلم مخصوص ماموگرافی)', 818400, 0, 81840, True, 1, 0, 0, 0, False, True);
 
 -- Coefficients (KValue.LoadKValue) and the visit tariffs of the last price year (1402).
 CREATE TABLE TbKValue(KType TEXT(100) CONSTRAINT ServiceGroupCodeConstraint PRIMARY KEY, KValue INT);

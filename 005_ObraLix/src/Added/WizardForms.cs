@@ -240,7 +240,7 @@ namespace ObraLix
     {
         internal static bool LoadService(Prescription_Service ps, int doctorCode, string presDate)
         {
-            if (!Sql.Query("select sid, scode, sname from ServiceDetail2 where gid=14 and InsuranceType=104 order by scode", out DataTable dt)) return false;
+            if (!Sql.Query("select sid, scode, sname from ServiceDetail2 where gid=14 and InsuranceType=104 order by sid", out DataTable dt)) return false;
             if (dt.Rows.Count == 0) return false;
             int sid = Convert.ToInt32(dt.Rows[0]["sid"]);
             var cond = new List<EPriceCondition> { EPriceCondition.NirooStaffMedicalPlan };

@@ -177,7 +177,7 @@ namespace ObraLix
                     code = frm.GetVisitCode();
                 }
                 if (!Sql.Query("select sid, sname from ServiceDetail2 where gid=14 and InsuranceType=? and scode=?", out DataTable dt, Insurer.GetMappedInsurer(insurer), code)) return;
-                if (dt.Rows.Count == 0 && !Sql.Query("select sid, sname from ServiceDetail2 where gid=14 and InsuranceType=? order by scode", out dt, Insurer.GetMappedInsurer(insurer))) return;
+                if (dt.Rows.Count == 0 && !Sql.Query("select sid, sname from ServiceDetail2 where gid=14 and InsuranceType=? order by sid", out dt, Insurer.GetMappedInsurer(insurer))) return;
                 if (dt.Rows.Count == 0) { ParizMessage.ShowOkMessage("کد ویزیت برای این بیمه تعریف نشده است!", ParizMessageIcon.Warning, "افزودن ویزیت"); return; }
                 int sid = Convert.ToInt32(dt.Rows[0]["sid"]);
                 if (!Price.GetServicePriceForInsert(pt, doctor, lstPriceCondition, sid, out int price, out int sick, out int share, out string scode, PrescriptionDate, 100)) return;
