@@ -130,6 +130,23 @@ namespace Suite.Tests
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Prescription")));
         }
 
+        // Job 1 for the other insurers: a Salamat (1051) and a Komiteh (109) prescription hold the product's service, priced as Price
+        // prices it in 1402: the row's units times the government K of TbKValueAdv (201000 professional, 294000 technical);
+        // Salamat's patient pays 30%, Komiteh's nothing.
+        [Theory]
+        [InlineData(Type.KianaRad, 976200, 292860)] // 1.2 and 2.5 units
+        [InlineData(Type.KianaLab, 629700, 188910)] // 0.5 and 1.8
+        [InlineData(Type.Physiotherapy, 444000, 133200)] // 0.6 and 1.1
+        public void NewPrescription_SalamatAndKomitehPriced(Type type, int total, int patient)
+        {
+            Start(type);
+            NewPrescription(type, pt: 1051);
+            NewPrescription(type, "1234567891", 109);
+            object Prices(int pt) => Scalar("SELECT CStr(D.MP) + ' ' + CStr(D.MS) + ' ' + CStr(D.MI) FROM Prescription P INNER JOIN PresDetail D ON P.PID = D.pid WHERE P.PT=" + pt);
+            Assert.Equal($"{total} {patient} {total - patient}", Prices(1051));
+            Assert.Equal($"{total} 0 {total}", Prices(109));
+        }
+
         // Job 2: a month's prescriptions (frmSelectParam -> frmSearch), one opened by double click and edited.
         [Theory, MemberData(nameof(All))]
         public void ViewMonth_ListsAndEditsAPrescription(Type type)

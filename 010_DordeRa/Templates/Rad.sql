@@ -53,6 +53,8 @@ CREATE TABLE PresDetail(pid INT, SID INT, MP INT, MS INT, MR INT, MI INT, OrganI
   ID COUNTER CONSTRAINT PresDetail_PK_ID PRIMARY KEY, TestResult TEXT(10));
 
 -- Service groups and services of each kind (gid groups; one row per insurer and service; codeType 1 the new book, 0 the old).
+-- A new-book service has a row for each of 104, 105, 109 and 103 (UpdateRad4, UpdateLab4, Update18's RVU3 rows), so has the old-book
+-- lab one (UpdateLab1); UpdateRad1 sends none of its rows and no step writes old physiotherapy rows, so those two stay Niroo's.
 CREATE TABLE radService(gid INT, gname TEXT(100), flag BIT, groupStatus INT);
 INSERT INTO radService VALUES(11, 'رادیوگرافی', True, 0);
 INSERT INTO radService VALUES(12, 'سونوگرافی', True, 0);
@@ -67,9 +69,15 @@ INSERT INTO radServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz
 INSERT INTO radServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
   VALUES(3, 11, '0000700105', 103, 'رادیوگرافی جمجمه', True, False, 1, 0, 0, False, 1.2, 2.5, 0, True);
 INSERT INTO radServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(7, 11, '0700105', 109, 'رادیوگرافی جمجمه', True, False, 1, 0, 0, False, 1.2, 2.5, 0, True);
+INSERT INTO radServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
   VALUES(4, 12, '0700805', 104, 'سونوگرافی کبد', True, False, 1, 0, 0, False, 3, 2, 0, True);
 INSERT INTO radServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
   VALUES(5, 12, '0000700805', 103, 'سونوگرافی کبد', True, False, 1, 0, 0, False, 3, 2, 0, True);
+INSERT INTO radServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(8, 12, '0700805', 105, 'سونوگرافی کبد', True, False, 1, 0, 0, False, 3, 2, 0, True);
+INSERT INTO radServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(9, 12, '0700805', 109, 'سونوگرافی کبد', True, False, 1, 0, 0, False, 3, 2, 0, True);
 INSERT INTO radServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, priceD, priceND, priceKH, codeType, price, franshiz, star, RVU3)
   VALUES(6, 11, '0701005', 104, 'رادیوگرافی قفسه سینه', True, False, 45000, 60000, 75000, 0, 0, 0, False, True);
 CREATE TABLE labService(gid INT, gname TEXT(100), flag BIT, groupStatus INT);
@@ -83,9 +91,25 @@ INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz
 INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
   VALUES(2, 1, '0000800005', 103, 'قند خون ناشتا', True, False, 1, 0, 0, False, 0.5, 1.8, 0, True);
 INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(5, 1, '0800005', 105, 'قند خون ناشتا', True, False, 1, 0, 0, False, 0.5, 1.8, 0, True);
+INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(6, 1, '0800005', 109, 'قند خون ناشتا', True, False, 1, 0, 0, False, 0.5, 1.8, 0, True);
+INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
   VALUES(3, 2, '0800505', 104, 'شمارش کامل خون', True, False, 1, 0, 0, False, 0.7, 2.5, 0, True);
+INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(7, 2, '0800505', 105, 'شمارش کامل خون', True, False, 1, 0, 0, False, 0.7, 2.5, 0, True);
+INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(8, 2, '0800505', 109, 'شمارش کامل خون', True, False, 1, 0, 0, False, 0.7, 2.5, 0, True);
+INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(9, 2, '0000800505', 103, 'شمارش کامل خون', True, False, 1, 0, 0, False, 0.7, 2.5, 0, True);
 INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, priceD, priceND, priceKH, codeType, price, franshiz, star, RVU3)
   VALUES(4, 1, '0801005', 104, 'قند خون ناشتا', True, False, 25000, 30000, 40000, 0, 0, 0, False, True);
+INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, priceD, priceND, priceKH, codeType, price, franshiz, star, RVU3)
+  VALUES(10, 1, '0801005', 105, 'قند خون ناشتا', True, False, 25000, 30000, 40000, 0, 0, 0, False, True);
+INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, priceD, priceND, priceKH, codeType, price, franshiz, star, RVU3)
+  VALUES(11, 1, '0801005', 109, 'قند خون ناشتا', True, False, 25000, 30000, 40000, 0, 0, 0, False, True);
+INSERT INTO labServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, priceD, priceND, priceKH, codeType, price, franshiz, star, RVU3)
+  VALUES(12, 1, '0000801005', 103, 'قند خون ناشتا', True, False, 25000, 30000, 40000, 0, 0, 0, False, True);
 CREATE TABLE phyService(gid INT, gname TEXT(100), flag BIT, groupStatus INT);
 INSERT INTO phyService VALUES(1, 'فیزیوتراپی', True, 0);
 CREATE TABLE phyServiceDetail(sid INT, gid INT, scode TEXT(20), insuranceType INT, sname TEXT(255), scomment TEXT(255), flag BIT,
@@ -95,6 +119,10 @@ INSERT INTO phyServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz
   VALUES(1, 1, '0901105', 104, 'فیزیوتراپی هر جلسه', True, False, 1, 0, 0, False, 0.6, 1.1, 0, True);
 INSERT INTO phyServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
   VALUES(2, 1, '0000901105', 103, 'فیزیوتراپی هر جلسه', True, False, 1, 0, 0, False, 0.6, 1.1, 0, True);
+INSERT INTO phyServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(4, 1, '0901105', 105, 'فیزیوتراپی هر جلسه', True, False, 1, 0, 0, False, 0.6, 1.1, 0, True);
+INSERT INTO phyServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, codeType, price, franshiz, star, prfK, tecK, ansK, RVU3)
+  VALUES(5, 1, '0901105', 109, 'فیزیوتراپی هر جلسه', True, False, 1, 0, 0, False, 0.6, 1.1, 0, True);
 INSERT INTO phyServiceDetail(sid, gid, scode, insuranceType, sname, flag, janbaz, priceD, priceND, priceKH, codeType, price, franshiz, star, RVU3)
   VALUES(3, 1, '0901205', 104, 'فیزیوتراپی (تعرفه قدیم)', True, False, 50000, 60000, 70000, 0, 0, 0, False, True);
 
