@@ -124,6 +124,32 @@ namespace Suite.Tests
             Assert.Equal(3000000, Convert.ToInt32(Scalar("SELECT MP FROM PresDetail")));
         }
 
+        // A Naft (106) prescription with Update59's visit 90000 and amalgam 229826, priced by their price groups.
+        [Fact]
+        public void NewPrescription_Naft_SavesVisitAndAmalgam()
+        {
+            Start();
+            When<frmPrescription>(f =>
+            {
+                Patient(f, 106, "1234567890");
+                When<frmServiceDetail>(d =>
+                {
+                    foreach (string code in new[] { "90000", "229826" })
+                    {
+                        F<TextBox>(d, "dtxtCode").Text = code;
+                        Call(d, "dtxtServiceCode_Leave");
+                        Click(d, "btnSave");
+                    }
+                    Click(d, "btnSavePrescription");
+                });
+                Click(f, "btnAddService");
+            });
+            Run(MedicalEvents.NewPrescription);
+            Assert.True(Database.Query(MedicalVars.dataConnectionString, "SELECT CStr(P.PT) + ' ' + S.scode + ' ' + CStr(D.MP) + ' ' + CStr(D.MS) " +
+                "FROM (Prescription P INNER JOIN PresDetail D ON P.id = D.id) INNER JOIN ServiceDetail2 S ON D.sid = S.sid ORDER BY S.sid", out DataTable t));
+            Assert.Equal("106 90000 220000 0|106 229826 680000 0", string.Join("|", t.Rows.Cast<DataRow>().Select(r => r[0])));
+        }
+
         // The prescription form with its parameters on: the birth date box on the data-entry page, and the default
         // Salamat visit put on a new Salamat prescription before its first service.
         [Fact]

@@ -61,6 +61,8 @@ INSERT INTO Service(id, name, Flag, uflag, b104, b105, b103, b106, TaminSalamat1
 INSERT INTO Service(id, name, Flag, uflag, b104, b105, b103, b106, TaminSalamat1400) VALUES(2, 'ترمیمی', '1', True, True, True, True, True, True);
 INSERT INTO Service(id, name, Flag, uflag, b104, b105, b103, b106, TaminSalamat1400) VALUES(3, 'جراحی', '1', True, True, True, True, True, True);
 INSERT INTO Service(id, name, Flag, uflag, b104, b105, b103, b106, TaminSalamat1400) VALUES(51, 'ویزیت', '1', True, True, True, True, True, True);
+-- Update59's amalgam group of Naft (106) only; TaminSalamat1400 (Update103) is set on groups 1 and 51 alone.
+INSERT INTO Service(id, name, Flag, uflag, b104, b105, b103, b106, TaminSalamat1400) VALUES(63, 'آمالگام', '1', True, False, False, False, True, False);
 CREATE TABLE ServiceDetail(id NVARCHAR(10), name TEXT(255), serviceid INT, k INT, Price1 INT, Price2 INT, uflag BIT,
   ServiceType NVARCHAR(2));
 INSERT INTO ServiceDetail VALUES('101', 'معاینه', 1, 10, 0, 0, True, 'K');
@@ -76,6 +78,10 @@ INSERT INTO priceGroup VALUES(3, 'کشیدن دندان', '', 0, 0, 0, True, Tru
 INSERT INTO priceGroup VALUES(10, 'ویزیت عمومی', '', 0, 233000, 233000, False, True, 105, False, 0, 0, 0, 0);
 INSERT INTO priceGroup VALUES(20, 'ویزیت متخصص', '', 0, 290000, 290000, False, True, 105, False, 0, 0, 0, 0);
 INSERT INTO priceGroup VALUES(1020, 'معاینه متخصص', '', 0, 2000000, 2000000, False, True, 105, False, 0, 0, 0, 0);
+-- Naft (106) price groups of Update59 at its fixed prices (no later step reprices them); Version1400 0 by Update103,
+-- KPrf/KTec (Update103) and KMat/KTec_For_Mat (Update105) left empty.
+INSERT INTO priceGroup VALUES(2010, 'ویزیت', '', 0, 220000, 220000, False, True, 106, False, NULL, NULL, NULL, NULL);
+INSERT INTO priceGroup VALUES(2020, 'آمالگام یک سطحی', '2298', 0, 680000, 680000, False, True, 106, False, NULL, NULL, NULL, NULL);
 CREATE TABLE ServiceDetail2(sid INT CONSTRAINT ServiceDetail2PK PRIMARY KEY, gid INT, scode TEXT(20), insuranceType INT,
   sname TEXT(255), sprice INT, franshizP INT, franshizM INT, K INT, basedOnK BIT, flag BIT, consumable INT,
   ServiceSpecial NVARCHAR(50), priceTotal INT, priceSick INT, janbazService BIT, fk_groupPrice INT, Soldier BIT, visitType INT,
@@ -93,6 +99,13 @@ INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, flag, consumab
 -- The Salamat visit of Update14, priced from group 10 (Update37) and named by Update42.
 INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, flag, consumable, janbazService, fk_groupPrice, Soldier, Version1400, basedOnK)
   VALUES(6, 51, '000995', 105, 'ویزیت دندانپزشک', True, 0, False, 10, False, False, False);
+-- Naft (106) services of Update59: the visit 90000 (group 51, price group 2010) and the one-surface amalgam of tooth 6
+-- upper left, 229826 (group 63, price group 2020); AddIn9904/DeleteIn9904 0 by Update97, Version1400 0 by Update103,
+-- NirooNewGraphi 0 by Update109.
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, flag, consumable, ServiceSpecial, janbazService, fk_groupPrice, Soldier, AddIn9904, DeleteIn9904, Version1400, NirooNewGraphi, basedOnK)
+  VALUES(7, 51, '90000', 106, 'ویزیت', True, 0, '', False, 2010, False, False, False, False, False, False);
+INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, flag, consumable, ServiceSpecial, janbazService, fk_groupPrice, Soldier, AddIn9904, DeleteIn9904, Version1400, NirooNewGraphi, basedOnK)
+  VALUES(8, 63, '229826', 106, '6 بالا چپ 1 سطحی', True, 0, '', False, 2020, False, False, False, False, False, False);
 
 CREATE TABLE AdvancedPrice(ID INT CONSTRAINT AdvPricePK PRIMARY KEY, serviceCode INT, doctorCode INT, insuranceCode INT,
   incrementPercent INT);
