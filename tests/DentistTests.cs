@@ -102,39 +102,16 @@ namespace Suite.Tests
             F<DateBox>(f, "dateRD").SetDate("020512");
         }
 
-        // Job 1: a new prescription typed into the form, one service priced and saved, then printed.
-        [Fact]
-        public void NewPrescription_SavesPatientAndPricedService()
+        // A new prescription of the insurer typed into the form, its services typed into frmServiceDetail, priced and saved.
+        static void TypePrescription(int insurer, params string[] codes)
         {
             Start();
             When<frmPrescription>(f =>
             {
-                Patient(f, 104, "1234567890");
+                Patient(f, insurer, "1234567890");
                 When<frmServiceDetail>(d =>
                 {
-                    F<TextBox>(d, "dtxtCode").Text = "40201";
-                    Call(d, "dtxtServiceCode_Leave");
-                    Click(d, "btnSave");
-                    Click(d, "btnSavePrescription");
-                });
-                Click(f, "btnAddService");
-            });
-            Run(MedicalEvents.NewPrescription);
-            Assert.Equal("1234567890", Scalar("SELECT SN FROM Prescription WHERE NE='علی' AND NN=3 AND PC=51234"));
-            Assert.Equal(3000000, Convert.ToInt32(Scalar("SELECT MP FROM PresDetail")));
-        }
-
-        // A Naft (106) prescription with Update59's visit 90000 and amalgam 229826, priced by their price groups.
-        [Fact]
-        public void NewPrescription_Naft_SavesVisitAndAmalgam()
-        {
-            Start();
-            When<frmPrescription>(f =>
-            {
-                Patient(f, 106, "1234567890");
-                When<frmServiceDetail>(d =>
-                {
-                    foreach (string code in new[] { "90000", "229826" })
+                    foreach (string code in codes)
                     {
                         F<TextBox>(d, "dtxtCode").Text = code;
                         Call(d, "dtxtServiceCode_Leave");
@@ -145,6 +122,22 @@ namespace Suite.Tests
                 Click(f, "btnAddService");
             });
             Run(MedicalEvents.NewPrescription);
+        }
+
+        // Job 1: a new prescription typed into the form, one service priced and saved, then printed.
+        [Fact]
+        public void NewPrescription_SavesPatientAndPricedService()
+        {
+            TypePrescription(104, "40201");
+            Assert.Equal("1234567890", Scalar("SELECT SN FROM Prescription WHERE NE='علی' AND NN=3 AND PC=51234"));
+            Assert.Equal(3000000, Convert.ToInt32(Scalar("SELECT MP FROM PresDetail")));
+        }
+
+        // A Naft (106) prescription with Update59's visit 90000 and amalgam 229826, priced by their price groups.
+        [Fact]
+        public void NewPrescription_Naft_SavesVisitAndAmalgam()
+        {
+            TypePrescription(106, "90000", "229826");
             Assert.True(Database.Query(MedicalVars.dataConnectionString, "SELECT CStr(P.PT) + ' ' + S.scode + ' ' + CStr(D.MP) + ' ' + CStr(D.MS) " +
                 "FROM (Prescription P INNER JOIN PresDetail D ON P.id = D.id) INNER JOIN ServiceDetail2 S ON D.sid = S.sid ORDER BY S.sid", out DataTable t));
             Assert.Equal("106 90000 220000 0|106 229826 680000 0", string.Join("|", t.Rows.Cast<DataRow>().Select(r => r[0])));
