@@ -87,11 +87,11 @@ namespace Suite.Tests
         static string NewDir() { string d = Path.Combine(Path.GetTempPath(), "kout" + Guid.NewGuid().ToString("N")); Directory.CreateDirectory(d); return d; }
 
         /// <summary>Runs the output job (frmOutput, frmOutputStart, frmOutputResult) for one insurer and month of 1403, then makes the zip.</summary>
-        static string Output(int insurer, int month)
+        static string Output(int insurer, int month, bool staffMedicalPlan = false)
         {
             string dir = NewDir();
             Job(MedicalEvents.OutputFile,
-                On<frmOutputStart>(f => { F<NumberTextBox>(f, "ntxtYear").Value = 1403; F<ComboBox>(f, "cbInsurance").SelectedValue = insurer; F<ComboBox>(f, "cbMonth").SelectedIndex = month - 1; }),
+                On<frmOutputStart>(f => { F<NumberTextBox>(f, "ntxtYear").Value = 1403; F<ComboBox>(f, "cbInsurance").SelectedValue = insurer; F<ComboBox>(f, "cbMonth").SelectedIndex = month - 1; F<CheckBox>(f, "chkStaffMedicalPlan").Checked = staffMedicalPlan; }),
                 On<ObraLix.OutputForms.frmOutput>(f => { Click(f, "btnNext"); F<TextBox>(f, "txtPath").Text = dir; Click(f, "btnNext"); }),
                 On<frmOutputResult>(f => F<OutputReports>(f, "reports").ShowReport(f.listView1.Items.Count - 1), f => f.btnOpenFolder.Visible));
             return dir;
@@ -457,7 +457,7 @@ namespace Suite.Tests
         }
 
         // Job 1 under the Niroo staff health plan (customer M27931): the ticked box and its button put on the plan's visit;
-        // the prescription saves as a plan one and reopens with its services locked.
+        // the prescription saves as a plan one, goes to the plan's own Niroo output, and reopens with its services locked.
         [Fact]
         public void KianaStaffMedicalPlan_SavedAsPlanAndLocked()
         {
@@ -474,6 +474,7 @@ namespace Suite.Tests
                     Call(f, "btnStaffMedicalPlan_Click");
                     Call(f, "btnSave_Click");
                 }));
+                Assert.Contains("<SN>1040000002</SN>", File.ReadAllText(Path.Combine(Output(104, 3, true), "NIROOHAYE_MOSALLAH_1403_03/vis1.txt")));
             }
             finally { MedicalVars.customerID = customer; }
             Assert.Empty(messages);
