@@ -67,7 +67,7 @@ namespace RadMain
                 where += OutputDateWhere(insuranceCode, datePattern, datePatternTo);
                 // The specialty filter goes into the shared where clause, so it restricts both the
                 // prescription query and the detail query.
-                if (GlobalSettings.specialtySelectionForSalamatOutput != null)
+                if (insuranceCode == InsuranceType.Salamat && GlobalSettings.specialtySelectionForSalamatOutput != null)
                 {
                     where += $" AND IIF(ISNULL(Prescription.DoctorSpecialty),0,Prescription.DoctorSpecialty)={GlobalSettings.specialtySelectionForSalamatOutput} ";
                 }
