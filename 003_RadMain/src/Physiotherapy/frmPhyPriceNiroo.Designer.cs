@@ -118,7 +118,7 @@ namespace RadMain.Physiotherapy {
                 mtxtProfessionalKJanbaz._BackColor = mtxtTechnicalKJanbaz._BackColor = Color.Yellow;
 
                 mtxtProfessionalKJanbaz.Value = mtxtFranchiseTechnicalJanbaz.Value = KValue.JanbazProfessionalK;
-                mtxtTechnicalKJanbaz.Value = mtxtFranchiseTechnical4.Value = KValue.JanbazTechnicalK;
+                mtxtTechnicalKJanbaz.Value = KValue.JanbazTechnicalK;
             }
             chkJanbaz.CheckedChanged +=
                 new System.EventHandler(ChkJanbaz_CheckedChanged);
