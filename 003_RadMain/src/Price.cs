@@ -432,8 +432,8 @@ namespace RadMain
                     if (insuranceCode == (int)DordeRa.Activation.ActivationInsurer.Niroo &&
                         KValue.NirooLowWeakCalc)
                     {
-                        // GetKValueAdv always returns -1 for the P values, so the fixed per-unit
-                        // branch never runs and the percentage formula is always used.
+                        // A P value of -1 means not set, and then the percentage formula is used
+                        // instead of the fixed per-unit amount.
                         if (patientPercent == 30 && insProfP != -1)
                             serviceFranshize = PRF_Unit * insProfP;
                         else
@@ -553,10 +553,9 @@ namespace RadMain
                 {
                     DataRow dr = dt.Rows[0];
                     kTotalCost = Convert.ToInt32(dr["TotalCost"]);
-                    // The share columns are not used: both shares always come back as -1, the
-                    // value callers test for "not set".
-                    kInsShare = -1;
-                    kPatientShare = -1;
+                    // A null share column comes back as -1, the value callers test for "not set".
+                    kInsShare = dr.IsNull("InsShare") ? -1 : Convert.ToInt32(dr["InsShare"]);
+                    kPatientShare = dr.IsNull("PatientShare") ? -1 : Convert.ToInt32(dr["PatientShare"]);
                     // Under SEPAS with the NIROO private setting, a non-null
                     // TotalCostNirooPrivatePhy replaces TotalCost.
                     if (MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy &&
