@@ -120,15 +120,15 @@ namespace RadMain
                 int normalCount = 0;
                 int specialCount = 0;
 
-                int normalPrice = 0, specialPrice = 0;
+                long normalPrice = 0, specialPrice = 0;
 
-                int normalInsurancePrice = 0, specialInsurancePrice = 0;
+                long normalInsurancePrice = 0, specialInsurancePrice = 0;
 
-                int normalPatientShare = 0, specialPatientShare = 0;
+                long normalPatientShare = 0, specialPatientShare = 0;
 
 
                 // Sends one PresDetail query per prescription on the open connection. The price
-                // sums are int, so a month's total must fit in Int32.
+                // sums are long.
                 foreach (DataRow dr in dt.Rows)
                 {
                     int pid = Convert.ToInt32(dr["pid"]);
@@ -1157,11 +1157,13 @@ namespace RadMain
                 }
                 else
                 {
-                    // The default cover code has no case here, so reportPath stays null for any
-                    // code other than the three listed.
+                    // 09FM11305 and any unlisted code share the 09FM00402 template, matching the
+                    // title switch above.
                     switch (Parameters.SalamatCoverCode)
                     {
                         case RadMain.SalamatCover.CODE_09FM00402:
+                        case RadMain.SalamatCover.CODE_09FM11305:
+                        default:
                             reportPath = global::GalviLor.Reports.Salamat.CoverNew;
                             break;
                         case RadMain.SalamatCover.CODE_09FM11303:
