@@ -15,9 +15,9 @@ namespace RadMain
             {
                 List<String> cmdList = new List<string>();
 
-                // Its bool result is ignored, so a failed read of Center still leads to recording
-                // version 23.
-                ConvertKValue();
+                // A failed read of Center stops the update before version 23 is recorded.
+                if (ConvertKValue() == false)
+                    return false;
               
                 // The only command in this batch; the K-value conversion happens before it, in
                 // code.
