@@ -164,7 +164,7 @@ namespace RadMain
                                 }
                             }
                         }
-                        else
+                        else if (pageCountList.ContainsKey(oktp.ToString() + "0"))
                             cnt += pageCountList[oktp.ToString() + "0"];
 
                         ReportAdv.SalamatCover(ref _ReportList, outputData, 0, oktp, cnt);
@@ -177,10 +177,12 @@ namespace RadMain
                     {
                         foreach (KeyValuePair<int, string> kvp in outputData.groupList)
                         {
-                            // Unlike the K-separated branch above, there is no ContainsKey check
-                            // here. A group with no prescriptions makes the indexer throw.
-                            ReportAdv.SalamatCover(ref _ReportList, outputData, kvp.Key, 0, pageCountList["0" + kvp.Key.ToString()]);
-                            cnt += pageCountList["0" + kvp.Key.ToString()];
+                            // A group with no prescriptions has no key, so it is skipped here.
+                            if (pageCountList.ContainsKey("0" + kvp.Key.ToString()))
+                            {
+                                ReportAdv.SalamatCover(ref _ReportList, outputData, kvp.Key, 0, pageCountList["0" + kvp.Key.ToString()]);
+                                cnt += pageCountList["0" + kvp.Key.ToString()];
+                            }
                         }
                     }
                     else
@@ -189,13 +191,16 @@ namespace RadMain
                     ReportAdv.SalamatCover(ref _ReportList, outputData, 0, 0, cnt);
                 }
 
-                // Set only after all covers are written. Any failure leaves the previous value in
-                // place, which was true from MakeOutputFiles.
+                // Set only after all covers are written. Any failure sets it to false and shows
+                // an error message.
                 _Result_Report = true;
             }
             catch (Exception ex)
             {
                 Error.SaveToFile(ex, "Error 1411");
+                _Result_Report = false;
+                ThreadFunction.SetControlVisible(this, WaitForm, false);
+                ParizMessage.ShowOkMessage(@"خطای شماره 1411", ParizMessageIcon.Error, @"Error 1411");
             }
             finally
             {
@@ -806,15 +811,15 @@ namespace RadMain
                 cnt++;
 
                 string sw_data = "";
-                // Tamin, Salamat and Naft share this layout. PT keeps only its first three digits,
-                // so a PT value below 100 makes Substring throw.
+                // Tamin, Salamat and Naft share this layout. PT keeps at most its first three
+                // digits.
                 if (insuranceType != InsuranceType.Niroo &&
                     insuranceType != InsuranceType.Komiteh)
                     sw_data = "<X>\n<PH>\n<SQ>" + cnt +
                                     "</SQ><ND>" + ND +
                                     "</ND><RD>" + RD +
                                     "</RD>" + DTStr +
-                                    "<PT>" + PT.ToString().Substring(0,3) +
+                                    "<PT>" + (PT.ToString().Length > 3 ? PT.ToString().Substring(0,3) : PT.ToString()) +
                                     "</PT><SN>" + SN1 +
                                     "</SN>" + GR +
                                     "<CK>" + CK +
