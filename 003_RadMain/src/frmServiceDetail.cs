@@ -280,7 +280,7 @@ namespace RadMain
                     ntxtSerciceCount.Value = 1;
                 }
 
-                mtxtSickPrice.Value = sickPrice;
+                mtxtSickPrice.Value = IsSpecial ? 0 : sickPrice;
                 mtxtInsurancePrice.Value = insurerPrice;
                 mtxtTotalPrice.Value = totalPrice;
                 // The discount shown is the part of the tariff covered by neither the patient nor
@@ -414,7 +414,8 @@ namespace RadMain
             if (!CheckValidation())
                 return;
 
-            SaveService();
+            try { SaveService(); }
+            catch { return; }
             // The argument is true only when adding. In add mode the form stays open and is
             // cleared for the next service; in edit mode it closes.
             ParentForm.RefreshServiceDetail(ServiceKey == 0);
@@ -470,6 +471,7 @@ namespace RadMain
             {
                 BralaTix.Error.SaveToFile(ev, "Error 168");
                 ParizMessage.ShowOkMessage("خطای شماره 168", ParizMessageIcon.Error, "Error 168");
+                throw;
             }
         }
 
