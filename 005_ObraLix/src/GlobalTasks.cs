@@ -334,7 +334,7 @@ namespace ObraLix
                 // Codes 1051 to 1059 are treated as one family, so a repeat under any of them
                 // counts as a duplicate. 1050 itself is excluded by the strict lower bound and
                 // compared only with itself.
-                if (PT < 1050 || PT > 1059)
+                if (PT <= 1050 || PT > 1059)
                     sqlcmd = $"PT={PT}";
                 else
                     sqlcmd = "(PT>1050 and PT<=1059)";
