@@ -49,7 +49,8 @@ namespace ObraLix
                 // Dual rows are left out of the visit, referral and service files here. They are
                 // reported only in the dual list below, which selects from the full
                 // dtPrescription.
-                DataTable dt = dtPrescription.Select("IsDual IS NULL OR IsDual=false").CopyToDataTable();
+                DataRow[] nonDualRows = dtPrescription.Select("IsDual IS NULL OR IsDual=false");
+                DataTable dt = nonDualRows.Length > 0 ? nonDualRows.CopyToDataTable() : dtPrescription.Clone();
 
                 // The filter starts with "1=1" so either optional clause can be added with a
                 // leading AND. The visit set drops referral rows only when referrals are
