@@ -97,7 +97,7 @@ namespace ObraLix
                     #endregion
                     sanad++;
                     string SickName = (string)presRow["SN"];
-                    // A null NN becomes 0 here. The Salamat and Komiteh paths convert it directly,
+                    // A null NN becomes 0 here. The Salamat path converts it directly,
                     // without a null check.
                     int nsakhe = presRow.IsNull("NN") ? 0 : Convert.ToInt32(presRow["NN"]);
                     string persian_doc_date = (string)presRow["ND"];
@@ -414,7 +414,7 @@ namespace ObraLix
                     newRow["fullname"] = (string)presRow["fullname"];
                     newRow["SN"] = (string)presRow["SN"];
                     newRow["ND"] = (string)presRow["nd"];
-                    newRow["NN"] = Convert.ToInt32(presRow["NN"]);
+                    newRow["NN"] = presRow.IsNull("NN") ? 0 : Convert.ToInt32(presRow["NN"]);
                     string cardIndex;
                     if (presRow.IsNull("cardIndex"))
                         cardIndex = "";
