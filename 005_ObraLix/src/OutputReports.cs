@@ -64,9 +64,9 @@ namespace ObraLix
             // give "0103"; the year must have at least 3 digits, or Substring(2) throws.
             datePattern = reportYear.ToString().Substring(2) + reportMonth.ToString("D2");
             datePatternTo = reportYear.ToString().Substring(2) + reportMonthTo.ToString("D2");
-            // Advance mode is decided by the start month alone. For example, a year after 1400
-            // with a month earlier than Price1400StartMonth stays in the old mode.
-            if (reportYear >= 1400 && reportMonth >= Parameters.Price1400StartMonth)
+            // Advance mode starts at Price1400StartMonth of 1400 and covers every month of the
+            // years after 1400.
+            if (reportYear > 1400 || (reportYear == 1400 && reportMonth >= Parameters.Price1400StartMonth))
             {
                 advanceMode = true;
             }
@@ -354,9 +354,9 @@ namespace ObraLix
                             sarparastykhadamat = (int)singleSpecialtyIndex.specialty;
                         }
                     }
-                    // A second remap runs on the clinic value from either branch. For example,
-                    // base degree 5 gives 6 in the advance switch, and this switch then turns it
-                    // into 4. Base degree 2 gives 4, which then becomes 2.
+                    // A second remap runs only on the value from the old-mode branch; the advance
+                    // switch already gives the checkbox number.
+                    if (!advanceMode)
                     switch (sarparastykhadamat)
                     {
                         case 4:
@@ -669,6 +669,7 @@ namespace ObraLix
                             sarparastykhadamat = (int)singleSpecialtyIndex.specialty;
                         }
                     }
+                    if (!advanceMode)
                     switch (sarparastykhadamat)
                     {
                         case 4:
