@@ -1086,10 +1086,10 @@ namespace ObraLix
         }
 
         /// <summary>
-        /// Joins "14000", the month and "01" as text, then parses the whole as an int. For
-        /// single-digit months this gives an eight-digit number of the form year, month, day.
+        /// Joins "1400", the month as two digits and "01" as text, then parses the whole as an int.
+        /// This gives an eight-digit number of the form year, month, day.
         /// </summary>
-        internal static int Price1400StartDate { get { return int.Parse("14000" + Price1400StartMonth.ToString() + "01"); } }
+        internal static int Price1400StartDate { get { return int.Parse("1400" + Price1400StartMonth.ToString("00") + "01"); } }
 
         internal static int Price1401StartMonth
         {
@@ -1113,7 +1113,7 @@ namespace ObraLix
         /// <summary>
         /// Built the same way as Price1400StartDate, from Price1401StartMonth.
         /// </summary>
-        internal static int Price1401StartDate { get { return int.Parse("14010" + Price1401StartMonth.ToString() + "01"); } }
+        internal static int Price1401StartDate { get { return int.Parse("1401" + Price1401StartMonth.ToString("00") + "01"); } }
 
         internal static int Price1402StartMonth
         {
@@ -1137,7 +1137,7 @@ namespace ObraLix
         /// <summary>
         /// Built the same way as Price1400StartDate, from Price1402StartMonth.
         /// </summary>
-        internal static int Price1402StartDate { get { return int.Parse("14020" + Price1402StartMonth.ToString() + "01"); } }
+        internal static int Price1402StartDate { get { return int.Parse("1402" + Price1402StartMonth.ToString("00") + "01"); } }
       
 
         /// <summary>
