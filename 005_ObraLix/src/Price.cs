@@ -849,9 +849,9 @@ namespace ObraLix
                                 int totalCostProfessional13, insProfessional13, patientProfessional13;
                                 int totalCostCalculable13, insCalculable13, patientCalculable13;
                                 bool isCharp = !serviceRow.IsNull("sharp") && Convert.ToBoolean(serviceRow["sharp"]);
-                                // GetKValueAdv return values are ignored. A missing or duplicate K
-                                // row leaves its outputs at zero, so that component is priced at
-                                // zero.
+                                // Outside the plain branch, GetKValueAdv return values are ignored.
+                                // A missing or duplicate K row there leaves its outputs at zero, so
+                                // that component is priced at zero.
                                 if (insuranceCode == 104 && Parameters.CalcPrfGovernment_TecPublicPara)
                                 {
                                     GetKValueAdv(calcYearVersion, UpdatePrice.VisitPriceType.Government, 1, 0, out totalCostProfessional, out insProfessional, out patientProfessional);
@@ -871,8 +871,10 @@ namespace ObraLix
                                 }
                                 else
                                 {
-                                    GetKValueAdv(calcYearVersion, priceType, 1, 0, out totalCostProfessional, out insProfessional, out patientProfessional);
-                                    GetKValueAdv(calcYearVersion, priceType, 2, -1, out totalCostCalculable, out insCalculable, out patientCalculable);
+                                    if (!GetKValueAdv(calcYearVersion, priceType, 1, 0, out totalCostProfessional, out insProfessional, out patientProfessional))
+                                        return false;
+                                    if (!GetKValueAdv(calcYearVersion, priceType, 2, -1, out totalCostCalculable, out insCalculable, out patientCalculable))
+                                        return false;
                                 }
 
                                 if (priceType == UpdatePrice.VisitPriceType.Government)
