@@ -166,9 +166,8 @@ namespace ObraLix.Price96
                     {
                         doctorPC = Convert.ToInt32(row["ID"]);
                         specialty = Convert.ToInt32(row["specialty"]);
-                        // Unlike the Doctor loop, a null FullTime here makes Convert.ToInt32
-                        // return 0.
-                        fullTime = Convert.ToInt32(row["FullTime"]);
+                        // As in the Doctor loop, a null FullTime counts as 0.
+                        fullTime = row.IsNull("FullTime") ? 0 : Convert.ToInt32(row["FullTime"]);
                         GetVisitCost(specialty, fullTime, out cost, out insuranceShare);
                         sql = string.Format(@"UPDATE VisitGroup SET TaminVisitTotal={0}, TaminVisitFranshiz={1}, 
                         KhadamatVisitTotal={0}, KhadamatVisitFranshiz={1},
