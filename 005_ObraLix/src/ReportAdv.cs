@@ -747,6 +747,14 @@ namespace ObraLix
                 ParizMessage.ShowOkMessage("خطای شماره 428", ParizMessageIcon.Error, "Error 428");
                 return false;
             }
+            finally
+            {
+                try
+                {
+                    dbCon.Close();
+                }
+                catch { }
+            }
         }
 
         /// <summary>
@@ -1127,6 +1135,14 @@ namespace ObraLix
                 ParizMessage.ShowOkMessage("خطای شماره 428", ParizMessageIcon.Error, "Error 428");
                 return false;
             }
+            finally
+            {
+                try
+                {
+                    dbCon.Close();
+                }
+                catch { }
+            }
         }
 
         /// <summary>
@@ -1339,7 +1355,7 @@ namespace ObraLix
             }
             catch (Exception ex)
             {
-                // The connection is closed only on the error path. A failure while closing is
+                // The connection is closed here before the error is reported. A failure while closing is
                 // ignored so the original error is still logged and shown.
                 try
                 {
@@ -1350,6 +1366,14 @@ namespace ObraLix
                 ReportAdv.CloseWaitForm();
                 ParizMessage.ShowOkMessage("خطای شماره 428", ParizMessageIcon.Error, "Error 428");
                 return false;
+            }
+            finally
+            {
+                try
+                {
+                    dbCon.Close();
+                }
+                catch { }
             }
         }
         
