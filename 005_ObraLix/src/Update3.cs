@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Data;
+using System.Globalization;
 using DordeRa;
 using System.Collections;
 using BralaTix;
@@ -99,10 +100,10 @@ namespace ObraLix
                                 sname,
                                 scomment,
                                 sprice,
-                                f1,
+                                f1.ToString(CultureInfo.InvariantCulture),
                                 (int)(sprice*f1*0.01),
-                                kd,
-                                kj, kb,
+                                kd.ToString(CultureInfo.InvariantCulture),
+                                kj.ToString(CultureInfo.InvariantCulture), kb.ToString(CultureInfo.InvariantCulture),
                                 bookcode,
                                 oldsid,
                                 true
@@ -126,10 +127,10 @@ namespace ObraLix
                                 sname,
                                 scomment,
                                 sprice,
-                                f2,
+                                f2.ToString(CultureInfo.InvariantCulture),
                                 (int)(sprice*f2*0.01),
-                                kd,
-                                kj, kb,
+                                kd.ToString(CultureInfo.InvariantCulture),
+                                kj.ToString(CultureInfo.InvariantCulture), kb.ToString(CultureInfo.InvariantCulture),
                                 bookcode,
                                 oldsid,
                                 true
@@ -153,10 +154,10 @@ namespace ObraLix
                                 sname,
                                 scomment,
                                 sprice,
-                                f3,
+                                f3.ToString(CultureInfo.InvariantCulture),
                                 (int)(sprice*f3*0.01),
-                                kd,
-                                kj, kb,
+                                kd.ToString(CultureInfo.InvariantCulture),
+                                kj.ToString(CultureInfo.InvariantCulture), kb.ToString(CultureInfo.InvariantCulture),
                                 bookcode,
                                 oldsid,
                                 true
