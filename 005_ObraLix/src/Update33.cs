@@ -1,6 +1,7 @@
 using BralaTix;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace ObraLix
 {
@@ -60,13 +61,13 @@ namespace ObraLix
         }
 
         /// <summary>
-        /// prfK and tecK are placed into the SQL with the current culture's ToString. In a culture
-        /// that uses a comma as the decimal mark, 2.5 becomes "2,5" and shifts the VALUES list.
+        /// prfK and tecK are placed into the SQL with the invariant culture's ToString, so the
+        /// decimal mark is always a dot and the VALUES list keeps its shape.
         /// </summary>
         private static void AddBloodCode(ref List<string> cmdList, int serviceID, string serviceCode, string serviceName, double prfK, double tecK)
         {
             cmdList.Add($@"insert into ServiceDetail2(sid,gid,scode,insurancetype,sname,sprice,franshizP,franshizM,flag,codeType,prfK,tecK,ansK,IsSurgery)
-                VALUES({serviceID},25,'{serviceCode}',104,'{serviceName}',0,0,0,1,1,{prfK},{tecK},0,0)");
+                VALUES({serviceID},25,'{serviceCode}',104,'{serviceName}',0,0,0,1,1,{prfK.ToString(CultureInfo.InvariantCulture)},{tecK.ToString(CultureInfo.InvariantCulture)},0,0)");
         }
     }
 }
