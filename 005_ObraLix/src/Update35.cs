@@ -68,13 +68,13 @@ namespace ObraLix
         }
 
         /// <summary>
-        /// prfK and tecK are formatted with the current culture, as in the blood code helper. The
+        /// prfK and tecK are formatted with the invariant culture so the decimal point is a dot. The
         /// names contain no single quotes, which the unescaped insert relies on.
         /// </summary>
         private static void AddServiceCode(ref List<string> cmdList, int serviceID, string serviceCode, string serviceName, double prfK, double tecK, int insurer)
         {
             cmdList.Add($@"insert into ServiceDetail2(sid,gid,scode,insurancetype,sname,sprice,franshizP,franshizM,flag,codeType,prfK,tecK,ansK,IsSurgery)
-                VALUES({serviceID},26,'{serviceCode}',{insurer},'{serviceName}',0,0,0,1,1,{prfK},{tecK},0,0)");
+                VALUES({serviceID},26,'{serviceCode}',{insurer},'{serviceName}',0,0,0,1,1,{prfK.ToString(System.Globalization.CultureInfo.InvariantCulture)},{tecK.ToString(System.Globalization.CultureInfo.InvariantCulture)},0,0)");
         }
     }
 }
