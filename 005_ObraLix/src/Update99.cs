@@ -54,9 +54,9 @@ namespace ObraLix
         /// </summary>
         private static void AddService(ref List<string> cmdList, int serviceID, string serviceCode, string serviceName, int gid, int insuranceCode, double prfk, double tecK)
         {
-            // The coefficients are formatted with the current culture, so a culture with a decimal
-            // comma would put a comma into the VALUES list.
-            cmdList.Add(string.Format(
+            // The coefficients are formatted with the invariant culture, so the VALUES list always
+            // uses a period as the decimal separator.
+            cmdList.Add(string.Format(System.Globalization.CultureInfo.InvariantCulture,
 @"insert into ServiceDetail2(sid,gid,scode,insurancetype,sname,sprice,franshizP,franshizM,flag,codeType,prfK,tecK,ansK,IsSurgery,RVU3,sharp)
                 VALUES({0},{1},'{2}',{3},'{4}',0,0,0,1,1,{5},{6},0,0,true,1)",
                 serviceID,
