@@ -78,7 +78,7 @@ namespace ObraLix
             {
                 // The designer starts this field at long.MinValue, so an untouched field fails
                 // this check.
-                if (this.ntxtDoctorID.Value <= 0)
+                if (this.ntxtDoctorID.Value <= 0 || this.ntxtDoctorID.Value > int.MaxValue)
                 {
                     ParizMessage.ShowOkMessage("شماره نظام پزشكي را وارد نمایید!", ParizMessageIcon.Warning, "فعال سازي");
                     this.ntxtDoctorID.Focus();
@@ -105,8 +105,8 @@ namespace ObraLix
             }
             if (gbDoctor.Visible)
             {
-                // The designer allows up to 14 digits. A value above int.MaxValue makes
-                // Convert.ToInt32 throw OverflowException.
+                // The designer allows up to 14 digits. A value above int.MaxValue is rejected
+                // by the validation above, so Convert.ToInt32 does not overflow here.
                 _doctor_id = Convert.ToInt32(this.ntxtDoctorID.Value);
                 _doctor_group = Convert.ToInt32(this.cbDoctorGroup.SelectedValue);
             }
