@@ -161,7 +161,7 @@ namespace ObraLix
 
                 // The sub-insurer list of 105; outside clinic mode only those marked for doctors
                 // are shown.
-                string sqlstr = string.Format("select ID,SubInsurerName AS bname from insurance {0} and ID>1050 and ID<1059 order by SortIndex", wherestr);
+                string sqlstr = string.Format("select ID,SubInsurerName AS bname from insurance {0} and ID>=1050 and ID<=1059 order by SortIndex", wherestr);
                
                
 
@@ -365,7 +365,7 @@ namespace ObraLix
                        // cbInsurance2; index 0 there is the "all" row and matches the whole range.
                        case 105 :
                            if (cbInsurance2.SelectedIndex == 0)
-                               wherestr += " (Prescription.PT>1050 and Prescription.PT<1059) ";
+                               wherestr += " (Prescription.PT>=1050 and Prescription.PT<=1059) ";
                            else
                            {
                                int bid2 = Convert.ToInt32(cbInsurance2.SelectedValue);
