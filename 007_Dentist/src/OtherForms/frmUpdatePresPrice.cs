@@ -89,6 +89,8 @@ namespace Dentist.OtherForms
 			DataTable dt;
 			if (!this.CheckValidation(out dt))
 				return;
+			if (!this.CreateBackup())
+				return;
 			this.UpdateSelectedPrice(dt);
 		}
 
