@@ -92,10 +92,10 @@ namespace Dentist.OutputForms
 
             foreach (string item in d)
             {
-                // Each saved key must exist in lstAllSortMode, or the lookup throws; "PC" saved
-                // under a clinic setup fails once isClinic is false. A key repeated in the setting
-                // makes Add throw.
-                AddToList(item, lstAllSortMode[item], true);
+                // Saved keys missing from lstAllSortMode, such as "PC" saved under a clinic setup
+                // once isClinic is false, and keys repeated in the setting are skipped.
+                if (lstAllSortMode.ContainsKey(item) && !lstOuputSort.ContainsKey(item))
+                    AddToList(item, lstAllSortMode[item], true);
             }
 
             // Keys left out of the saved order are added unselected after the selected ones, so
