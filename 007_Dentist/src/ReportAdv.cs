@@ -416,6 +416,11 @@ namespace Dentist
                     ParizMessage.ShowOkMessage("خطای شماره 428", ParizMessageIcon.Error, "Error 428");
                     return false;
                 }
+                finally
+                {
+                    if (Cnn != null)
+                        Cnn.Close();
+                }
             }
         }
 
@@ -637,6 +642,11 @@ namespace Dentist
                 ParizMessage.ShowOkMessage("خطای شماره 428", ParizMessageIcon.Error, "Error 428");
                 return false;
             }
+            finally
+            {
+                if (Cnn != null)
+                    Cnn.Close();
+            }
         }
 
 
@@ -756,6 +766,11 @@ namespace Dentist
             catch
             {
                 return false;
+            }
+            finally
+            {
+                if (Cnn != null)
+                    Cnn.Close();
             }
         }
 
@@ -933,6 +948,11 @@ namespace Dentist
             catch
             {
                 return false;
+            }
+            finally
+            {
+                if (Cnn != null)
+                    Cnn.Close();
             }
         }
 
