@@ -44,7 +44,7 @@ namespace Dentist
                     // The refresh prompt is shown if either insurer group was updated.
                     if (ret1 || ret2)
                     {
-                        UpdatePrice.UpdateYearPrice.ShowRefreshPrice(Dentist.UpdatePrice.CalculateYear.Year99);
+                        UpdatePrice.UpdateYearPrice.ShowRefreshPrice(Dentist.UpdatePrice.CalculateYear.Year99Dey);
                     }
                 }
                 catch (Exception ex)
