@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 namespace Dentist
 {
     static class Update103
@@ -416,7 +417,7 @@ namespace Dentist
         /// </summary>
         private static string GetCommandTextForPriceGroup(int gid, int insurerCode, string gname, string gcomment, double kPrf, double kTec)
         {
-            return string.Format(
+            return string.Format(CultureInfo.InvariantCulture,
                 @"INSERT INTO priceGroup(gid,insurerCode,gname,gcomment,k,governmentPrice,privatePrice,basedOnK,flag,Version1400,KPrf,KTec) 
                 VALUES({0},{1},'{2}','{3}',0,0,0,1,1,1,{4},{5})", gid + (insurerCode == 103 ? 100 : 0), insurerCode, gname, gcomment, kPrf, kTec);
         }
