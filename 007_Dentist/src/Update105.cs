@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using BralaTix;
 using DordeRa;
 
@@ -32,41 +33,41 @@ namespace Dentist
 
                 // The gids are paired, 14xx with 15xx, and both gids in a pair always get the same
                 // coefficient.
-                lstCommand.Add(string.Format("UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1401, 1501, 2.63));
+                lstCommand.Add(string.Format(CultureInfo.InvariantCulture, "UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1401, 1501, 2.63));
 
                 lstCommand.Add(string.Format("UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1402, 1502, 3));
 
                 lstCommand.Add(string.Format("UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1403, 1503, 3));
 
-                lstCommand.Add(string.Format("UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1404, 1504, 2.45));
+                lstCommand.Add(string.Format(CultureInfo.InvariantCulture, "UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1404, 1504, 2.45));
 
-                lstCommand.Add(string.Format("UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1405, 1505, 6.69));
+                lstCommand.Add(string.Format(CultureInfo.InvariantCulture, "UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1405, 1505, 6.69));
 
                 // This is the only group that also sets KTec_For_Mat. In every other row it is
                 // left unset by this step.
-                lstCommand.Add(string.Format("UPDATE priceGroup SET KMat={2}, KTec_For_Mat={3} WHERE gid in ({0},{1})", 1406, 1506, 4.6, 5));
+                lstCommand.Add(string.Format(CultureInfo.InvariantCulture, "UPDATE priceGroup SET KMat={2}, KTec_For_Mat={3} WHERE gid in ({0},{1})", 1406, 1506, 4.6, 5));
 
-                lstCommand.Add(string.Format("UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1407, 1507, 4.55));
+                lstCommand.Add(string.Format(CultureInfo.InvariantCulture, "UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1407, 1507, 4.55));
 
-                lstCommand.Add(string.Format("UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1408, 1508, 5.74));
+                lstCommand.Add(string.Format(CultureInfo.InvariantCulture, "UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1408, 1508, 5.74));
 
-                lstCommand.Add(string.Format("UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1409, 1509, 8.02));
+                lstCommand.Add(string.Format(CultureInfo.InvariantCulture, "UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1409, 1509, 8.02));
 
-                lstCommand.Add(string.Format("UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1410, 1510, 6.69));
+                lstCommand.Add(string.Format(CultureInfo.InvariantCulture, "UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1410, 1510, 6.69));
 
-                lstCommand.Add(string.Format("UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1411, 1511, 8.11));
+                lstCommand.Add(string.Format(CultureInfo.InvariantCulture, "UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1411, 1511, 8.11));
 
-                lstCommand.Add(string.Format("UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1412, 1512, 9.13));
+                lstCommand.Add(string.Format(CultureInfo.InvariantCulture, "UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1412, 1512, 9.13));
 
-                lstCommand.Add(string.Format("UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1413, 1513, 6.69));
+                lstCommand.Add(string.Format(CultureInfo.InvariantCulture, "UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1413, 1513, 6.69));
 
-                lstCommand.Add(string.Format("UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1414, 1514, 8.11));
+                lstCommand.Add(string.Format(CultureInfo.InvariantCulture, "UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1414, 1514, 8.11));
 
-                lstCommand.Add(string.Format("UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1415, 1515, 9.13));
+                lstCommand.Add(string.Format(CultureInfo.InvariantCulture, "UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1415, 1515, 9.13));
 
-                lstCommand.Add(string.Format("UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1416, 1516, 1.99));
+                lstCommand.Add(string.Format(CultureInfo.InvariantCulture, "UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1416, 1516, 1.99));
 
-                lstCommand.Add(string.Format("UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1417, 1517, 5.81));
+                lstCommand.Add(string.Format(CultureInfo.InvariantCulture, "UPDATE priceGroup SET KMat={2} WHERE gid in ({0},{1})", 1417, 1517, 5.81));
 
                 // Adds one row per price type code, 0 to 3, with IDs 27 to 30. Each row has the
                 // same consumables fee of 181000. The Persian text goes inside quotes, so it must
