@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using BralaTix;
 using DordeRa;
@@ -60,8 +61,8 @@ namespace Dentist
 
         /// <summary>
         /// gid is given as the insurer 105 id. For insurer 103 the stored id is gid + 100, for
-        /// example 1418 becomes 1518. The coefficients are formatted with the current culture, so a
-        /// culture that uses a comma as the decimal separator would change the SQL text.
+        /// example 1418 becomes 1518. The coefficients are formatted with the invariant culture, so
+        /// the SQL text always uses a dot as the decimal separator.
         /// </summary>
         static string GetCommandTextForPriceGroup(
             int gid,
@@ -72,7 +73,7 @@ namespace Dentist
             double kTec,
             double kMat)
         {
-            string txt = string.Format(
+            string txt = string.Format(CultureInfo.InvariantCulture,
               @"INSERT INTO priceGroup(gid,insurerCode,gname,gcomment,k,governmentPrice,privatePrice,basedOnK,flag,Version1400,KPrf,KTec,KMat) 
                 VALUES({0},{1},'{2}','{3}',0,0,0,1,1,1,{4},{5},{6})"
               , gid + (insurerCode == 103 ? 100 : 0), insurerCode, gname, gcomment, kPrf, kTec, kMat);
