@@ -477,7 +477,7 @@ namespace Dentist
             lstCommand.Add(Add_To_TbNirooCostGroup(CostVersion, 82, 3690368, 5535552));
             lstCommand.Add(Add_To_TbNirooCostGroup(CostVersion, 83, 0, 8838547));
             lstCommand.Add(Add_To_TbNirooCostGroup(CostVersion, 84, 0, 7256140));
-            lstCommand.Add(Add_To_TbNirooCostGroup(CostVersion, 85, 4074700, 3026300));
+            lstCommand.Add(Add_To_TbNirooCostGroup(CostVersion, 85, 3026300, 4074700));
             lstCommand.Add(Add_To_TbNirooCostGroup(CostVersion, 86, 6756680, 8853480));
             lstCommand.Add(Add_To_TbNirooCostGroup(CostVersion, 87, 741240, 950920));
             lstCommand.Add(Add_To_TbNirooCostGroup(CostVersion, 88, 1213673, 1737873));
@@ -509,7 +509,7 @@ namespace Dentist
             lstCommand.Add(Add_To_TbNirooCostGroup(CostVersion, 115, 1121245, 1121245));
             lstCommand.Add(Add_To_TbNirooCostGroup(CostVersion, 116, 1310067, 1310067));
             lstCommand.Add(Add_To_TbNirooCostGroup(CostVersion, 117, 1404903, 1929103));
-            lstCommand.Add(Add_To_TbNirooCostGroup(CostVersion, 118, 2207948, 3406668));
+            lstCommand.Add(Add_To_TbNirooCostGroup(CostVersion, 118, 2207948, 3046668));
             lstCommand.Add(Add_To_TbNirooCostGroup(CostVersion, 119, 4020588, 5698028));
             lstCommand.Add(Add_To_TbNirooCostGroup(CostVersion, 120, 2985003, 4033403));
             lstCommand.Add(Add_To_TbNirooCostGroup(CostVersion, 121, 1157093, 1157093));
