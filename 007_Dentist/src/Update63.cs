@@ -344,7 +344,7 @@ namespace Dentist
                     @"Mid(scode, 1, 2)='55' and Mid(scode, 5, 1)='5' and Len(scode)=5
                     and Mid(scode, 4, 1)='7'"));
 
-                cmdArray.Add(GetUpdateCommandText(gid, 109600, 1392300, 1452000, 1963500, Special,
+                cmdArray.Add(GetUpdateCommandText(gid, 1029600, 1392300, 1452000, 1963500, Special,
                     @"Mid(scode, 1, 2)='55' and Mid(scode, 5, 1)='1' and Len(scode)=5
                     and Mid(scode, 4, 1)='8'"));
                 cmdArray.Add(GetUpdateCommandText(gid, 1731600, 2351700, 2442000, 3316500, Special,
@@ -439,7 +439,7 @@ namespace Dentist
 
 
                 gid = 36;
-                cmdArray.Add(GetUpdateCommandText(gid, 3256500, 4223700, 2500, 5956500, Special,
+                cmdArray.Add(GetUpdateCommandText(gid, 3256500, 4223700, 4592500, 5956500, Special,
                                                 @"Mid(scode, 1, 2)='62' and Mid(scode, 5, 1)='0' and Len(scode)=5"));
 
                 // gid 38 is used twice with different code pairs, so the two commands price
@@ -578,8 +578,8 @@ namespace Dentist
                 Special = "7";
                 gid = 45;
                 cmdArray.Add(GetUpdateCommandText(gid, 1006200, 1368900, 1419000, 1930500, Special,
-                    @"scode='80121' or scode='80122' or scode='80123' or scode='80124' 
-                    or (Mid(scode, 1, 2)='86' and Mid(scode, 4, 2)='00' and Len(scode)=5)"));
+                    @"(scode='80121' or scode='80122' or scode='80123' or scode='80124' 
+                    or (Mid(scode, 1, 2)='86' and Mid(scode, 4, 2)='00' and Len(scode)=5))"));
 
                 #endregion فصل سوم بی حسی موضعی
 
