@@ -374,10 +374,10 @@ namespace Dentist
                 //Table 45
                 ServiceSpecial = "7";
                 gid = 45;
-                // This where fragment has a top-level "or" with no enclosing parentheses. It is
+                // This where fragment wraps its "or" terms in enclosing parentheses. It is
                 // inserted as is after "insurancetype=104 and gid=45 and".
-                cmdArray.Add(GetUpdateCommandText(gid, 1057800, 1439100, 1496400, 2035800, ServiceSpecial, @"scode='80121' or scode='80122' or scode='80123' or scode='80124' 
-                    or (Mid(scode, 1, 2)='86' and Mid(scode, 4, 2)='00' and Len(scode)=5)"));
+                cmdArray.Add(GetUpdateCommandText(gid, 1057800, 1439100, 1496400, 2035800, ServiceSpecial, @"(scode='80121' or scode='80122' or scode='80123' or scode='80124' 
+                    or (Mid(scode, 1, 2)='86' and Mid(scode, 4, 2)='00' and Len(scode)=5))"));
                 //Table 48
                 ServiceSpecial = "";
                 gid = 48;
