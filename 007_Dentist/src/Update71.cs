@@ -276,12 +276,11 @@ namespace Dentist
                 gid = 45;
                 cmdArray.Add(GetUpdateCommandText(gid, 752000, 987000, "scode='80141'"));
                 gid = 45;
-                // The raw OR here is spliced into the WHERE clause built by GetUpdateCommandText
-                // without surrounding parentheses. SQL gives AND higher precedence than OR, so the
-                // insurancetype and gid conditions bind only to scode='80121', and the other
-                // alternatives match rows of any group or insurance type.
-                cmdArray.Add(GetUpdateCommandText(gid, 1212600, 1649700, @"scode='80121' or scode='80122' or scode='80123' or scode='80124' 
-                    or (Mid(scode, 1, 2)='86' and Mid(scode, 4, 2)='00' and Len(scode)=5)"));
+                // The OR here is spliced into the WHERE clause built by GetUpdateCommandText
+                // inside surrounding parentheses. SQL gives AND higher precedence than OR, so the
+                // parentheses make the insurancetype and gid conditions bind to every alternative.
+                cmdArray.Add(GetUpdateCommandText(gid, 1212600, 1649700, @"(scode='80121' or scode='80122' or scode='80123' or scode='80124' 
+                    or (Mid(scode, 1, 2)='86' and Mid(scode, 4, 2)='00' and Len(scode)=5))"));
 
                 gid = 48;
                 cmdArray.Add(GetUpdateCommandText(gid, 178600, 178600, "Mid(scode, 1, 2)='83' and Mid(scode, 5, 1)='0' and Len(scode)=5"));
