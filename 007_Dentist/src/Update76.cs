@@ -843,8 +843,8 @@ namespace Dentist
                 cmdArray.Add(GetUpdateCommandText(gid,
                     1537000,
                     2076400,
-                    @"scode='80121' or scode='80122' or scode='80123' or scode='80124' 
-                    or (Mid(scode, 1, 2)='86' and Mid(scode, 4, 2)='00' and Len(scode)=5)"));
+                    @"(scode='80121' or scode='80122' or scode='80123' or scode='80124' 
+                    or (Mid(scode, 1, 2)='86' and Mid(scode, 4, 2)='00' and Len(scode)=5))"));
 
                 #endregion
 
