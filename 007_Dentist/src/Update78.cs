@@ -286,8 +286,8 @@ namespace Dentist
                 cmdArray.Add(GetUpdateCommandText(gid, 680600, 885600, "scode='80141'"));
 
                 gid = 45;
-                cmdArray.Add(GetUpdateCommandText(gid, 1086500, 1467800, @"scode='80121' or scode='80122' or scode='80123' or scode='80124' 
-                    or (Mid(scode, 1, 2)='86' and Mid(scode, 4, 2)='00' and Len(scode)=5)"));
+                cmdArray.Add(GetUpdateCommandText(gid, 1086500, 1467800, @"(scode='80121' or scode='80122' or scode='80123' or scode='80124' 
+                    or (Mid(scode, 1, 2)='86' and Mid(scode, 4, 2)='00' and Len(scode)=5))"));
 
                 gid = 48;
                 cmdArray.Add(GetUpdateCommandText(gid, 164000, 164000, "Mid(scode, 1, 2)='83' and Mid(scode, 5, 1)='0' and Len(scode)=5"));
