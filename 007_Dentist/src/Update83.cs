@@ -609,7 +609,7 @@ namespace Dentist
 
 
                 gid = 45;
-                cmdArray.Add(GetCommand_CostGroupCode(gid, 90, "scode='80121' or scode='80122' or scode='80123' or scode='80124' \r\n                    or (Mid(scode, 1, 2)='86' and Mid(scode, 4, 2)='00' and Len(scode)=5)"));
+                cmdArray.Add(GetCommand_CostGroupCode(gid, 90, "(scode='80121' or scode='80122' or scode='80123' or scode='80124' \r\n                    or (Mid(scode, 1, 2)='86' and Mid(scode, 4, 2)='00' and Len(scode)=5))"));
 
 
                 gid = 48;
