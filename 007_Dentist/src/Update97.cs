@@ -4,6 +4,7 @@ using System.Linq;
 using BralaTix;
 using DordeRa;
 using System.Linq.Expressions;
+using System.Globalization;
 using MedicalResource;
 
 namespace Dentist
@@ -226,12 +227,12 @@ namespace Dentist
         
         /// <summary>
         /// CenterDegreeCalc defaults to true and Cost defaults to 0, so only rows that set their
-        /// own fixed Cost override them. The double values are formatted with the current culture,
-        /// so a decimal comma in the locale would break the SQL for 1.5 and 0.5.
+        /// own fixed Cost override them. The double values are formatted with the invariant culture,
+        /// so 1.5 and 0.5 always use a period as the decimal separator.
         /// </summary>
         static void InsertIntoTbNirooCostGroupAdv(ref List<string> cmdArray, int costGroupCode, int costVersion, double kValue, int matCost, int labCost, double specialIndex, string serviceSpecial, bool CenterDegreeCalc = true, int cost = 0)
         {
-            var cmd = string.Format(@"insert into TbNirooCostGroupAdv(CostGroupCode,CostVersion,KValue,MatCost,LabCost,SpecialIndex,ServiceSpecial,CenterDegreeCalc,Cost) values({0},{1},{2},{3},{4},{5},'{6}',{7},{8})",
+            var cmd = string.Format(CultureInfo.InvariantCulture, @"insert into TbNirooCostGroupAdv(CostGroupCode,CostVersion,KValue,MatCost,LabCost,SpecialIndex,ServiceSpecial,CenterDegreeCalc,Cost) values({0},{1},{2},{3},{4},{5},'{6}',{7},{8})",
                           costGroupCode, costVersion, kValue, matCost, labCost, specialIndex, serviceSpecial.Trim(), CenterDegreeCalc ? 1 : 0, cost);
             cmdArray.Add(cmd);
         }
