@@ -88,6 +88,8 @@ namespace Dentist
                 case VisitPriceType.Private:
                     cost = priceIncreaseAll[(int)specialityType];
                     break;
+                default:
+                    return;
             }
             insuranceShare = shareY[(int)specialityType];
         }
