@@ -164,6 +164,11 @@ namespace Dentist
 					return;
 				}
 
+				if (cbAdvGroup.SelectedValue == null || cbAdvInsurance.SelectedValue == null || cbAdvDoctor.SelectedValue == null) {
+					ParizMessage.ShowOkMessage("لطفا دندانپزشک، گروه خدمتی و بیمه را انتخاب نمایید!", default(ParizMessageIcon), "ثبت");
+					return;
+				}
+
 				// A zero or negative percentage is rejected before any database work.
 				if (ntxtIncrementPercent.Value <= 0) {
 					ParizMessage.ShowOkMessage("درصد افزایش تعداد K را وارد نمایید!", default(ParizMessageIcon), "ثبت");
