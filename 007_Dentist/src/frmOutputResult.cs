@@ -839,12 +839,11 @@ namespace Dentist
 
                 bool bl_201408 = false;
                 int yy, mm;
-                yy = int.Parse(_date_pattern.Substring(0, 2));
-                mm = int.Parse(_date_pattern.Substring(2, 2));
-                // Months up to and including 93/08 (in two-digit years) use the old code for
-                // service 700065. Two-digit years compare as numbers, so years after 99 that wrap
-                // to 00 are read as earlier.
-                if (yy < 93 || (yy == 93 && mm <= 8))
+                yy = _year;
+                mm = _month;
+                // Months up to and including 1393/08 use the old code for service 700065. The
+                // four-digit year is compared, so 1400 and later count as later.
+                if (yy < 1393 || (yy == 1393 && mm <= 8))
                 {
                     bl_201408 = true;
                 }
