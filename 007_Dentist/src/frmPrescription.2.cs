@@ -213,13 +213,13 @@ namespace Dentist
                         return;
                     }
                     string strRD = DateAdv.PersinaDateTimeToString(rd);
-                    // The Persian date string is shortened to the digit form YYMMDD, for example
-                    // 1396/04/01 becomes 960401, so that dates can be compared as integers.
-                    strRD = strRD.Substring(2, 2) + strRD.Substring(5, 2) + strRD.Substring(8, 2);
+                    // The Persian date string is shortened to the digit form YYYYMMDD, for example
+                    // 1396/04/01 becomes 13960401, so that dates can be compared as integers.
+                    strRD = strRD.Substring(0, 4) + strRD.Substring(5, 2) + strRD.Substring(8, 2);
                     int rdint = Convert.ToInt32(strRD);
-                    // For code 104, services given on or after 960401 need the check in
+                    // For code 104, services given on or after 13960401 need the check in
                     // UpdatePrice96.CheckNirooIndex to pass before the service window opens.
-                    if (pt == 104 && rdint >= 960401)
+                    if (pt == 104 && rdint >= 13960401)
                     {
                         if (!UpdatePrice96.CheckNirooIndex())
                             return;
