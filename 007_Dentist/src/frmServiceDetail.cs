@@ -292,12 +292,14 @@ namespace Dentist
                 this.cmbGroup.DisplayMember = "name";
                 this.cmbGroup.ValueMember = "id";
 
-                // A single group is selected and loaded at once. The handler is called directly
-                // because Load has not yet attached it.
+                // A single group is selected and loaded at once. Its services and rule are loaded
+                // directly, because Load has not yet attached the handler.
                 if (dt.Rows.Count == 1)
                 {
                     this.cmbGroup.SelectedIndex = 0;
-                    this.cmbGroup_SelectedValueChanged(EventArgs.Empty, EventArgs.Empty);
+                    int groupID = Convert.ToInt32(cmbGroup.SelectedValue);
+                    this.UpdateServiceFromGroup(groupID);
+                    LoadRule(groupID);
                 }
                 else
                 {
@@ -529,9 +531,9 @@ namespace Dentist
                 cmbGroup.SelectedValue = GID;
                 FetchServiceItems(GID);
                 // FetchServiceItems may already have auto-selected a service (single row, or group
-                // 51 for insurer 104). The typed code's service is set only when nothing was
-                // picked.
-                if (cmbService.SelectedIndex < 0)
+                // 51 for insurer 104). The typed code's service is set whenever a different one
+                // was picked.
+                if (Convert.ToInt32(cmbService.SelectedValue) != serviceID)
                 {
                     cmbService.SelectedValue = serviceID;
                 }
