@@ -169,10 +169,15 @@ namespace BralaTix
             if (MdiParent!="")
             {
                 u.MdiParent = Application.OpenForms[MdiParent];
+                u.FormClosed += (s, e) => { if (u.PaymentType == 0) OnlineCharge.ShowPrePaymentForm(CustomerCode, false, 0); };
+                u.Show();
+                return;
             }
-            // The update form runs modally on its own thread, so its message loop does not block
-            // the caller. Code that follows on that thread runs only after the form is closed.
+            // Without an MDI parent, the update form runs modally on its own thread, so its message
+            // loop does not block the caller. Code that follows on that thread runs only after the
+            // form is closed.
             Thread t = new Thread(ShowUpdateForm);
+            t.SetApartmentState(ApartmentState.STA);
             t.Start(u);
         }
 
