@@ -92,8 +92,7 @@ namespace BralaTix
                 {
                 }
 
-                AddFontResource(sys_fonts_path);
-                if (Marshal.GetLastWin32Error() != 0) return false;
+                if (AddFontResource(sys_fonts_path) == 0) return false;
 
                 try
                 {
