@@ -57,7 +57,7 @@ namespace BralaTix
                     Environment.UserName + Environment.NewLine + Environment.MachineName + Environment.NewLine + strDate + Environment.NewLine + "Version: " + version;
 
 
-                if (!MySQL.GetDataFromWeb(String.Format("?p=21&p37={0}&p38={1}", subject, body)))
+                if (!MySQL.GetDataFromWeb(String.Format("?p=21&p37={0}&p38={1}", Uri.EscapeDataString(subject), Uri.EscapeDataString(body))))
                 {
                     errorMessage = "خطا در اتصال به اینترنت!";
                     MessageBox.Show(errorMessage);
