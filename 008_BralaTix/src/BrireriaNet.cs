@@ -19,6 +19,7 @@ namespace BralaTix
         private string ServerName;
         private bool IsServer;
         private bool IsConnected;
+        private int ConnectInProgress;
         private int CodeForClientIntro;
         byte[] bytes = new Byte[1024];
         //--
@@ -75,13 +76,14 @@ namespace BralaTix
                 // Skips the attempt while connected, so a retry only starts after a disconnect
                 // clears the flag.
                 if (IsConnected) { return; }
+                if (Interlocked.CompareExchange(ref ConnectInProgress, 1, 0) != 0) { return; }
                 // Connecting blocks on DNS and Connect, so it runs off the UI thread that raises
                 // this timer tick.
                 Thread t = new Thread(ConnectToNetwork);
                 t.Priority = ThreadPriority.Normal;
                 t.Start();
             }
-            catch { }
+            catch { Interlocked.Exchange(ref ConnectInProgress, 0); }
         }
 
         private void ConnectToNetwork()
@@ -98,6 +100,7 @@ namespace BralaTix
                 }
             }
             catch { }
+            finally { Interlocked.Exchange(ref ConnectInProgress, 0); }
         }
 
         public bool Connected()
@@ -240,7 +243,7 @@ namespace BralaTix
 
         /// <summary>
         /// Registers each accepted socket, starts reading from it, then queues the next accept. If
-        /// anything throws, no new accept is queued, so the server stops taking clients.
+        /// anything throws, the next accept is still queued while the listener is open.
         /// </summary>
         private void AcceptCallback(IAsyncResult ar)
         {
@@ -264,7 +267,17 @@ namespace BralaTix
                 AsyncCallback aCallback = new AsyncCallback(AcceptCallback);
                 sListener.BeginAccept(aCallback, sListener);
             }
-            catch { }
+            catch
+            {
+                try
+                {
+                    if (sListener != null)
+                    {
+                        sListener.BeginAccept(new AsyncCallback(AcceptCallback), sListener);
+                    }
+                }
+                catch { }
+            }
         }
 
         /// <summary>
