@@ -14,7 +14,7 @@ namespace BralaTix
     class BrireriaSocket
     {
         /// <summary>
-        /// This list is changed from socket callback threads without any lock.
+        /// This list is changed from socket callback threads; every access locks on the list itself.
         /// </summary>
         private static List<BrireriaSocket> ClientList = new List<BrireriaSocket>();
         private Socket MyHandler;
@@ -25,21 +25,25 @@ namespace BralaTix
             MyHandler = handler;
             UserID = 0;
             //--
-            ClientList.Add(this);
+            lock (ClientList) ClientList.Add(this);
         }
 
         internal static void AddToClientList(Socket handler)
         {
             // Removing existing entries first keeps at most one socket per remote IP, so two
             // programs on the same machine replace each other.
-            RemoveFromClientList(handler);
-            new BrireriaSocket(handler);
+            lock (ClientList)
+            {
+                RemoveFromClientList(handler);
+                new BrireriaSocket(handler);
+            }
         }
 
         internal static void RemoveFromClientList(Socket handler)
         {
             // Clients are matched by IP address only; the port is ignored.
             string ip = ((IPEndPoint)handler.RemoteEndPoint).Address.ToString();
+            lock (ClientList)
             for (int i = ClientList.Count - 1; i >= 0; i--)
             {
                 // Reading RemoteEndPoint from a socket that is already closed throws, which ends
@@ -54,6 +58,7 @@ namespace BralaTix
 
         internal static void SendDataToClients(byte[] byteData)
         {
+            lock (ClientList)
             foreach (BrireriaSocket client in ClientList)
             {
                 object[] obj = new object[2];
@@ -81,6 +86,7 @@ namespace BralaTix
         internal static void SetUserID(Socket handler, int user_id)
         {
             string ip = ((IPEndPoint)handler.RemoteEndPoint).Address.ToString();
+            lock (ClientList)
             foreach (BrireriaSocket client in ClientList)
             {
                 if (((IPEndPoint)client.MyHandler.RemoteEndPoint).Address.ToString() == ip)
@@ -94,6 +100,7 @@ namespace BralaTix
         {
             sender_id = 0;
             string ip = ((IPEndPoint)handler.RemoteEndPoint).Address.ToString();
+            lock (ClientList)
             foreach (BrireriaSocket client in ClientList)
             {
                 // Matching is by IP address, so the first entry from that address supplies the ID;
