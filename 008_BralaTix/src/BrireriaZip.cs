@@ -23,9 +23,8 @@ namespace BralaTix
                 using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile())
                 {
                     zip.Password = zip_password;
-                    // The password is also written into the archive comment, which is stored
-                    // without encryption.
-                    zip.Comment = zip_password;
+                    // The archive comment is stored without encryption, so it holds no secret.
+                    zip.Comment = "";
                     //--
                     zip.CompressionLevel = Ionic.Zlib.CompressionLevel.BestCompression;
                     //--Add a file to store
