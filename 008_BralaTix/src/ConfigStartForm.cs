@@ -81,12 +81,14 @@ namespace BralaTix
 
             _CONNECTION_TIMEOUT = connectionTimeout;
 
-            // Fires every second for the life of the form and drives the retry countdown in
-            // myTimer_Tick.
+            // Fires every second while the form is shown (stopped when it closes, started again
+            // when it is shown) and drives the retry countdown in myTimer_Tick.
             Timer myTimer = new Timer();
             myTimer.Tick += new EventHandler(myTimer_Tick);
             myTimer.Interval = 1000;
             myTimer.Start();
+            this.FormClosed += delegate { myTimer.Stop(); };
+            this.Shown += delegate { myTimer.Start(); };
             MakeThread();
         }
 
@@ -403,6 +405,7 @@ namespace BralaTix
                                 try
                                 {
                                     Checked_cn.Open();
+                                    isSuccess = true;
                                     try { Checked_cn.Close(); }
                                     catch { }
                                 }
