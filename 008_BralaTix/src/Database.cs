@@ -63,9 +63,15 @@ namespace BralaTix
                     // The connection is opened only after CommandText has been converted, so the
                     // text that runs is always the converted text.
                     conn.Open();
-                    ((SqlCommand)cmd).ExecuteNonQuery();
-                    // Close is reached only when ExecuteNonQuery succeeds.
-                    conn.Close();
+                    try
+                    {
+                        ((SqlCommand)cmd).ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        // Close is reached whether or not ExecuteNonQuery succeeds.
+                        conn.Close();
+                    }
                     return true;
                 }
                 else
@@ -115,8 +121,14 @@ namespace BralaTix
                         cmd.CommandTimeout = commandTimeout;
                     conn.Open();
                     // The affected row count is discarded. Use the out-int overload to read it.
-                    cmd.ExecuteNonQuery();
-                    conn.Close();
+                    try
+                    {
+                        cmd.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
                     return true;
                 }
                 else
@@ -173,8 +185,14 @@ namespace BralaTix
                     SqlCommand cmd = new SqlCommand(stringConversion.SafeString(cmdtxt), conn);
                     conn.Open();
                     // This holds the count the provider reports for the statement.
-                    cnt = cmd.ExecuteNonQuery();
-                    conn.Close();
+                    try
+                    {
+                        cnt = cmd.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
                     return true;
                 }
                 else
@@ -182,8 +200,14 @@ namespace BralaTix
                     OleDbConnection conn = new OleDbConnection(constr);
                     OleDbCommand cmd = new OleDbCommand(stringConversion.SafeString(cmdtxt), conn);
                     conn.Open();
-                    cnt = cmd.ExecuteNonQuery();
-                    conn.Close();
+                    try
+                    {
+                        cnt = cmd.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
                     return true;
                 }
             }
@@ -247,6 +271,7 @@ namespace BralaTix
                         transaction.Rollback();
                     }
                     catch { }
+                    conn.Close();
                     // The failing command's text is logged, or an empty string when the failure
                     // came before any command ran.
                     Error.SaveToFile(x, "NonQuery _ CommandText: " + cmdtxt);
@@ -356,6 +381,7 @@ namespace BralaTix
                         transaction.Rollback();
                     }
                     catch { }
+                    conn.Close();
                     Error.SaveToFile(x, "NonQuery _ CommandText: " + _cmdtxt);
                     return false;
                 }
@@ -524,11 +550,17 @@ namespace BralaTix
                     conn.Open();
                     // With CloseConnection, closing the reader also closes the connection. Load
                     // reads the reader to the end and closes it.
-                    SqlDataReader rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-                    DataTable dt = new DataTable();
+                    try
+                    {
+                        SqlDataReader rdr = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                        DataTable dt = new DataTable();
 
-                    dataTable.Load(rdr);
-                    conn.Close();
+                        dataTable.Load(rdr);
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
 
                     return true;
                 }
@@ -723,8 +755,14 @@ namespace BralaTix
                     conn.Open();
                     // ExecuteScalar returns the first column of the first row, or null when there
                     // are no rows.
-                    output = cmd.ExecuteScalar();
-                    conn.Close();
+                    try
+                    {
+                        output = cmd.ExecuteScalar();
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
                     // A database NULL is mapped to null, so callers see a single "no value" case.
                     if (output == System.Convert.DBNull)
                         output = null;
@@ -735,8 +773,14 @@ namespace BralaTix
                     OleDbConnection conn = new OleDbConnection(constr);
                     OleDbCommand cmd = new OleDbCommand(stringConversion.SafeString(cmdtxt), conn);
                     conn.Open();
-                    output = cmd.ExecuteScalar();
-                    conn.Close();
+                    try
+                    {
+                        output = cmd.ExecuteScalar();
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
                     if (output == System.Convert.DBNull)
                         output = null;
                     return true;
