@@ -368,16 +368,16 @@ namespace BralaTix
                     OleDbCommand cmd = new OleDbCommand(commandText, conn);
                     conn.Open();
                     // ExecuteScalar returns null when the query produces no rows.
-                    output = cmd.ExecuteScalar();
-                    conn.Close();
+                    try { output = cmd.ExecuteScalar(); }
+                    finally { conn.Close(); }
                 }
                 else
                 {
                     SqlConnection conn = new SqlConnection(ConnectionString);
                     SqlCommand cmd = new SqlCommand(commandText, conn);
                     conn.Open();
-                    output = cmd.ExecuteScalar();
-                    conn.Close();
+                    try { output = cmd.ExecuteScalar(); }
+                    finally { conn.Close(); }
                 }
                 // DBNull is mapped to null for both providers.
                 if (output == System.Convert.DBNull)
@@ -519,16 +519,16 @@ namespace BralaTix
                     OleDbConnection conn = new OleDbConnection(ConnectionString);
                     OleDbCommand cmd = new OleDbCommand(commandText, conn);
                     conn.Open();
-                    affectedRowCount = cmd.ExecuteNonQuery();
-                    conn.Close();
+                    try { affectedRowCount = cmd.ExecuteNonQuery(); }
+                    finally { conn.Close(); }
                 }
                 else if (_ConnectionType == DatabaseConnectionType.SqlServer)
                 {
                     SqlConnection conn = new SqlConnection(ConnectionString);
                     SqlCommand cmd = new SqlCommand(commandText, conn);
                     conn.Open();
-                    affectedRowCount = cmd.ExecuteNonQuery();
-                    conn.Close();
+                    try { affectedRowCount = cmd.ExecuteNonQuery(); }
+                    finally { conn.Close(); }
                 }
                 return true;
             }
@@ -586,6 +586,7 @@ namespace BralaTix
                         transaction.Rollback();
                     }
                     catch { }
+                    conn.Close();
                     Error.SaveToFile(x, "NonQuery _ CommandText: " + cmdtxt);
                     return false;
                 }
@@ -622,6 +623,7 @@ namespace BralaTix
                         transaction.Rollback();
                     }
                     catch { }
+                    conn.Close();
                     Error.SaveToFile(x, "NonQuery _ CommandText: " + cmdtxt);
                     return false;
                 }
