@@ -498,7 +498,7 @@ namespace BralaTix
 
                 if (newInput.Contains("/"))
                 {
-                    if (newInput.Length == 8)
+                    if (newInput.Length == 8 && newInput.IndexOf('/') == 2)
                         newInput = (int.Parse(newInput.Substring(0, 2)) > 10 ? "13" : "14") + newInput;
                 }
                 else
