@@ -95,11 +95,11 @@ namespace BralaTix
                     details.hostAddress = (string)row["column5"];
                     if (details.name == ParizUpdate.NameOfMainFile)
                     {
-                        // Takes the first two version parts. A version with no dot throws here and
-                        // fails the whole check. Beyond that, these values do not affect the
+                        // Takes the first two version parts. A version with no dot is kept whole.
+                        // Beyond that, these values do not affect the
                         // result.
                         string[] host = details.version.Split(new string[] { "." }, StringSplitOptions.None);
-                        string hostversion = host[0] + "." + host[1];
+                        string hostversion = host.Length > 1 ? host[0] + "." + host[1] : details.version;
                         string localversion = "";
                         string mainFileAddress = Application.StartupPath + @"\" + ParizUpdate.NameOfMainFile;
                         if (File.Exists(mainFileAddress))
