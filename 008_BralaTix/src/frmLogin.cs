@@ -253,7 +253,7 @@ namespace BralaTix
             // 
             // txtpassword
             // 
-            this.txtpassword.CharacterCasing = System.Windows.Forms.CharacterCasing.Lower;
+            this.txtpassword.CharacterCasing = System.Windows.Forms.CharacterCasing.Normal;
             this.txtpassword.Location = new System.Drawing.Point(13, 42);
             this.txtpassword.MaxLength = 15;
             this.txtpassword.Name = "txtpassword";
