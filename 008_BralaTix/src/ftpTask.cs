@@ -350,11 +350,10 @@ namespace BralaTix
                 }
                 //---------Close Stream
                 try
-                { strm.Close(); }
-                catch { }
-                try
                 { fs.Close(); }
                 catch { }
+                strm.Close();
+                ((FtpWebResponse)ftpWebRequest.GetResponse()).Close();
 
                 return true;
             }
