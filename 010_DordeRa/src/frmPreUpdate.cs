@@ -54,13 +54,23 @@ namespace DordeRa
 
             // The v value is the current time, so every request URL differs.
             string url = BralaTix.MySQL.ServerAddress(String.Format("http://updates.example/Software/changes.php?p={0}&d={1}&v={2}", MedicalVars.softwareCode1, date, DateTime.Now.ToBinary()));
-            webBrowser1.Navigate(url);
+            // The controls are used on the UI thread. The form may be closed before a call
+            // arrives; Invoke then throws InvalidOperationException, which is ignored.
+            try { this.Invoke((MethodInvoker)delegate { webBrowser1.Navigate(url); }); }
+            catch (InvalidOperationException) { }
 
             // The update button starts disabled in the designer and is enabled only here.
             if (BralaTix.ParizUpdate.IsAvailableUpdate(lastVersionMessage))
             {
-                frmMain.ChangeUpdateLogo(Properties.Resources.AvailableUpdate);
-                this.btnUpdate.Enabled = true;
+                try
+                {
+                    this.Invoke((MethodInvoker)delegate
+                    {
+                        frmMain.ChangeUpdateLogo(Properties.Resources.AvailableUpdate);
+                        this.btnUpdate.Enabled = true;
+                    });
+                }
+                catch (InvalidOperationException) { }
             }
         }
 
