@@ -98,8 +98,8 @@ namespace RadMain.RVU
                 int[] insuranceTypes = new int[] { 103, 104, 105, 109 };
                 foreach (int ins in insuranceTypes)
                 {
-                    // sid++ passes the current value and then advances it, so with a maximum of
-                    // 500 the first code gets 500 through 503.
+                    // sid++ passes the current value and then advances it; MaxField gives the
+                    // maximum plus one, so with a maximum of 500 the first code gets 501 through 504.
                     cmdList.Add(string.Format(query, sid++, newCode.GroupCode, EscapeQuotes(newCode.Code), ins, EscapeQuotes(newCode.Name), newCode.PrfK.ToString().Replace("/", "."), newCode.TecK.ToString().Replace("/", ".")));
                 }
                 return;
