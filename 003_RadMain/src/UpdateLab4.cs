@@ -72,8 +72,8 @@ namespace RadMain
                     if (items.Length == 7)
                     {
                         // Each tariff line becomes four rows, one per insuranceType, which uses
-                        // four consecutive sid values; for example, a maximum sid of 500 gives 500
-                        // to 503 for the first line.
+                        // four consecutive sid values; for example, a maximum sid of 500 gives 501
+                        // to 504 for the first line.
                         int[] arPrice = new int[] { 103, 104, 105, 109 };
                         for (int i = 0; i < arPrice.Length; i++)
                         {
