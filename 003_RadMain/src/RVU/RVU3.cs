@@ -79,9 +79,9 @@ namespace RadMain.RVU
         private static void UpdateRVUIndex(ref List<string> cmdList, RVU newCode)
         {
             string query = "update " + DordeRa.MedicalVars.dbPrefix + "ServiceDetail set prfK={0}, tecK={1} where scode='{2}'";
-            // The decimal separator produced by ToString is replaced with "." so SQL reads the
+            // The invariant culture writes the decimal separator as "." so SQL reads the
             // number as one literal and not as two values.
-            cmdList.Add(string.Format(query, newCode.PrfK.ToString().Replace("/", "."), newCode.TecK.ToString().Replace("/", "."), EscapeQuotes(newCode.Code)));
+            cmdList.Add(string.Format(query, newCode.PrfK.ToString(System.Globalization.CultureInfo.InvariantCulture), newCode.TecK.ToString(System.Globalization.CultureInfo.InvariantCulture), EscapeQuotes(newCode.Code)));
           
         }
 
@@ -100,14 +100,14 @@ namespace RadMain.RVU
                 {
                     // sid++ passes the current value and then advances it; MaxField gives the
                     // maximum plus one, so with a maximum of 500 the first code gets 501 through 504.
-                    cmdList.Add(string.Format(query, sid++, newCode.GroupCode, EscapeQuotes(newCode.Code), ins, EscapeQuotes(newCode.Name), newCode.PrfK.ToString().Replace("/", "."), newCode.TecK.ToString().Replace("/", ".")));
+                    cmdList.Add(string.Format(query, sid++, newCode.GroupCode, EscapeQuotes(newCode.Code), ins, EscapeQuotes(newCode.Name), newCode.PrfK.ToString(System.Globalization.CultureInfo.InvariantCulture), newCode.TecK.ToString(System.Globalization.CultureInfo.InvariantCulture)));
                 }
                 return;
             }
             // An update matches on scode alone, so it changes the row of every insurer type
             // holding that code and marks each as RVU3.
             query = "update " + DordeRa.MedicalVars.dbPrefix + "ServiceDetail set sname='{0}', prfK={1}, tecK={2}, rvu3=true where scode='{3}'";
-            cmdList.Add(string.Format(query, EscapeQuotes(newCode.Name), newCode.PrfK.ToString().Replace("/", "."), newCode.TecK.ToString().Replace("/", "."), EscapeQuotes(newCode.Code)));
+            cmdList.Add(string.Format(query, EscapeQuotes(newCode.Name), newCode.PrfK.ToString(System.Globalization.CultureInfo.InvariantCulture), newCode.TecK.ToString(System.Globalization.CultureInfo.InvariantCulture), EscapeQuotes(newCode.Code)));
         }
 
         internal static RVUTerminology GetRVUTerminology(string prescriptionDate)
