@@ -37,7 +37,7 @@ namespace RadMain
                         // Adds one row per insurance type, so code 702819 appears three times.
                         foreach (int ins in new int[] { 103, 105, 104 })
                         {
-                            sqls.Add(string.Format(insertServiceDetail, max++, scode, ins, sname, scomment, prfK, tecK));
+                            sqls.Add(string.Format(System.Globalization.CultureInfo.InvariantCulture, insertServiceDetail, max++, scode, ins, sname, scomment, prfK, tecK));
                         }
                         break;
                     default:
