@@ -38,7 +38,7 @@ namespace RadMain
                         // 805119.
                         foreach (int ins in new int[] { 103, 105, 104 })
                         {
-                            sqls.Add(string.Format(insertServiceDetail, max++, scode, ins, sname, scomment, prfK, tecK));
+                            sqls.Add(string.Format(System.Globalization.CultureInfo.InvariantCulture, insertServiceDetail, max++, scode, ins, sname, scomment, prfK, tecK));
                         }
                         break;
                     default:
