@@ -420,11 +420,11 @@ namespace RadMain
                 int specialCount = 0;
                 int mamaCount = 0;
 
-                int normalPrice = 0, specialPrice = 0, mamaPrice = 0;
+                long normalPrice = 0, specialPrice = 0, mamaPrice = 0;
 
-                int normalInsurancePrice = 0, specialInsurancePrice = 0, mamaInsurancePrice = 0;
+                long normalInsurancePrice = 0, specialInsurancePrice = 0, mamaInsurancePrice = 0;
 
-                int normalPatientShare = 0, specialPatientShare = 0, mamaPatientShare = 0;
+                long normalPatientShare = 0, specialPatientShare = 0, mamaPatientShare = 0;
 
 
                 foreach (DataRow dr in dt.Rows)
@@ -928,8 +928,8 @@ namespace RadMain
 
                 /*sum str*/
                 SortedList<int, int> cnt = new SortedList<int, int>();
-                SortedList<int, int> price = new SortedList<int, int>();
-                int cntAll = 0; int priceAll = 0;
+                SortedList<int, long> price = new SortedList<int, long>();
+                int cntAll = 0; long priceAll = 0;
 
                 // Loops over pt codes 1051 to 1058. Each code gets its own count and insurer
                 // total, and both also add to cntAll and priceAll. SortedList.Add throws on a
@@ -943,7 +943,7 @@ namespace RadMain
                     cnt.Add(1050 + k, presRows.Length);
                     cntAll += presRows.Length;
 
-                    int presPrice = 0;
+                    long presPrice = 0;
                     foreach (DataRow drPres in presRows)
                     {
                         filter = string.Format("pid={0}", Convert.ToInt32(drPres["pid"]));
