@@ -90,11 +90,12 @@ namespace Suite.Tests
         static readonly Dictionary<Type, string> codes = new Dictionary<Type, string> { { Type.KianaRad, "0700105" }, { Type.KianaLab, "0800005" }, { Type.Physiotherapy, "0901105" } };
 
         // Job 1 as the user does it: patient, booklet, insurer, dates, referring doctor, officer, one service by its code, save (and print).
-        static void NewPrescription(Type type, string serial = "1234567890", int pt = 104)
+        static void NewPrescription(Type type, string serial = "1234567890", int pt = 104, int ck = 0)
         {
             When<Form>(f =>
             {
                 F<ComboBox>(f, "cbInsurance").SelectedValue = pt;
+                if (ck > 0) F<ComboBox>(f, "cbBookletType").SelectedValue = ck;
                 F<TextBox>(f, "txtFname").Text = "علی";
                 F<TextBox>(f, "txtLname").Text = "رضایی";
                 F<TextBox>(f, "txtSN").Text = serial;
@@ -107,7 +108,7 @@ namespace Suite.Tests
                 F<ComboBox>(f, "cbTechnicalOfficer").SelectedIndex = 0;
                 When<frmServiceDetail>(d =>
                 {
-                    F<DigitTextBox>(d, "dtxtServiceCode")._Text = codes[type];
+                    F<DigitTextBox>(d, "dtxtServiceCode")._Text = (pt == 103 ? "000" : "") + codes[type]; // Tamin's rows carry 10-digit codes
                     Call(d, "dtxtServiceCode_Leave");
                     Click(d, "btnSave");
                     Click(d, "btnSavePrescription");
@@ -145,6 +146,20 @@ namespace Suite.Tests
             object Prices(int pt) => Scalar("SELECT CStr(D.MP) + ' ' + CStr(D.MS) + ' ' + CStr(D.MI) FROM Prescription P INNER JOIN PresDetail D ON P.PID = D.pid WHERE P.PT=" + pt);
             Assert.Equal($"{total} {patient} {total - patient}", Prices(1051));
             Assert.Equal($"{total} 0 {total}", Prices(109));
+        }
+
+        // Job 1, the same service (976200, of it 30% the patient's) for a full-time (2K) officer, whose extra (the K2=1 row of
+        // TbKValueAdv, 331700 a professional unit) is added to the total and paid by the insurer, and for Tamin's special
+        // booklet (CK 2), whose patient pays nothing.
+        [Theory]
+        [InlineData(1051, 0, 2, "1374240 292860 1081380")]
+        [InlineData(103, 2, 1, "976200 0 683340")]
+        public void NewPrescription_2KOfficerAndSpecialBookletPriced(int pt, int ck, int k2, string prices)
+        {
+            Start(Type.KianaRad);
+            Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, "UPDATE Doctor SET [2K]=" + k2));
+            NewPrescription(Type.KianaRad, pt == 103 ? "1234567890123456" : "1234567890", pt, ck); // Tamin's serials have 16 to 18 digits
+            Assert.Equal(prices, Scalar("SELECT CStr(MP) + ' ' + CStr(MS) + ' ' + CStr(MI) FROM PresDetail"));
         }
 
         // Job 2: a month's prescriptions (frmSelectParam -> frmSearch), one opened by double click and edited.
