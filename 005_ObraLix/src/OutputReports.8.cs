@@ -97,8 +97,7 @@ namespace ObraLix
                     #endregion
                     sanad++;
                     string SickName = (string)presRow["SN"];
-                    // A null NN becomes 0 here. The Salamat path converts it directly,
-                    // without a null check.
+                    // A null NN becomes 0 here, as in the Salamat and Komiteh paths.
                     int nsakhe = presRow.IsNull("NN") ? 0 : Convert.ToInt32(presRow["NN"]);
                     string persian_doc_date = (string)presRow["ND"];
                     string cardIndex;
@@ -633,7 +632,7 @@ namespace ObraLix
                             (string)presRow["ND"],
                             doctorName,
                             serviceBox,
-                            Convert.ToInt32(presRow["NN"]),
+                            presRow.IsNull("NN") ? 0 : Convert.ToInt32(presRow["NN"]),
                             (string)subPresRow["MG"],
                             cardIndex
                             );
