@@ -228,7 +228,7 @@ namespace ObraLix
                     string SN = (string)preRow["SN"];
                     string VD = (string)preRow["VD"];
                     int PC = (int)preRow["PC"];
-                    int NN = (int)preRow["NN"];
+                    int NN = preRow.IsNull("NN") ? 0 : (int)preRow["NN"];
                     //khadamat
                     int PG = 1;
                     // A missing or non-positive PG is written as 1.
@@ -687,7 +687,7 @@ namespace ObraLix
                     string SN = (string)preRow["SN"];
                     string VD = (string)preRow["VD"];
                     int PC = (int)preRow["PC"];
-                    int NN = (int)preRow["NN"];
+                    int NN = preRow.IsNull("NN") ? 0 : (int)preRow["NN"];
                     int PG = 1;
                     if (!preRow.IsNull("PG") && (int)preRow["PG"] > 0)
                         PG = (int)preRow["PG"];
