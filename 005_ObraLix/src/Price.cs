@@ -849,25 +849,28 @@ namespace ObraLix
                                 int totalCostProfessional13, insProfessional13, patientProfessional13;
                                 int totalCostCalculable13, insCalculable13, patientCalculable13;
                                 bool isCharp = !serviceRow.IsNull("sharp") && Convert.ToBoolean(serviceRow["sharp"]);
-                                // Outside the plain branch, GetKValueAdv return values are ignored.
-                                // A missing or duplicate K row there leaves its outputs at zero, so
-                                // that component is priced at zero.
+                                // A missing or duplicate K row makes GetKValueAdv return false, and
+                                // the price fails instead of pricing that component at zero.
                                 if (insuranceCode == 104 && Parameters.CalcPrfGovernment_TecPublicPara)
                                 {
-                                    GetKValueAdv(calcYearVersion, UpdatePrice.VisitPriceType.Government, 1, 0, out totalCostProfessional, out insProfessional, out patientProfessional);
+                                    if (!GetKValueAdv(calcYearVersion, UpdatePrice.VisitPriceType.Government, 1, 0, out totalCostProfessional, out insProfessional, out patientProfessional))
+                                        return false;
                                     // K code 5 is used when the service code starts with a
                                     // character from '8' up, and 4 otherwise. For non-sharp
                                     // services without this parameter, K code 2 is used for the
                                     // technical part.
                                     int kCode = serviceCode[0] >= '8' ? 5 : 4;
-                                    GetKValueAdv(calcYearVersion, UpdatePrice.VisitPriceType.Public, kCode, -1, out totalCostCalculable, out insCalculable, out patientCalculable);
+                                    if (!GetKValueAdv(calcYearVersion, UpdatePrice.VisitPriceType.Public, kCode, -1, out totalCostCalculable, out insCalculable, out patientCalculable))
+                                        return false;
                                 }
                                 else if (isCharp)
                                 {
-                                    GetKValueAdv(calcYearVersion, priceType, 3, 0, out totalCostProfessional, out insProfessional, out patientProfessional);
+                                    if (!GetKValueAdv(calcYearVersion, priceType, 3, 0, out totalCostProfessional, out insProfessional, out patientProfessional))
+                                        return false;
 
                                     int kCode = serviceCode[0] >= '8' ? 5 : 4;
-                                    GetKValueAdv(calcYearVersion, priceType, kCode, -1, out totalCostCalculable, out insCalculable, out patientCalculable);
+                                    if (!GetKValueAdv(calcYearVersion, priceType, kCode, -1, out totalCostCalculable, out insCalculable, out patientCalculable))
+                                        return false;
                                 }
                                 else
                                 {
@@ -888,10 +891,12 @@ namespace ObraLix
                                 }
                                 else
                                 {
-                                    GetKValueAdv(calcYearVersion, UpdatePrice.VisitPriceType.Government, isCharp ? 3 : 1, 0, out totalCostProfessional13, out insProfessional13, out patientProfessional13);
+                                    if (!GetKValueAdv(calcYearVersion, UpdatePrice.VisitPriceType.Government, isCharp ? 3 : 1, 0, out totalCostProfessional13, out insProfessional13, out patientProfessional13))
+                                        return false;
 
                                     int kCode = serviceCode[0] >= '8' ? 5 : 4;
-                                    GetKValueAdv(calcYearVersion, UpdatePrice.VisitPriceType.Government, isCharp ? kCode : 2, -1, out totalCostCalculable13, out insCalculable13, out patientCalculable13);
+                                    if (!GetKValueAdv(calcYearVersion, UpdatePrice.VisitPriceType.Government, isCharp ? kCode : 2, -1, out totalCostCalculable13, out insCalculable13, out patientCalculable13))
+                                        return false;
                                 }
 
 
@@ -984,7 +989,8 @@ namespace ObraLix
                                     // The 2K professional K value comes from the K2=1 row. Its
                                     // insurer share is the covered part and its total is the full
                                     // 2K value.
-                                    GetKValueAdv(calcYearVersion, priceType, isCharp ? 3 : 1, 1, out k2TotalCostProfessional, out k2InsProfessional, out k2PatientProfessional);
+                                    if (!GetKValueAdv(calcYearVersion, priceType, isCharp ? 3 : 1, 1, out k2TotalCostProfessional, out k2InsProfessional, out k2PatientProfessional))
+                                        return false;
 
                                     k2InsuranceValue = (int)Math.Round(prfK * k2TotalCostProfessional, 0);
                                     int k2PatientValue = (int)Math.Round(prfK * k2InsProfessional, 0);
