@@ -136,6 +136,19 @@ namespace Suite.Tests
             Assert.True(File.Exists(Path.Combine(dir, file.Split('/')[0] + ".zip")));
         }
 
+        // Job 4: a Komiteh month whose prescription has no page number (NN null), alone or as a dual case, is still output.
+        [Theory]
+        [InlineData(9050, false, 4)]
+        [InlineData(9051, true, 5)]
+        public void KianaOutput_KomitehWithoutPageNumber(int pid, bool dual, int month)
+        {
+            AddPres(pid, 109, $"030{month}10", "1090000000", 6, 110000, 33000);
+            Exec($"UPDATE Prescription SET NN=NULL, IsDual={dual} WHERE PID={pid}");
+            string dir = Output(109, month);
+            Assert.Empty(messages);
+            Assert.True(File.Exists(Path.Combine(dir, $"KOMITEH_1403_0{month}.zip")));
+        }
+
         // Job 5: the advanced report of one month: lists and covers in the report folder; a Salamat report takes every box.
         [Theory]
         [InlineData(103, 9200, 103, 11, "Report_TaminEjtemaei_1403_08", "cover.pdf")]
