@@ -255,6 +255,17 @@ namespace Suite.Tests
             finally { SetPercent("30"); }
         }
 
+        // Pricing rules: with the 1400 tariff starting in month 10, a 1403 Tamin service is still priced by the 1400 rules (30% patient share).
+        [Fact]
+        public void KianaPrice_TariffStartMonth10PricesLaterYears()
+        {
+            Parameters.Price1400StartMonth = 10;
+            Parameters.ReloadSystemParameters();
+            try { Assert.True(Price.GetServicePriceForInsert(103, 0, new List<EPriceCondition>(), 11, out int total, out int patient, out _, out _, "030101", 100));
+                Assert.Equal((true, total * 3 / 10), (total > 0, patient)); }
+            finally { Exec("DELETE FROM Paramaters WHERE ParamName='Price1400StartMonth'"); Parameters.ReloadSystemParameters(); }
+        }
+
         // Job 6: a service's price edited from the price list (frmNewBookService); yearly visit prices (frmUpdatePriceIndex), then the saved prescriptions re-priced (frmUpdatePresPrice) keep MP = MS + MI.
         [Fact]
         public void KianaPriceList_EditServiceAndVisitPrices()
