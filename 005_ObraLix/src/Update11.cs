@@ -70,7 +70,7 @@ namespace ObraLix
             try
             {
                 // Rows take sids after the current maximum, one each. For example, a maximum of
-                // 900 with three source rows gives 900, 901 and 902.
+                // 900 with three source rows gives 901, 902 and 903.
                 int maxsid = Convert.ToInt32(DordeRa.MedicalVars.DataConnection.MaxField("servicedetail2", "sid"));
 
                 string cmd = "select gid,scode,sname,scomment,sprice,KD,KJ,KB,BookCode from servicedetail2 where insurancetype=104";
