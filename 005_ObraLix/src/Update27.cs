@@ -17,7 +17,7 @@ namespace ObraLix
             {
                 var cmdList = new List<string>();
 
-                // The current maximum sid is used as it is for the new row's sid. Later steps that
+                // MaxField's value (maximum sid + 1) is used as it is for the new row's sid. Later steps that
                 // call MaxField pick up from whatever this leaves in the table.
                 var maxSID = DordeRa.MedicalVars.DataConnection.MaxField("ServiceDetail2", "sid");
                 cmdList.Add($@"insert into ServiceDetail2(sid,gid,scode,insurancetype,sname,sprice,franshizP,franshizM,flag,codeType,prfK,tecK,ansK,IsSurgery)
