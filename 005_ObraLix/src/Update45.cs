@@ -18,7 +18,7 @@ namespace ObraLix
                 List<string> cmdList = new List<string>();
 
                 // Each insert uses sID++ inside the string, so the four rows take sids starting at
-                // the current maximum.
+                // one past the current maximum (MaxField gives MAX+1).
                 long sID = MedicalVars.DataConnection.MaxField("ServiceDetail2", "sid");
 
                 // rvu2=false and rvu3=true set the row's RVU flags.
