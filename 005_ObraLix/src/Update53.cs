@@ -44,7 +44,7 @@ namespace ObraLix
                 //TCD
                 AddServiceDetail(ref cmdList, serviceID, "701865", "سونوگرافي داپلرترانس كرانيال (TCD)", 6, 3);
 
-                // Moves past the four rows of the first code. With a max of 100, the first code
+                // Moves past the four rows of the first code. With MaxField at 100, the first code
                 // uses 100 to 103 and the second uses 104 to 107.
                 serviceID += 4;
                 //TCCS
