@@ -15,7 +15,7 @@ namespace ObraLix
                 // The column is added before the inserts, but those inserts do not fill it.
                 cmdList.Add("ALTER TABLE ServiceDetail2 ADD OutputCode NVARCHAR(10)");
 
-                // The first new row reuses the current maximum sid, and later rows go up by one.
+                // The first new row takes MaxField's sid (maximum + 1), and later rows go up by one.
                 int serviceID = Convert.ToInt32(MedicalVars.DataConnection.MaxField("servicedetail2", "sid"));
                 // Each item is added once for each of the four insurance types, in group 19. That
                 // is eight rows in total, with no type 201.
