@@ -110,7 +110,7 @@ namespace ObraLix
         /// </summary>
         private static void AddService(ref List<string> cmdList, int serviceID, string serviceCode,string serviceName, int gid, int insuranceCode, double prfk, double tecK)
         {
-            cmdList.Add(string.Format(
+            cmdList.Add(string.Format(System.Globalization.CultureInfo.InvariantCulture,
 @"insert into ServiceDetail2(sid,gid,scode,insurancetype,sname,sprice,franshizP,franshizM,flag,codeType,prfK,tecK,ansK,IsSurgery,RVU3)
                 VALUES({0},{1},'{2}',{3},'{4}',0,0,0,1,1,{5},{6},0,0,false)",
                 serviceID,
