@@ -82,7 +82,7 @@ namespace ObraLix
                 }
                 foreach (DataRow dr in dt.Rows)
                 {
-                    cmd = string.Format(@"insert into servicedetail2(sid,gid,scode,insurancetype,sname,scomment,sprice,franshizP,franshizM,KD,KJ,KB,BookCode,oldSID,flag)
+                    cmd = string.Format(System.Globalization.CultureInfo.InvariantCulture, @"insert into servicedetail2(sid,gid,scode,insurancetype,sname,scomment,sprice,franshizP,franshizM,KD,KJ,KB,BookCode,oldSID,flag)
                         VALUES({0},{1},'{2}',109,'{3}','{4}',{5},0,0,{6},{7},{8},'{9}',0,1)",
                         maxsid++, dr["gid"], dr["scode"].ToString().Replace("'", "''"), dr["sname"].ToString().Replace("'", "''"), dr["scomment"].ToString().Replace("'", "''"), dr["sprice"], dr["KD"], dr["KJ"], dr["KB"], dr["bookCode"].ToString().Replace("'", "''"));
                     cmdArray.Add(cmd);
