@@ -65,12 +65,12 @@ namespace ObraLix
 
                 // The sid value is used and then incremented. If maxsid is 500, this row gets 500
                 // and the next gets 501.
-                cmdArray.Add(string.Format(@"insert into servicedetail2(sid,gid,scode,insurancetype,sname,scomment,sprice,franshizP,franshizM,KD,KJ,KB,BookCode,oldSID,flag)
+                cmdArray.Add(string.Format(System.Globalization.CultureInfo.InvariantCulture, @"insert into servicedetail2(sid,gid,scode,insurancetype,sname,scomment,sprice,franshizP,franshizM,KD,KJ,KB,BookCode,oldSID,flag)
                         VALUES({0},{1},'{2}',109,'{3}','{4}',{5},0,0,{6},{7},{8},'{9}',0,1)",
                         maxsid++, dr["gid"], "1011", "ویزیت ارجاع", dr["scomment"].ToString().Replace("'", "''"), dr["sprice"], dr["KD"], dr["KJ"], dr["KB"], dr["bookCode"].ToString().Replace("'", "''")));
                 int specialtySID = (int)maxsid;
 
-                cmdArray.Add(string.Format(@"insert into servicedetail2(sid,gid,scode,insurancetype,sname,scomment,sprice,franshizP,franshizM,KD,KJ,KB,BookCode,oldSID,flag)
+                cmdArray.Add(string.Format(System.Globalization.CultureInfo.InvariantCulture, @"insert into servicedetail2(sid,gid,scode,insurancetype,sname,scomment,sprice,franshizP,franshizM,KD,KJ,KB,BookCode,oldSID,flag)
                         VALUES({0},{1},'{2}',109,'{3}','{4}',{5},0,0,{6},{7},{8},'{9}',0,1)",
                         maxsid++, dr["gid"], "1020", "ویزیت پزشک متخصص", dr["scomment"].ToString().Replace("'", "''"), dr["sprice"], dr["KD"], dr["KJ"], dr["KB"], dr["bookCode"].ToString().Replace("'", "''")));
 
