@@ -75,16 +75,15 @@ namespace Dentist
                         return;
                     }
                     string rDateString = DateAdv.PersinaDateTimeToString(dReceive);
-                    // Cuts the Persian date string down to yymmdd. For example, "1396/04/15" gives
-                    // "96" + "04" + "15", which is "960415". The index arithmetic expects the
+                    // Cuts the Persian date string down to yyyymmdd. For example, "1396/04/15" gives
+                    // "1396" + "04" + "15", which is "13960415". The index arithmetic expects the
                     // string to have a four-digit year and slashes at positions 4 and 7.
-                    rDateString = rDateString.Substring(2, 2) + rDateString.Substring(5, 2) + rDateString.Substring(8, 2);
-                    // Turning yymmdd into an integer lets it be compared numerically with 960401.
-                    // This comparison only works within one two-digit century.
+                    rDateString = rDateString.Substring(0, 4) + rDateString.Substring(5, 2) + rDateString.Substring(8, 2);
+                    // Turning yyyymmdd into an integer lets it be compared numerically with 13960401.
                     int received = Convert.ToInt32(rDateString);
-                    // Insurer 104 with a service date on or after 960401 must pass
+                    // Insurer 104 with a service date on or after 13960401 must pass
                     // CheckNirooIndex. If that check fails, the editor is not opened.
-                    if (insuranceID == 104 && received >= 960401)
+                    if (insuranceID == 104 && received >= 13960401)
                     {
                         //آپدیت آی دی نیرو
                         if (!UpdatePrice96.CheckNirooIndex())
@@ -191,12 +190,12 @@ namespace Dentist
                     return;
                 }
                 string rDateString = DateAdv.PersinaDateTimeToString(dReceive);
-                // Same yymmdd derivation as in the edit path: "1396/04/15" becomes 960415.
-                rDateString = rDateString.Substring(2, 2) + rDateString.Substring(5, 2) + rDateString.Substring(8, 2);
+                // Same yyyymmdd derivation as in the edit path: "1396/04/15" becomes 13960415.
+                rDateString = rDateString.Substring(0, 4) + rDateString.Substring(5, 2) + rDateString.Substring(8, 2);
                 int received = Convert.ToInt32(rDateString);
                 // This date gate for insurer 104 must stay in step with the matching check in
                 // gridServices_CellClick.
-                if (insuranceID == 104 && received >= 960401)
+                if (insuranceID == 104 && received >= 13960401)
                 {
                     //آپدیت آی دی نیرو
                     if (!UpdatePrice96.CheckNirooIndex())
