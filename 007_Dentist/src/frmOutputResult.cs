@@ -1530,6 +1530,11 @@ namespace Dentist
                 ParizMessage.ShowOkMessage("خطای شماره 356", ParizMessageIcon.Error, "Error 356");
                 return false;
             }
+            finally
+            {
+                if (con != null)
+                    con.Close();
+            }
         }
 
 
@@ -2014,6 +2019,11 @@ namespace Dentist
                 ThreadFunction.SetControlVisible(this.WaitForm, this.WaitForm, false);
                 ParizMessage.ShowOkMessage("خطای شماره 309", ParizMessageIcon.Error, "Error 309");
                 return false;
+            }
+            finally
+            {
+                if (con != null)
+                    con.Close();
             }
         }
 
