@@ -27,7 +27,8 @@ namespace Suite.Tests
             MedicalVars.dataFolderName = MedicalTasks.GetDataFolderName(MedicalVars.programType);
             // Report footers read the version of StartupPath\MainDen.dll; under dotnet test StartupPath is the test host's folder.
             File.Copy(typeof(TeltazoTasks).Assembly.Location, Application.StartupPath + "/MainDen.dll", true);
-            dir = Path.Combine(Path.GetTempPath(), "den_" + Guid.NewGuid().ToString("N"));
+            // In the program folder, so that a backup can reach the data file through MedicalVars.dataFolderName.
+            dir = Path.Combine(Application.StartupPath, "den_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir + "/" + MedicalVars.dataFolderName);
             string db = dir + "\\" + MedicalVars.dataFolderName + "\\Den_Data.mdb";
             File.WriteAllBytes(db, new byte[0]);
@@ -318,13 +319,26 @@ namespace Suite.Tests
             Assert.Equal("999", Scalar("SELECT SN FROM Prescription"));
         }
 
-        // Job 6: re-pricing saved prescriptions: a stale price of a saved Niroo prescription is priced again.
+        // Job 6: re-pricing saved prescriptions: the data file is backed up first (its save dialog answered),
+        // then a stale price of a saved Niroo prescription is priced again.
         [Fact]
         public void UpdatePresPrice_RepricesSavedPrescription()
         {
             Start();
             SavedPrescription();
             Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, "UPDATE PresDetail SET MP=1, MS=1"));
+            MedicalVars.dataFolderName = Path.GetFileName(dir) + "\\" + MedicalVars.dataFolderName;
+            MedicalSettings.BackupPath = dir;
+            var save = new Timer { Interval = 50 };
+            timers.Add(save);
+            save.Tick += (s, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "DialogForm" && x.Visible);
+                if (d == null) return;
+                save.Stop();
+                d.BeginInvoke((Action)d.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick);
+            };
+            save.Start();
             Nested(main =>
             {
                 MedicalEvents.UpdatePriceForSavedPres();
@@ -333,8 +347,9 @@ namespace Suite.Tests
                 F<DateBox>(f, "dateBoxEnd").SetDate("1402/06/01");
                 F<CheckBox>(f, "cbNirooMosalah").Checked = true;
                 Click(f, "btnSave");
-                for (int i = 0; i < 300 && (messages.Count < 2 || !F<Button>(f, "btnSave").Enabled); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                for (int i = 0; i < 300 && (messages.Count < 4 || !F<Button>(f, "btnSave").Enabled); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
             });
+            Assert.Single(Directory.GetFiles(dir, "Teltazo*.dbz"));
             Assert.Equal("3000000 900000", Scalar("SELECT CStr(MP) + ' ' + CStr(MS) FROM PresDetail"));
         }
 
