@@ -215,15 +215,17 @@ namespace Suite.Tests
         }
 
         // Job 4: the Niroo output of a month through the wizard: Den1.txt in the month's folder, the list and cover, the zip.
+        // The service is the periapical graphy 700065, whose old code 0070300 belongs to months up to 1393/08 only.
         [Fact]
         public void OutputWizard_Niroo_WritesFilesAndZip()
         {
             Start();
-            SavedPrescription();
+            Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, "INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, sname, flag) VALUES(9, 1, '700065', 104, 'پري اپيكال يابايت وينگ', True)"));
+            SavedPrescription(sid: 9);
             Wizard<frmOutputWizard>(MedicalEvents.OutputFile, 104);
             string[] den = File.ReadAllLines(dir + "/NIROOHAYE_MOSALLAH_1402_05/Den1.txt");
             Assert.Contains("<SQ>1</SQ><ND>14020510</ND><RD>14020512</RD><VD>14020610</VD><PT>104</PT><SN>1234567890</SN><GR>1</GR><RN>3</RN><PG>2</PG><PC>51234</PC><DD>1</DD><PP>3000000</PP><IS>2100000</IS><PS>900000</PS>", den);
-            Assert.Contains("<MH><MG>40201</MG><MD>1</MD><MR>1</MR><MP>3000000</MP><MI>2100000</MI><MS>900000</MS></MH>", den);
+            Assert.Contains("<MH><MG>700065</MG><MD>1</MD><MR>1</MR><MP>3000000</MP><MI>2100000</MI><MS>900000</MS></MH>", den);
             Assert.True(File.Exists(dir + "/NIROOHAYE_MOSALLAH_1402_05/cover.pdf"));
             Assert.True(File.Exists(dir + "/NIROOHAYE_MOSALLAH_1402_05.zip"));
         }
