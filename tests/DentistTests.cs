@@ -363,6 +363,9 @@ namespace Suite.Tests
             When<frmSelectGroup>(f => { F<CheckedListBox>(f, "clbGroups").SetItemChecked(0, false); Click(f, "btnSave"); });
             Run(MedicalEvents.ServiceSelection);
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Service WHERE Flag='0'")));
+            // An output order saved under a clinic setup (with the treating doctor, PC) still loads in an office.
+            Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, "INSERT INTO Paramaters VALUES('OutputSortMode', 'RD,PC,ID', False)"));
+            Parameters.ReloadSystemParameters();
             When<frmParameters>(f => { F<CheckBox>(f, "chkNirooRowNumberAlwaysStartFrom1").Checked = true; Click(f, "btnSave"); });
             Run(MedicalEvents.LoadSystemParameters);
             Assert.True(Parameters.NirooRowNumberAlwaysStartFrom1);
