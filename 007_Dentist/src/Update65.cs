@@ -11,8 +11,8 @@ namespace Dentist {
 
                 List<string> cmdArray = new List<string>();
                 
-                // newSID starts at the current maximum sid and is incremented after each use, so
-                // the first new row reuses that maximum value as its sid.
+                // MaxField returns the current maximum sid plus one, so newSID starts at an unused
+                // sid and is incremented after each use.
                 int newSID = (int)Database.MaxField(MedicalVars.dataConnectionString, "servicedetail2", "sid");
 
                 // The order of the labels sets the quadrant order of the inserted rows: i runs
