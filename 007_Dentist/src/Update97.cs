@@ -80,9 +80,8 @@ namespace Dentist
         /// </summary>
         static void InsertCodes(ref List<string> cmdArray)
         {
-            // The cast assumes MaxField returns a numeric value for a non-empty table. The first
-            // insert reuses this maximum unchanged, because sid++ passes the old value before
-            // incrementing.
+            // The cast assumes MaxField returns a numeric value for a non-empty table. MaxField
+            // returns the maximum plus one, so the first insert takes an unused sid.
             int sid = (int)Database.MaxField(MedicalVars.dataConnectionString,"servicedetail2", "sid");
             InsertCodes(ref cmdArray, sid++, 10, "25106", "نهفته در نسج نرم دومین دندان اضافه", "7-8", 80);
             InsertCodes(ref cmdArray, sid++, 10, "25107", "نهفته در نسج سخت دومین دندان اضافه", "7-8", 82);
