@@ -446,7 +446,7 @@ namespace Dentist
                 // separate rows.
                 Special = "4";
                 gid = 38;
-                cmdArray.Add(GetUpdateCommandText(gid, 1688700, 2156700, 2079000, 2420000, Special,
+                cmdArray.Add(GetUpdateCommandText(gid, 1474200, 1716000, 2079000, 2420000, Special,
                                                 @"(scode='64100' or scode='64200')"));
 
                 Special = "4";
