@@ -82,8 +82,14 @@ namespace BralaTix
                     ((OleDbCommand)cmd).Connection = conn;
                     ((OleDbCommand)cmd).CommandText = stringConversion.SafeString(((OleDbCommand)cmd).CommandText);
                     conn.Open();
-                    ((OleDbCommand)cmd).ExecuteNonQuery();
-                    conn.Close();
+                    try
+                    {
+                        ((OleDbCommand)cmd).ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
                     return true;
                 }
             }
@@ -138,8 +144,14 @@ namespace BralaTix
                     if (commandTimeout != 0)
                         cmd.CommandTimeout = commandTimeout;
                     conn.Open();
-                    cmd.ExecuteNonQuery();
-                    conn.Close();
+                    try
+                    {
+                        cmd.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
                     return true;
                 }
             }
@@ -312,6 +324,7 @@ namespace BralaTix
                         transaction.Rollback();
                     }
                     catch { }
+                    conn.Close();
                     Error.SaveToFile(x, "NonQuery _ CommandText: " + cmdtxt);
                     return false;
                 }
@@ -418,6 +431,7 @@ namespace BralaTix
                         transaction.Rollback();
                     }
                     catch { }
+                    conn.Close();
                     Error.SaveToFile(x, "NonQuery _ CommandText: " + _cmdtxt);
                     return false;
                 }
