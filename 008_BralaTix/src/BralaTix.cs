@@ -91,7 +91,7 @@ namespace BralaTix
                     if (f.name == NameOfMainFile)
                     {
                         String[] version = f.version.Split('.');
-                        String svRevision = version[0] + "." + version[1];
+                        String svRevision = version.Length > 1 ? version[0] + "." + version[1] : f.version;
 
                         string file = Application.StartupPath + "\\" + NameOfMainFile;
                         if (File.Exists(file))
@@ -429,10 +429,10 @@ namespace BralaTix
                     f.hostAddress = (string)r["column5"];
                     if (f.name == NameOfMainFile)
                     {
-                        // The main file's version must have at least two dot-separated parts, or
-                        // indexing throws and the whole check fails.
+                        // Takes the first two dot-separated parts; a version with no dot is kept
+                        // whole.
                         String[] version = f.version.Split('.');
-                        String svRevision = version[0] + "." + version[1];
+                        String svRevision = version.Length > 1 ? version[0] + "." + version[1] : f.version;
 
                         string file = Application.StartupPath + "\\" + NameOfMainFile;
                         if (File.Exists(file))
