@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using BralaTix;
 using Xunit;
@@ -40,7 +41,25 @@ namespace Suite.Tests
             Assert.False(ParizZip.UnzipFile(dir + "/data.zip", dir + "/bad", "wrong"));
             Assert.True(ParizZip.UnzipFile(dir + "/data.zip", dir + "/out", "secret"));
             Assert.Equal("abc", File.ReadAllText(dir + "/out/data.txt"));
+            using (var zip = Ionic.Zip.ZipFile.Read(dir + "/data.zip"))
+                Assert.DoesNotContain("secret", zip.Comment ?? "");
             Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void DateBox_TakesAFullYearWithShortMonthAndDay()
+        {
+            var box = new DateBox();
+            box.SetDate("1402/7/5");
+            Assert.Equal(new short[] { 1402, 7, 5 }, new[] { box.Year, box.Month, box.Day });
+        }
+
+        [Fact]
+        public void SendMail_KeepsTheWholeBody()
+        {
+            string folder = Path.Combine(VendorServerTests.server.Folder, "mail");
+            Assert.True(BrireriaMail.SendMail("RalbelioSoftware", "Tom & Jerry", "A & B #2 + C", Path.GetFileName(Application.ExecutablePath), new string[0], out string error), error);
+            Assert.Contains(Directory.GetFiles(folder, "*.txt").Select(File.ReadAllText), t => t.StartsWith("Tom & Jerry") && t.Contains("A & B #2 + C"));
         }
 
         [Fact]
