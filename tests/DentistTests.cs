@@ -422,6 +422,18 @@ namespace Suite.Tests
             Assert.Equal(114, Convert.ToInt32(Scalar("SELECT Version FROM tblVersion")));
         }
 
+        // An update step on a Persian machine (decimal separator "/"): step 108's K coefficients still reach the SQL with a dot.
+        [Fact]
+        public void StartupUpdate_Step108_PersianCultureStoresCoefficients()
+        {
+            Start();
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fa-IR");
+            try { Assert.True((bool)typeof(TeltazoTasks).Assembly.GetType("Dentist.Update108").GetMethod("ChangeDatabase").Invoke(null, null)); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal("1.85 2.42", Scalar("SELECT CStr(KTec) + ' ' + CStr(KMat) FROM priceGroup WHERE gid=1518"));
+        }
+
         // The nested windows of the real start: forms open as MDI children of a main window named frmMain.
         static void Nested(Action<Form> act)
         {
