@@ -340,8 +340,8 @@ namespace RadMain
                     int PRF_K, PRF_N, PRF_P, TEC_K, TEC_N, TEC_P;
                     int insProfK, insProfN, insProfP, insTecK, insTecN, insTecP;
                     // For NIROO the calculation method can be forced to Private (janbaz with
-                    // private contract, or the SEPAS private setting) or to Public (the SEPAS
-                    // military setting).
+                    // private contract, or the physiotherapy private setting) or to Public (the
+                    // physiotherapy military setting).
                     CalcPriceType calcMethod = KValue.CalcMethod;
                     if (insuranceCode == (int)DordeRa.Activation.ActivationInsurer.Niroo)
                     {
@@ -556,7 +556,7 @@ namespace RadMain
                     // A null share column comes back as -1, the value callers test for "not set".
                     kInsShare = dr.IsNull("InsShare") ? -1 : Convert.ToInt32(dr["InsShare"]);
                     kPatientShare = dr.IsNull("PatientShare") ? -1 : Convert.ToInt32(dr["PatientShare"]);
-                    // Under SEPAS with the NIROO private setting, a non-null
+                    // Under physiotherapy with the NIROO private setting, a non-null
                     // TotalCostNirooPrivatePhy replaces TotalCost.
                     if (MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy &&
                         Parameters.CalcNirooPrivatePhy &&

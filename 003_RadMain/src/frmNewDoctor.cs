@@ -56,7 +56,7 @@ namespace RadMain
                 // other value checked. Saving writes 2 for checked and 1 for unchecked, so the
                 // pair round-trips.
                 chk2K.Checked = (Convert.ToInt32(rw["2K"]) == 1 ? false : true);
-                // Lab-science flags are read only for the home-visit program type; other types
+                // Lab-science flags are read only for the laboratory program type; other types
                 // leave both checkboxes unchecked, and saving writes false for them.
                 if (MedicalVars.programType == MedicalVars.ProgramType.KianaLab)
                     chkLabSciences.Checked = rw.IsNull("LabSciences") ? false : Convert.ToBoolean(rw["LabSciences"]);

@@ -23,7 +23,7 @@ namespace RadMain
             this.BackColor = MedicalVars.formBackColor;
             gridServices.AlternatingRowsDefaultCellStyle.BackColor = MedicalVars.formBackColor;
 
-            // Mama exists only in the doctors program type. The Mama property ignores the box
+            // Mama exists only in the radiology program type. The Mama property ignores the box
             // elsewhere.
             ckbMama.Visible = MedicalVars.programType == DordeRa.MedicalVars.ProgramType.KianaRad;
 

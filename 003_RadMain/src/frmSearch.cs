@@ -704,7 +704,7 @@ namespace RadMain
             Prescription_Service presService;
             try
             {
-                // Clinical builds read service names from phyServiceDetail without the database
+                // Physiotherapy builds read service names from phyServiceDetail without the database
                 // prefix. Other builds join the prefixed service and group tables.
                 if (MedicalVars.programType == MedicalVars.ProgramType.Physiotherapy)
                 {
