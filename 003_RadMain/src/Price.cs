@@ -142,8 +142,7 @@ namespace RadMain
                             else
                             {
                                 if (KValue.NirooLowWeakCalc &&
-                                    ((MedicalVars.programType == MedicalVars.ProgramType.Unknown) ||
-                                    (MedicalVars.programType == MedicalVars.ProgramType.Unknown)))
+                                    (MedicalVars.programType == MedicalVars.ProgramType.Unknown))
                                     serviceFranshize = (int)Math.Round(((int)Math.Round(((PRF_Unit * KValue.ProfessionalK) +
                                         (TEC_Unit * KValue.TechnicalK)), 0) * 0.01 *
                                         GlobalTasks.GetPatientPercent(subInsuranceCode, groupID)), 0);

@@ -47,11 +47,10 @@ namespace RadMain.OtherForms
 
             // Esc closes the form through btnCancel. Nothing is written in that case.
             this.CancelButton = this.btnCancel;
-            // This option is shown only for the two Rad program types. Its value is still loaded
+            // This option is shown only for the radiology program type. Its value is still loaded
             // and saved for every program type, so a hidden box writes back whatever was last
             // stored.
-            this.chkSalamatCalcK2PatientShare.Visible = MedicalVars.programType == MedicalVars.ProgramType.KianaRad ||
-                                                        MedicalVars.programType == MedicalVars.ProgramType.KianaRad;
+            this.chkSalamatCalcK2PatientShare.Visible = MedicalVars.programType == MedicalVars.ProgramType.KianaRad;
 
             // The controls are filled before the preview images are assigned. The image assignment
             // does not depend on the loaded values.
