@@ -89,7 +89,7 @@ namespace Suite.Tests
         public static IEnumerable<object[]> All => new[] { Type.KianaRad, Type.KianaLab, Type.Physiotherapy }.Select(t => new object[] { t });
         static readonly Dictionary<Type, string> codes = new Dictionary<Type, string> { { Type.KianaRad, "0700105" }, { Type.KianaLab, "0800005" }, { Type.Physiotherapy, "0901105" } };
 
-        // Job 1 as the user does it: patient, booklet, insurer, dates, referring doctor, officer, one service by its code, save (and print).
+        // A new prescription as the user enters it: patient, booklet, insurer, dates, referring doctor, officer, one service by its code, save (and print).
         static void NewPrescription(Type type, string serial = "1234567890", int pt = 104, int ck = 0)
         {
             When<Form>(f =>
@@ -131,7 +131,7 @@ namespace Suite.Tests
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM Prescription")));
         }
 
-        // Job 1 for the other insurers: a Salamat (1051) and a Komiteh (109) prescription hold the product's service, priced as Price
+        // New prescriptions for the other insurers: a Salamat (1051) and a Komiteh (109) prescription hold the product's service, priced as Price
         // prices it in 1402: the row's units times the government K of TbKValueAdv (201000 professional, 294000 technical);
         // Salamat's patient pays 30%, Komiteh's nothing.
         [Theory]
@@ -148,7 +148,7 @@ namespace Suite.Tests
             Assert.Equal($"{total} 0 {total}", Prices(109));
         }
 
-        // Job 1, the same service (976200, of it 30% the patient's) for a full-time (2K) officer, whose extra (the K2=1 row of
+        // The same service (976200, of it 30% the patient's) for a full-time (2K) officer, whose extra (the K2=1 row of
         // TbKValueAdv, 331700 a professional unit) is added to the total and paid by the insurer, and for Tamin's special
         // booklet (CK 2), whose patient pays nothing.
         [Theory]
@@ -162,7 +162,7 @@ namespace Suite.Tests
             Assert.Equal(prices, Scalar("SELECT CStr(MP) + ' ' + CStr(MS) + ' ' + CStr(MI) FROM PresDetail"));
         }
 
-        // Job 2: a month's prescriptions (frmSelectParam -> frmSearch), one opened by double click and edited.
+        // A month's prescriptions (frmSelectParam -> frmSearch), one opened by double click and edited.
         [Theory, MemberData(nameof(All))]
         public void ViewMonth_ListsAndEditsAPrescription(Type type)
         {
@@ -190,7 +190,7 @@ namespace Suite.Tests
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM PresDetail")));
         }
 
-        // Job 3: search by patient through the patient finder, then delete.
+        // Search by patient through the patient finder, then delete.
         [Theory]
         [InlineData(Type.KianaRad)]
         public void Search_FindsByPatientAndDeletes(Type type)
@@ -211,7 +211,7 @@ namespace Suite.Tests
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM PresDetail")));
         }
 
-        // Job 4: insurance output wizard (start -> setting -> path -> result): the insurer's text file, the lists and covers, then the zip.
+        // The insurance output wizard (start -> setting -> path -> result): the insurer's text file, the lists and covers, then the zip.
         [Theory]
         [InlineData(Type.KianaRad, 104, "NIROOHAYE_MOSALLAH_1402_05", "RAD1.TXT")]
         [InlineData(Type.KianaLab, 104, "NIROOHAYE_MOSALLAH_1402_05", "AZM1.TXT")]
@@ -249,7 +249,7 @@ namespace Suite.Tests
             Assert.True(File.Exists(Path.Combine(path, folder + ".zip")));
         }
 
-        // Job 6: technical officers, a new one added through frmDoctorsList -> frmNewDoctor.
+        // Technical officers, a new one added through frmDoctorsList -> frmNewDoctor.
         [Theory]
         [InlineData(Type.KianaRad)]
         [InlineData(Type.Physiotherapy)]
@@ -273,7 +273,7 @@ namespace Suite.Tests
 
         static readonly Dictionary<Type, int> groups = new Dictionary<Type, int> { { Type.KianaRad, 11 }, { Type.KianaLab, 1 }, { Type.Physiotherapy, 1 } };
 
-        // Job 5, tariffs: the book (frmNewBookServiceList -> frmNewBookService), group shares, the Niroo physiotherapy degree,
+        // Tariffs: the book (frmNewBookServiceList -> frmNewBookService), group shares, the Niroo physiotherapy degree,
         // the 96 sector coefficients and the insurers' co-pay and price column (frmServiceList).
         [Theory, MemberData(nameof(All))]
         public void Tariffs_EditBookSharesAndCoefficients(Type type)
@@ -326,7 +326,7 @@ namespace Suite.Tests
                 Assert.Equal(444000, Convert.ToInt32(Scalar("SELECT KValue FROM TbKValue WHERE KType='NirooTechnicalK'")));
         }
 
-        // Job 5: re-pricing saved prescriptions follows a changed tariff (and leaves unchanged ones alone).
+        // Re-pricing saved prescriptions follows a changed tariff (and leaves unchanged ones alone).
         [Theory, MemberData(nameof(All))]
         public void Reprice_SavedPrescriptionFollowsTariff(Type type)
         {
@@ -342,7 +342,7 @@ namespace Suite.Tests
             Assert.Equal("400000 100000 300000", string.Join(" ", new[] { "MP", "MS", "MI" }.Select(c => Scalar("SELECT " + c + " FROM PresDetail"))));
         }
 
-        // Job 5: service selection (not physiotherapy) takes a group off the prescription lists.
+        // Service selection (not physiotherapy) takes a group off the prescription lists.
         [Theory]
         [InlineData(Type.KianaRad)]
         public void ServiceSelection_TurnsAGroupOff(Type type)
@@ -353,7 +353,7 @@ namespace Suite.Tests
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM " + MedicalVars.dbPrefix + "Service WHERE flag=False")));
         }
 
-        // Job 5 cover settings and job 6 system parameters, with the cover samples: both choose the Salamat cover.
+        // Cover settings and system parameters, with the cover samples: both choose the Salamat cover.
         [Theory, MemberData(nameof(All))]
         public void CoverAndParameters_Saved(Type type)
         {
@@ -376,7 +376,7 @@ namespace Suite.Tests
             Assert.Equal("1", Scalar("SELECT ParamValue FROM Paramaters WHERE ParamName='Price1402StartMonth'"));
         }
 
-        // Job 6: basic information, the activation wizard in edit mode (name -> insurers -> finish) for an activated clinic.
+        // Basic information, the activation wizard in edit mode (name -> insurers -> finish) for an activated clinic.
         [Theory]
         [InlineData(Type.KianaRad)]
         [InlineData(Type.Physiotherapy)]
@@ -401,7 +401,7 @@ namespace Suite.Tests
             Assert.Equal(true, Scalar("SELECT flag FROM Insurance2 WHERE ID=201"));
         }
 
-        // Job 7: the first-run wizard (type -> name -> insurers -> trial -> finish) through the start's event.
+        // The first-run wizard (type -> name -> insurers -> trial -> finish) through the start's event.
         [Theory]
         [InlineData(Type.KianaRad, true)]
         [InlineData(Type.KianaLab, true)]
