@@ -97,7 +97,7 @@ namespace Suite.Tests
             return dir;
         }
 
-        // Jobs 9 and the Salamat file format: with visits and services split (system parameters), the Salamat output test finds each file's sums right.
+        // The Salamat file format: with visits and services split (system parameters), the Salamat output test finds each file's sums right.
         [Fact]
         public void KianaParameters_SalamatSplitFilesAddUp()
         {
@@ -120,7 +120,7 @@ namespace Suite.Tests
             finally { Exec("UPDATE Paramaters SET ParamValue='0' WHERE ParamName='SalamatSeparateVisSer'"); Parameters.ReloadSystemParameters(); }
         }
 
-        // Job 4: one month's output of each insurer: its files in the output folder, the lists and covers, the zip.
+        // One month's output of each insurer: its files in the output folder, the lists and covers, the zip.
         [Theory]
         [InlineData(103, 103, 11, "TAMIN_EJTEMAEI_1403_07/OP.TXT")]
         [InlineData(105, 1051, 5, "SALAMAT_1403_07/NOS1.TXT")]
@@ -136,7 +136,7 @@ namespace Suite.Tests
             Assert.True(File.Exists(Path.Combine(dir, file.Split('/')[0] + ".zip")));
         }
 
-        // Job 4: a Komiteh month whose prescription has no page number (NN null), alone or as a dual case, is still output.
+        // A Komiteh month whose prescription has no page number (NN null), alone or as a dual case, is still output.
         [Theory]
         [InlineData(9050, false, 4)]
         [InlineData(9051, true, 5)]
@@ -149,7 +149,7 @@ namespace Suite.Tests
             Assert.True(File.Exists(Path.Combine(dir, $"KOMITEH_1403_0{month}.zip")));
         }
 
-        // Job 5: the advanced report of one month: lists and covers in the report folder; a Salamat report takes every box.
+        // The advanced report of one month: lists and covers in the report folder; a Salamat report takes every box.
         [Theory]
         [InlineData(103, 9200, 103, 11, "Report_TaminEjtemaei_1403_08", "cover.pdf")]
         [InlineData(105, 9201, 1052, 5, "Report_Khadamat_1403_08", "pres_list.pdf")]
@@ -166,7 +166,7 @@ namespace Suite.Tests
             Assert.True(File.Exists(dir + "/" + folder + "/" + list));
         }
 
-        // Job 2: a month's prescriptions (frmSelectParam, frmSearch); one is opened and saved with a new name, keeping its booklet type, page and gender.
+        // A month's prescriptions (frmSelectParam, frmSearch); one is opened and saved with a new name, keeping its booklet type, page and gender.
         [Fact]
         public void KianaViewMonth_EditsPrescription()
         {
@@ -179,7 +179,7 @@ namespace Suite.Tests
             Assert.Equal("حسن 2 7 0", string.Join(" ", Query("select fname, CK, NN, GR from Prescription where PID=9300").Rows[0].ItemArray));
         }
 
-        // Job 3: search by patient name through the patient finder (frmFindSick); the prescription found is deleted.
+        // Search by patient name through the patient finder (frmFindSick); the prescription found is deleted.
         [Fact]
         public void KianaSearch_FindsByNameAndDeletes()
         {
@@ -198,7 +198,7 @@ namespace Suite.Tests
             Assert.Empty(Query("select PID from Prescription where PID=9400").Rows);
         }
 
-        // Job 9: two new insurers (frmInsurer, frmNewInsurer) take consecutive ids, then a box of the first (frmInsurerBox, frmNewInsurerBox).
+        // Two new insurers (frmInsurer, frmNewInsurer) take consecutive ids, then a box of the first (frmInsurerBox, frmNewInsurerBox).
         [Fact]
         public void KianaInsurers_AddInsurerAndBox()
         {
@@ -212,7 +212,7 @@ namespace Suite.Tests
             Assert.Equal("عادی", Query("select SubInsName from InsuranceMethod where SubInsCode=4011").Rows[0][0]);
         }
 
-        // Jobs 5, 7, 9: the table forms (cover settings, service groups, contract codes, K values, doctors) save an edited cell.
+        // The table forms (cover settings, service groups, contract codes, K values, doctors) save an edited cell.
         [Theory]
         [InlineData("ReportCoverSetting", "Cover", "centername", "درمانگاه شفا")]
         [InlineData("ServiceSelection", "Service", "flag", false)]
@@ -224,7 +224,7 @@ namespace Suite.Tests
             Assert.Equal(value, Query($"select {column} from {table}").Rows[0][0]);
         }
 
-        // Job 7: a doctor added from the doctors list (frmNewDoctor).
+        // A doctor added from the doctors list (frmNewDoctor).
         [Fact]
         public void KianaDoctors_AddDoctor()
         {
@@ -239,7 +239,7 @@ namespace Suite.Tests
             Exec("DELETE FROM Doctor WHERE PC=12345", "DELETE FROM PresDetail WHERE PID=9210", "DELETE FROM Prescription WHERE PID=9210");
         }
 
-        // Job 6 and the pricing rules: the patient percent saved in the price list's insurer grid prices a K-based service from the K values.
+        // The pricing rules: the patient percent saved in the price list's insurer grid prices a K-based service from the K values.
         [Fact]
         public void KianaPriceList_PatientPercentPricesKService()
         {
@@ -266,7 +266,7 @@ namespace Suite.Tests
             finally { Exec("DELETE FROM Paramaters WHERE ParamName='Price1400StartMonth'"); Parameters.ReloadSystemParameters(); }
         }
 
-        // Job 6: a service's price edited from the price list (frmNewBookService); yearly visit prices (frmUpdatePriceIndex), then the saved prescriptions re-priced (frmUpdatePresPrice) keep MP = MS + MI.
+        // A service's price edited from the price list (frmNewBookService); yearly visit prices (frmUpdatePriceIndex), then the saved prescriptions re-priced (frmUpdatePresPrice) keep MP = MS + MI.
         [Fact]
         public void KianaPriceList_EditServiceAndVisitPrices()
         {
@@ -288,7 +288,7 @@ namespace Suite.Tests
             finally { KValue.CalcYear = year; }
         }
 
-        // Job 6: a visit group, the prosthesis codes and the 1402 visit price list from the price list.
+        // A visit group, the prosthesis codes and the 1402 visit price list from the price list.
         [Fact]
         public void KianaPriceList_VisitGroupProsthesisPriceList1402()
         {
@@ -303,7 +303,7 @@ namespace Suite.Tests
                 Assert.Single(Query(sql).Rows);
         }
 
-        // Job 10: the first-run wizard with the trial choice saves the insurers chosen on its pages.
+        // The first-run wizard with the trial choice saves the insurers chosen on its pages.
         [Fact]
         public void KianaFirstRunWizard_TrialSavesInsurers()
         {
@@ -321,7 +321,7 @@ namespace Suite.Tests
             Assert.Equal("1234", Query("select ContractCodeVisit from Insurance2 where ID=103").Rows[0][0]);
         }
 
-        // Job 7: basic information opens the wizard in edit mode; with the customer's own contract code it asks no password.
+        // Basic information opens the wizard in edit mode; with the customer's own contract code it asks no password.
         [Fact]
         public void KianaBasicInf_EditModeShowsSummary()
         {
@@ -329,7 +329,7 @@ namespace Suite.Tests
             Job(MedicalEvents.BasicInf, On<frmActivationWizard>(f => { Click(f, "btnNext"); Click(f, "btnNext"); Assert.IsType<frmActivationFinish>(F<Form>(f, "_current_form")); }));
         }
 
-        // Job 9: a multi-clinic customer defines a location, then a job asks which clinic it works on.
+        // A multi-clinic customer defines a location, then a menu item asks which clinic it works on.
         [Fact]
         public void KianaLocations_DefineAndChooseClinic()
         {
@@ -347,7 +347,7 @@ namespace Suite.Tests
             finally { MedicalVars.customerID = id; }
         }
 
-        // Job 9: the special report of a month's Tamin visits opens in the report viewer.
+        // The special report of a month's Tamin visits opens in the report viewer.
         [Fact]
         public void KianaSpecialReport_ShowsVisitList()
         {
@@ -366,7 +366,7 @@ namespace Suite.Tests
             Assert.Equal("فرم صورت خلاصه نسخ ویزیت", title);
         }
 
-        // Job 8: prescriptions sent to an XML file (frmPresSend) are read back by frmPresGet after they were deleted.
+        // Prescriptions sent to an XML file (frmPresSend) are read back by frmPresGet after they were deleted.
         [Fact]
         public void KianaXml_SendAndGetBack()
         {
@@ -388,7 +388,7 @@ namespace Suite.Tests
             Assert.Equal(35000, Convert.ToInt32(Query("select MI from PresDetail where PID=" + pres.Rows[0][0]).Rows[0][0]));
         }
 
-        // Jobs 1, 2 and 6 in optometry mode: the price list is the optometry price; a prescription holds the optometry service,
+        // Optometry mode: the price list is the optometry price; a prescription holds the optometry service,
         // priced for the janbaz box, and shows in the month view; the advanced report is refused.
         [Fact]
         public void KianaOptometry_PriceListPrescriptionAndRefusedReport()
@@ -419,7 +419,7 @@ namespace Suite.Tests
             finally { Exec("DELETE FROM Doctor WHERE PC=777"); MedicalVars.isClinic = true; }
         }
 
-        // Job 1: a new special (booklet type خاص) Tamin prescription typed into frmPrescription, with a useful service
+        // A new special (booklet type خاص) Tamin prescription typed into frmPrescription, with a useful service
         // (frmUsefulService) priced by Price, is saved under the next id; the Tamin output shows it as special, with its page and gender.
         [Fact]
         public void KianaNewPrescription_UsefulServiceSaved()
@@ -446,7 +446,7 @@ namespace Suite.Tests
             Assert.Contains("<RN>5</RN><NN>5</NN>", op);
         }
 
-        // Job 1: a Salamat visit picked in frmAddVisit (000999, as Update4 seeds it) is priced and saved.
+        // A Salamat visit picked in frmAddVisit (000999, as Update4 seeds it) is priced and saved.
         [Fact]
         public void KianaNewPrescription_SalamatVisitSaved()
         {
@@ -462,7 +462,7 @@ namespace Suite.Tests
             Assert.Equal(16, Convert.ToInt32(Query("select D.SID from Prescription P inner join PresDetail D on P.PID=D.PID where P.SN='1052000001'").Rows.Cast<DataRow>().Single()[0]));
         }
 
-        // Job 1: the visit button puts the Niroo visit (90000, as Update4 seeds it) on a Niroo prescription, priced by Price, and saves it.
+        // The visit button puts the Niroo visit (90000, as Update4 seeds it) on a Niroo prescription, priced by Price, and saves it.
         [Fact]
         public void KianaNewPrescription_NirooVisitSaved()
         {
@@ -480,7 +480,7 @@ namespace Suite.Tests
             Assert.Equal((17, 303000), (Convert.ToInt32(d["SID"]), Convert.ToInt32(d["MP"])));
         }
 
-        // Job 1 under the Niroo staff health plan (customer M27931): the ticked box and its button put on the plan's visit;
+        // A new prescription under the Niroo staff health plan (customer M27931): the ticked box and its button put on the plan's visit;
         // the prescription saves as a plan one, goes to the plan's own Niroo output, and reopens with its services locked.
         [Fact]
         public void KianaStaffMedicalPlan_SavedAsPlanAndLocked()
@@ -511,7 +511,7 @@ namespace Suite.Tests
             }
         }
 
-        // Jobs 4 and 5 on a trial install: the output and the advanced report are refused before their result forms open.
+        // On a trial install: the output and the advanced report are refused before their result forms open.
         [Fact]
         public void KianaTrial_OutputAndReportRefused()
         {
@@ -529,7 +529,7 @@ namespace Suite.Tests
                 "نسخه آزمایشی: برای استفاده از امکانات گزارش گیری، ابتدا نرم افزار خود را فعال نمایید!" }, messages);
         }
 
-        // Job 9: the Salamat limits saved from their form (a limit per box) are read back when the center data loads.
+        // The Salamat limits saved from their form (a limit per box) are read back when the center data loads.
         [Fact]
         public void KianaSalamatLimit_SaveFromForm()
         {
