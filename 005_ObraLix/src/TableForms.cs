@@ -12,7 +12,7 @@ namespace ObraLix.MultiClinic
         public frmMultiClinic() : base("تعریف مراکز", "Location", "select ClinicCode, ClinicName from Location order by ClinicCode", "ClinicCode", true, true, "ClinicName") { }
     }
 
-    /// <summary>Picks the clinic a job works on; only multi-clinic customers are asked.</summary>
+    /// <summary>Picks the clinic a menu item works on; only multi-clinic customers are asked.</summary>
     internal static class ClinicSelection
     {
         internal static bool GetClinic(bool allowAll, out int? clinicCode)

@@ -1,2 +1,2 @@
-// The suite's test project calls the jobs' internal code directly.
+// The suite's test project calls the app's internal code directly.
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Suite.Tests")]
