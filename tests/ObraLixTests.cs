@@ -48,11 +48,12 @@ namespace Suite.Tests
 
         internal static void Exec(params string[] sql) => Assert.True(MedicalVars.DataConnection.ExecuteNonQuery(sql));
 
-        /// <summary>Runs a menu job; each step waits for the top form of its type and works on it (posted, so it may open modal
-        /// dialogs); then the open forms are closed, newest first. A watchdog closes the top form after 20 s without progress.</summary>
+        /// <summary>One step of Job: the form type it waits for, when that form is ready, and what it does with it.</summary>
         internal static (Type type, Func<Form, bool> ready, Action<Form> act) On<T>(Action<T> act, Func<T, bool> ready = null) where T : Form =>
             (typeof(T), f => ready == null || ready((T)f), f => act((T)f));
 
+        /// <summary>Runs a menu job; each step waits for the top form of its type and works on it (posted, so it may open modal
+        /// dialogs); then the open forms are closed, newest first. A watchdog closes the top form after 20 s without progress.</summary>
         internal static void Job(Func<object> job, params (Type type, Func<Form, bool> ready, Action<Form> act)[] steps)
         {
             int next = 0, done = 0; var posted = Stopwatch.StartNew(); var errors = new List<Exception>();
