@@ -8,7 +8,7 @@ namespace Dentist
 {
     /// <summary>
     /// Constructors, state and loaders of the prescription form; the events are in
-    /// frmPrescription.cs and frmPrescription.2.cs.
+    /// frmPrescription.cs and frmPrescription.Events.cs.
     /// </summary>
     public partial class frmPrescription : ParizForm
     {
