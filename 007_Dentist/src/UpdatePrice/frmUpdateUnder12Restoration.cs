@@ -6,9 +6,9 @@ using Dentist.UpdatePrice;
 namespace Dentist.UpdatePrice
 {
 	/// <summary>
-	/// Both buttons call UpdateDorvoMex.UpdatePrice: true applies the tariff and false removes it.
+	/// Both buttons call UpdateUnder12Restoration.UpdatePrice: true applies the tariff and false removes it.
 	/// </summary>
-	public class frmUpdateDorvomex : System.Windows.Forms.Form
+	public class frmUpdateUnder12Restoration : System.Windows.Forms.Form
 	{
 		private IContainer components;
 		private System.Windows.Forms.Panel panel1;
@@ -16,19 +16,19 @@ namespace Dentist.UpdatePrice
 		private System.Windows.Forms.Label label1;
 		private ParizButton btnCancel;
 
-		public frmUpdateDorvomex() {
+		public frmUpdateUnder12Restoration() {
 			this.InitializeComponent();
 		}
 
 		private void btnOk_Click(object sender, EventArgs e) {
 			// The form stays open when the call returns false.
-			if (!UpdateDorvoMex.UpdatePrice(true))
+			if (!UpdateUnder12Restoration.UpdatePrice(true))
 				return;
 			this.Close();
 		}
 
 		private void btnCancel_Click(object sender, EventArgs e) {
-			if (!UpdateDorvoMex.UpdatePrice(false))
+			if (!UpdateUnder12Restoration.UpdatePrice(false))
 				return;
 			this.Close();
 		}
@@ -40,7 +40,7 @@ namespace Dentist.UpdatePrice
 		}
 
 		private void InitializeComponent() {
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Dentist.UpdatePrice.frmUpdateDorvomex));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Dentist.UpdatePrice.frmUpdateUnder12Restoration));
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.btnCancel = new BralaTix.ParizButton();
 			this.btnOk = new BralaTix.ParizButton();
@@ -97,7 +97,7 @@ namespace Dentist.UpdatePrice
 			this.Controls.Add(this.panel1);
 			this.MaximumSize = new System.Drawing.Size(389, 206);
 			this.MinimumSize = new System.Drawing.Size(389, 206);
-			this.Name = "frmUpdateDorvomex";
+			this.Name = "frmUpdateUnder12Restoration";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "تعرفه ترمیم زیر 12 سال";
 			this.panel1.ResumeLayout(false);

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace Dentist.UpdatePrice
 {
-    class UpdateDorvoMex
+    class UpdateUnder12Restoration
     {
         /// <summary>
         /// Rewrites the armed-forces fee rows for permanent fillings in children under twelve
