@@ -13,7 +13,7 @@ using static Suite.Tests.FormDriver;
 
 namespace Suite.Tests
 {
-    /// <summary>Dentist (MainDen.dll, "Teltazo"): the jobs behind the licence checks, the pricing rules and the output files.</summary>
+    /// <summary>Dentist (MainDen.dll, "Teltazo"): the work behind the licence checks, the pricing rules and the output files.</summary>
     [Collection("MedicalVars")]
     public class DentistTests : IDisposable
     {
@@ -125,7 +125,7 @@ namespace Suite.Tests
             Run(MedicalEvents.NewPrescription);
         }
 
-        // Job 1: a new prescription typed into the form, one service priced and saved, then printed.
+        // A new prescription typed into the form, one service priced and saved, then printed.
         [Fact]
         public void NewPrescription_SavesPatientAndPricedService()
         {
@@ -173,7 +173,7 @@ namespace Suite.Tests
                 $"INSERT INTO PresDetail(id,MP,MS,MR,sid) VALUES({id},3000000,900000,1,{sid})" }));
         }
 
-        // Job 5: the statistics report of the month.
+        // The statistics report of the month.
         [Fact]
         public void StatisticsReport_CountsServicesPerDoctor()
         {
@@ -184,7 +184,7 @@ namespace Suite.Tests
             Assert.Equal(3000000, Convert.ToInt64(t.Rows[0][4]));
         }
 
-        // Job 6 and 7: tariffs list with the yearly prices, doctors, cover settings.
+        // Tariffs list with the yearly prices, doctors, cover settings.
         [Fact]
         public void TariffsDoctorsAndCover_OpenAndSave()
         {
@@ -214,7 +214,7 @@ namespace Suite.Tests
             Assert.Equal("مطب", Scalar("SELECT centername FROM Cover WHERE ID=1"));
         }
 
-        // Job 4: the Niroo output of a month through the wizard: Den1.txt in the month's folder, the list and cover, the zip.
+        // The Niroo output of a month through the wizard: Den1.txt in the month's folder, the list and cover, the zip.
         // The service is the periapical graphy 700065, whose old code 0070300 belongs to months up to 1393/08 only.
         [Fact]
         public void OutputWizard_Niroo_WritesFilesAndZip()
@@ -279,7 +279,7 @@ namespace Suite.Tests
             Run(job);
         }
 
-        // Job 2: the month's prescriptions (frmSelectParam -> frmSearch), one edited in frmPrescription.
+        // The month's prescriptions (frmSelectParam -> frmSearch), one edited in frmPrescription.
         [Fact]
         public void ViewMonth_ListsAndEditsPrescription()
         {
@@ -301,7 +301,7 @@ namespace Suite.Tests
             Assert.Equal("کریمی", Scalar("SELECT FY FROM Prescription WHERE id=1"));
         }
 
-        // Job 3: search by patient (frmFindSick), print and delete the prescription found.
+        // Search by patient (frmFindSick), print and delete the prescription found.
         [Fact]
         public void Search_FindsPatientPrintsAndDeletes()
         {
@@ -321,7 +321,7 @@ namespace Suite.Tests
             Assert.Equal("999", Scalar("SELECT SN FROM Prescription"));
         }
 
-        // Job 6: re-pricing saved prescriptions: the data file is backed up first (its save dialog answered),
+        // Re-pricing saved prescriptions: the data file is backed up first (its save dialog answered),
         // then a stale price of a saved Niroo prescription is priced again.
         [Fact]
         public void UpdatePresPrice_RepricesSavedPrescription()
@@ -355,7 +355,7 @@ namespace Suite.Tests
             Assert.Equal("3000000 900000", Scalar("SELECT CStr(MP) + ' ' + CStr(MS) FROM PresDetail"));
         }
 
-        // Job 7: service selection, system parameters, and the basic information (activation wizard in edit mode).
+        // Service selection, system parameters, and the basic information (activation wizard in edit mode).
         [Fact]
         public void ServiceSelectionParametersAndBasicInformation_Save()
         {
@@ -385,7 +385,7 @@ namespace Suite.Tests
             Assert.False((bool)Scalar("SELECT flag FROM Insurance WHERE id=103"));
         }
 
-        // Job 8: the first-run wizard with the trial choice: the basic information is saved without an activation.
+        // The first-run wizard with the trial choice: the basic information is saved without an activation.
         [Fact]
         public void FirstRunWizard_TrialChoice_SavesBasicInformation()
         {
@@ -408,7 +408,7 @@ namespace Suite.Tests
             Assert.Equal("دکتر ج", Scalar("SELECT PF FROM Doctor"));
         }
 
-        // Job 8: the update steps at startup: step 114 opens the yearly prices of both insurer groups, then the re-pricing.
+        // The update steps at startup: step 114 opens the yearly prices of both insurer groups, then the re-pricing.
         [Fact]
         public void StartupUpdate_Step114_OpensYearPrices()
         {
@@ -452,7 +452,7 @@ namespace Suite.Tests
             Call(s, "gridPrescription_CellClick", grid, new DataGridViewCellEventArgs(F<DataGridViewColumn>(s, column).Index, 0));
         }
 
-        // Job 5: the advanced report wizard through all its pages to the result: the Tamin PDFs, NOS.xlsx and the zip.
+        // The advanced report wizard through all its pages to the result: the Tamin PDFs, NOS.xlsx and the zip.
         [Fact]
         public void ReportWizard_Tamin_WritesReportsAndExcel()
         {
