@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace Dentist
 {
     /// <summary>
-    /// Small layout helpers for the hand-written designers of the forms added to this part.
+    /// Small layout helpers for the forms whose designers are written by hand.
     /// </summary>
     static class FormParts
     {
@@ -49,7 +49,7 @@ namespace Dentist
             return column;
         }
 
-        /// <summary>Sets the shared look of the added forms: Persian right-to-left, Tahoma.</summary>
+        /// <summary>Sets the shared look of those forms: Persian right-to-left, Tahoma.</summary>
         internal static void Setup(Form form, string name, string text, int width, int height)
         {
             form.Name = name;
@@ -65,7 +65,7 @@ namespace Dentist
 
 namespace Dentist
 {
-    /// <summary>Runs the SQL of the added forms with its values as ? parameters, in order.</summary>
+    /// <summary>Runs the SQL of the hand-written forms with its values as ? parameters, in order.</summary>
     static class Sql
     {
         internal static bool Run(string sql, params object[] values)
