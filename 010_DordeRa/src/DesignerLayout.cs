@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace DordeRa
 {
     /// <summary>
-    /// Places a plain control for the hand-written designers of the forms the first commit lacked.
+    /// Places a plain control for the hand-written designer files of DordeRa's small forms.
     /// </summary>
     internal static class DesignerLayout
     {
