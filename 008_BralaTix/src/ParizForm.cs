@@ -11,11 +11,11 @@ namespace BralaTix
         public ParizForm()
         {
             Icon = Icon.ExtractAssociatedIcon(Application.ExecutablePath);
-            this.KeyDown += new KeyEventHandler(BrireriaForm_KeyDown);
+            this.KeyDown += new KeyEventHandler(ParizForm_KeyDown);
             this.KeyPreview = true;
         }
 
-        private void BrireriaForm_KeyDown(object sender, KeyEventArgs e)
+        private void ParizForm_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {
