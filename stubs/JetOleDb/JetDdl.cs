@@ -39,7 +39,7 @@ namespace JetOleDb
                 var cols = new List<ColDef>();
                 List<string> pk = null;
                 foreach (var w in Split(m.Groups[2].Value))
-                    if (w[0].U == "CONSTRAINT" || w[0].U == "PRIMARY") { if (w.Any(k => k.U == "PRIMARY")) pk = PkNames(w); }
+                    if (w[0].Upper == "CONSTRAINT" || w[0].Upper == "PRIMARY") { if (w.Any(k => k.Upper == "PRIMARY")) pk = PkNames(w); }
                     else cols.Add(Parse(w));
                 if (pk != null) SetPk(cols, pk);
                 Create(c, Unq(m.Groups[1].Value), cols);
@@ -47,8 +47,8 @@ namespace JetOleDb
             else if ((m = Regex.Match(sql, @"^ALTER\s+TABLE\s+" + Name + @"\s+(ADD|ALTER|DROP)\s+(COLUMN\s+)?(.*)$", O)).Success)
             {
                 string table = Unq(m.Groups[1].Value), op = m.Groups[2].Value.ToUpperInvariant();
-                var w = JetSql.Tokens(m.Groups[4].Value).Where(k => k.K != 'w').ToList();
-                if (w[0].U == "CONSTRAINT" && op != "ALTER")
+                var w = JetSql.Tokens(m.Groups[4].Value).Where(k => k.Kind != 'w').ToList();
+                if (w[0].Upper == "CONSTRAINT" && op != "ALTER")
                     Rebuild(c, table, cols => SetPk(cols, op == "ADD" ? PkNames(w) : new List<string>()));
                 else if (op == "ADD" && !IsCounter(Parse(w)))
                     JetSql.Exec(c, "ALTER TABLE " + Q(table) + " ADD COLUMN " + Col(Parse(w)));
@@ -57,7 +57,7 @@ namespace JetOleDb
                 else if (op == "ALTER")
                     Rebuild(c, table, cols => { var n = Parse(w); cols.First(k => Eq(k.Name, n.Name)).Type = n.Type; });
                 else
-                    Rebuild(c, table, cols => { if (cols.RemoveAll(k => Eq(k.Name, Unq(w[0].S))) == 0) throw new ArgumentException("no column " + w[0].S); });
+                    Rebuild(c, table, cols => { if (cols.RemoveAll(k => Eq(k.Name, Unq(w[0].Text))) == 0) throw new ArgumentException("no column " + w[0].Text); });
             }
             else if ((m = Regex.Match(sql, @"^DROP\s+INDEX\s+" + Name + @"\s+ON\s+" + Name + "$", O)).Success)
             {
@@ -73,36 +73,36 @@ namespace JetOleDb
             return true;
         }
 
-        static IEnumerable<List<Tok>> Split(string body)
+        static IEnumerable<List<Token>> Split(string body)
         {
-            var item = new List<Tok>();
+            var item = new List<Token>();
             int d = 0;
-            foreach (var k in JetSql.Tokens(body).Where(k => k.K != 'w'))
+            foreach (var k in JetSql.Tokens(body).Where(k => k.Kind != 'w'))
             {
-                if (k.S == "(") d++;
-                if (k.S == ")") d--;
-                if (k.S == "," && d == 0) { yield return item; item = new List<Tok>(); }
+                if (k.Text == "(") d++;
+                if (k.Text == ")") d--;
+                if (k.Text == "," && d == 0) { yield return item; item = new List<Token>(); }
                 else item.Add(k);
             }
             yield return item;
         }
 
-        static List<string> PkNames(List<Tok> w) => w.SkipWhile(k => k.U != "KEY").Where(k => k.K == 'i' && k.U != "KEY").Select(k => Unq(k.S)).ToList();
+        static List<string> PkNames(List<Token> w) => w.SkipWhile(k => k.Upper != "KEY").Where(k => k.Kind == 'i' && k.Upper != "KEY").Select(k => Unq(k.Text)).ToList();
 
         static void SetPk(List<ColDef> cols, List<string> names)
         {
             foreach (var k in cols) k.Pk = names.FindIndex(n => Eq(n, k.Name)) + 1;
         }
 
-        static ColDef Parse(List<Tok> w)
+        static ColDef Parse(List<Token> w)
         {
             int j = 1;
-            while (j < w.Count && !Cons.Contains(w[j].U)) j++;
-            var c = new ColDef { Name = Unq(w[0].S), Type = Regex.Replace(string.Join(" ", w.Skip(1).Take(j - 1).Select(k => k.S)), @"\s*([(),])\s*", "$1") };
+            while (j < w.Count && !Cons.Contains(w[j].Upper)) j++;
+            var c = new ColDef { Name = Unq(w[0].Text), Type = Regex.Replace(string.Join(" ", w.Skip(1).Take(j - 1).Select(k => k.Text)), @"\s*([(),])\s*", "$1") };
             for (; j < w.Count; j++)
-                if (w[j].U == "PRIMARY") c.Pk = 1;
-                else if (w[j].U == "NOT") c.NotNull = true;
-                else if (w[j].U == "DEFAULT") c.Dflt = string.Concat(w.Skip(j + 1).TakeWhile(k => !Cons.Contains(k.U)).Select(JetSql.Word));
+                if (w[j].Upper == "PRIMARY") c.Pk = 1;
+                else if (w[j].Upper == "NOT") c.NotNull = true;
+                else if (w[j].Upper == "DEFAULT") c.Dflt = string.Concat(w.Skip(j + 1).TakeWhile(k => !Cons.Contains(k.Upper)).Select(JetSql.Word));
             return c;
         }
 

@@ -9,12 +9,12 @@ using System.Text.RegularExpressions;
 
 namespace JetOleDb
 {
-    internal sealed class Tok
+    internal sealed class Token
     {
-        public string S;
-        public char K; // w space, s 'text', d #date#, i name, n number, q ?, p other
-        public int P;  // position of a '?' among the parameters
-        public string U => S.ToUpperInvariant();
+        public string Text;
+        public char Kind; // w space, s 'text', d #date#, i name, n number, q ?, p other
+        public int Param; // position of a '?' among the parameters
+        public string Upper => Text.ToUpperInvariant();
     }
 
     internal static class JetSql
@@ -24,11 +24,11 @@ namespace JetOleDb
             "GROUP ORDER BY HAVING VALUES SET INTO INSERT UPDATE DELETE DISTINCT TOP CASE WHEN THEN ELSE END ASC DESC UNION ALL EXISTS TABLE INDEX").Split(' '));
         static readonly HashSet<string> TextFunctions = new HashSet<string>("MID LEFT RIGHT STR CSTR TRIM LTRIM RTRIM UCASE LCASE FORMAT CHR SPACE SUBSTR".Split(' '));
 
-        sealed class Ctx { public OleDbConnection C; public object[] V; public List<Tok> T; public HashSet<string> Tables; }
+        sealed class Context { public OleDbConnection Connection; public object[] Values; public List<Token> Tokens; public HashSet<string> Tables; }
 
-        internal static List<Tok> Tokens(string sql)
+        internal static List<Token> Tokens(string sql)
         {
-            var list = new List<Tok>();
+            var list = new List<Token>();
             int q = 0;
             foreach (Match m in Lex.Matches(sql))
             {
@@ -36,7 +36,7 @@ namespace JetOleDb
                 char c = s[0];
                 char k = char.IsWhiteSpace(c) ? 'w' : c == '\'' ? 's' : c == '#' && s.Length > 1 ? 'd' : c == '?' ? 'q'
                     : char.IsDigit(c) ? (s.Any(char.IsLetter) ? 'i' : 'n') : char.IsLetter(c) || c == '_' || c == '[' ? 'i' : 'p';
-                list.Add(new Tok { S = s, K = k, P = k == 'q' ? q++ : -1 });
+                list.Add(new Token { Text = s, Kind = k, Param = k == 'q' ? q++ : -1 });
             }
             return list;
         }
@@ -44,50 +44,50 @@ namespace JetOleDb
         internal static string Translate(OleDbConnection c, string sql, object[] values)
         {
             var t = Tokens(sql.Trim().TrimEnd(';'));
-            return Emit(new Ctx { C = c, V = values, T = t }, 0, t.Count);
+            return Emit(new Context { Connection = c, Values = values, Tokens = t }, 0, t.Count);
         }
 
-        static int Next(List<Tok> t, int i, int b) { while (i < b && t[i].K == 'w') i++; return i; }
+        static int Next(List<Token> t, int i, int b) { while (i < b && t[i].Kind == 'w') i++; return i; }
 
-        static int Close(List<Tok> t, int i)
+        static int Close(List<Token> t, int i)
         {
             for (int d = 0; ; i++)
-                if (t[i].S == "(") d++;
-                else if (t[i].S == ")" && --d == 0) return i;
+                if (t[i].Text == "(") d++;
+                else if (t[i].Text == ")" && --d == 0) return i;
         }
 
         // Top-level items of a range: {start, end, 0 token | 1 function call | 2 parenthesised group}.
-        static List<int[]> Items(List<Tok> t, int a, int b)
+        static List<int[]> Items(List<Token> t, int a, int b)
         {
             var items = new List<int[]>();
             for (int i = a; i < b; i++)
             {
-                if (t[i].K == 'w') continue;
+                if (t[i].Kind == 'w') continue;
                 int p = Next(t, i + 1, b);
-                if (t[i].K == 'i' && (!Kw.Contains(t[i].U) || t[i].U == "LEFT" || t[i].U == "RIGHT") && p < b && t[p].S == "(")
+                if (t[i].Kind == 'i' && (!Kw.Contains(t[i].Upper) || t[i].Upper == "LEFT" || t[i].Upper == "RIGHT") && p < b && t[p].Text == "(")
                     items.Add(new[] { i, Close(t, p), 1 });
-                else if (t[i].S == "(") items.Add(new[] { i, Close(t, i), 2 });
+                else if (t[i].Text == "(") items.Add(new[] { i, Close(t, i), 2 });
                 else items.Add(new[] { i, i, 0 });
                 i = items[items.Count - 1][1];
             }
             return items;
         }
 
-        static string Emit(Ctx x, int a, int b)
+        static string Emit(Context x, int a, int b)
         {
-            var t = x.T;
+            var t = x.Tokens;
             string limit = null;
             int f = Next(t, a, b);
-            if (f < b && t[f].U == "SELECT")
+            if (f < b && t[f].Upper == "SELECT")
             {
                 int g = Next(t, f + 1, b);
-                if (g < b && t[g].U == "DISTINCT") g = Next(t, g + 1, b);
-                if (g < b && t[g].U == "TOP")
+                if (g < b && t[g].Upper == "DISTINCT") g = Next(t, g + 1, b);
+                if (g < b && t[g].Upper == "TOP")
                 {
                     int n = Next(t, g + 1, b);
-                    limit = t[n].S;
-                    t[g].K = t[n].K = 'w';
-                    t[g].S = t[n].S = " ";
+                    limit = t[n].Text;
+                    t[g].Kind = t[n].Kind = 'w';
+                    t[g].Text = t[n].Text = " ";
                 }
             }
             var items = Items(t, a, b);
@@ -96,7 +96,7 @@ namespace JetOleDb
             for (int k = 0, cs = 0; k <= items.Count; k++)
             {
                 if (k < items.Count && !Breaks(t, items[k])) continue;
-                var plus = Enumerable.Range(cs, k - cs).Where(j => items[j][2] == 0 && t[items[j][0]].S == "+").ToList();
+                var plus = Enumerable.Range(cs, k - cs).Where(j => items[j][2] == 0 && t[items[j][0]].Text == "+").ToList();
                 if (plus.Any(j => j > cs && IsText(x, items[j - 1]) || j + 1 < k && IsText(x, items[j + 1])))
                     foreach (int j in plus) concat.Add(items[j][0]);
                 cs = k + 1;
@@ -110,45 +110,45 @@ namespace JetOleDb
                     if (it[2] == 1) { sb.Append(Call(x, it)); i = it[1]; continue; }
                     if (it[2] == 2) { sb.Append('(').Append(Emit(x, it[0] + 1, it[1])).Append(')'); i = it[1]; continue; }
                 }
-                sb.Append(concat.Contains(i) || t[i].S == "&" ? "||" : Word(t[i]));
-                if (t[i].K == 's' || t[i].K == 'q' && IsText(x, new[] { i, i, 0 })) sb.Append(" COLLATE NOCASE"); // Jet compares text without case
+                sb.Append(concat.Contains(i) || t[i].Text == "&" ? "||" : Word(t[i]));
+                if (t[i].Kind == 's' || t[i].Kind == 'q' && IsText(x, new[] { i, i, 0 })) sb.Append(" COLLATE NOCASE"); // Jet compares text without case
             }
             if (limit != null) sb.Append(" LIMIT ").Append(limit);
             return sb.ToString();
         }
 
-        static bool Breaks(List<Tok> t, int[] it)
+        static bool Breaks(List<Token> t, int[] it)
         {
             var k = t[it[0]];
-            return it[2] == 0 && (k.K == 'p' && "+-*/\\&.".IndexOf(k.S[0]) < 0 || k.K == 'i' && Kw.Contains(k.U));
+            return it[2] == 0 && (k.Kind == 'p' && "+-*/\\&.".IndexOf(k.Text[0]) < 0 || k.Kind == 'i' && Kw.Contains(k.Upper));
         }
 
-        internal static string Word(Tok k)
+        internal static string Word(Token k)
         {
-            if (k.K == 'd') return "'" + k.S.Trim('#') + "'";
-            if (k.K != 'i') return k.S;
-            if (k.U == "TRUE") return "1";
-            if (k.U == "FALSE") return "0";
-            return string.Join(".", k.S.Split('.').Select(p => p.Trim()).Select(p => char.IsDigit(p[0]) ? "\"" + p + "\"" : p));
+            if (k.Kind == 'd') return "'" + k.Text.Trim('#') + "'";
+            if (k.Kind != 'i') return k.Text;
+            if (k.Upper == "TRUE") return "1";
+            if (k.Upper == "FALSE") return "0";
+            return string.Join(".", k.Text.Split('.').Select(p => p.Trim()).Select(p => char.IsDigit(p[0]) ? "\"" + p + "\"" : p));
         }
 
-        static List<int[]> Args(List<Tok> t, int[] it)
+        static List<int[]> Args(List<Token> t, int[] it)
         {
             var r = new List<int[]>();
             int p = Next(t, it[0] + 1, it[1]), s = p + 1, d = 0;
             for (int i = p + 1; i < it[1]; i++)
-                if (t[i].S == "(") d++;
-                else if (t[i].S == ")") d--;
-                else if (t[i].S == "," && d == 0) { r.Add(new[] { s, i }); s = i + 1; }
+                if (t[i].Text == "(") d++;
+                else if (t[i].Text == ")") d--;
+                else if (t[i].Text == "," && d == 0) { r.Add(new[] { s, i }); s = i + 1; }
             r.Add(new[] { s, it[1] });
             return r;
         }
 
-        static string Call(Ctx x, int[] it)
+        static string Call(Context x, int[] it)
         {
-            var a = Args(x.T, it).Select(r => Emit(x, r[0], r[1]).Trim()).ToList();
+            var a = Args(x.Tokens, it).Select(r => Emit(x, r[0], r[1]).Trim()).ToList();
             string all = string.Join(",", a);
-            switch (x.T[it[0]].U)
+            switch (x.Tokens[it[0]].Upper)
             {
                 case "MID": return "substr(" + all + ")";
                 case "LEN": return "length(" + all + ")";
@@ -162,40 +162,40 @@ namespace JetOleDb
                 case "STR": return "jstr(" + all + ")";
                 case "VAL": return "jval(" + all + ")";
                 case "ROUND": return "jround(" + all + ")";
-                default: return Word(x.T[it[0]]) + "(" + all + ")";
+                default: return Word(x.Tokens[it[0]]) + "(" + all + ")";
             }
         }
 
-        static bool IsText(Ctx x, int[] it)
+        static bool IsText(Context x, int[] it)
         {
-            var t = x.T;
+            var t = x.Tokens;
             var k = t[it[0]];
-            if (it[2] == 2) return t[Next(t, it[0] + 1, it[1])].U != "SELECT" && RangeText(x, it[0] + 1, it[1]);
+            if (it[2] == 2) return t[Next(t, it[0] + 1, it[1])].Upper != "SELECT" && RangeText(x, it[0] + 1, it[1]);
             if (it[2] == 1)
             {
                 var args = Args(t, it);
-                return TextFunctions.Contains(k.U)
-                    || k.U == "IIF" && args.Skip(1).Any(r => RangeText(x, r[0], r[1]))
-                    || k.U == "SWITCH" && args.Where((r, j) => j % 2 == 1).Any(r => RangeText(x, r[0], r[1]));
+                return TextFunctions.Contains(k.Upper)
+                    || k.Upper == "IIF" && args.Skip(1).Any(r => RangeText(x, r[0], r[1]))
+                    || k.Upper == "SWITCH" && args.Where((r, j) => j % 2 == 1).Any(r => RangeText(x, r[0], r[1]));
             }
-            if (k.K == 's') return true;
-            if (k.K == 'q') return x.V != null && k.P < x.V.Length && x.V[k.P] is string;
-            return k.K == 'i' && !Kw.Contains(k.U) && IsTextColumn(x, k.S);
+            if (k.Kind == 's') return true;
+            if (k.Kind == 'q') return x.Values != null && k.Param < x.Values.Length && x.Values[k.Param] is string;
+            return k.Kind == 'i' && !Kw.Contains(k.Upper) && IsTextColumn(x, k.Text);
         }
 
-        static bool RangeText(Ctx x, int a, int b) => Items(x.T, a, b).Any(it => IsText(x, it));
+        static bool RangeText(Context x, int a, int b) => Items(x.Tokens, a, b).Any(it => IsText(x, it));
 
         static string Plain(string name) => name.Trim().Trim('[', ']', '"').ToLowerInvariant();
 
         // A name is text when it is a text column of its table (T.col) or of a table the statement names.
-        static bool IsTextColumn(Ctx x, string name)
+        static bool IsTextColumn(Context x, string name)
         {
-            var cols = TextColumns(x.C);
+            var cols = TextColumns(x.Connection);
             var parts = name.Split('.').Select(Plain).ToArray();
             string col = parts[parts.Length - 1];
             if (parts.Length == 2 && cols.ContainsKey(parts[0])) return cols[parts[0]].Contains(col);
             if (x.Tables == null)
-                x.Tables = new HashSet<string>(x.T.Where(k => k.K == 'i').Select(k => Plain(k.S.Split('.')[0])).Where(cols.ContainsKey));
+                x.Tables = new HashSet<string>(x.Tokens.Where(k => k.Kind == 'i').Select(k => Plain(k.Text.Split('.')[0])).Where(cols.ContainsKey));
             return x.Tables.Any(tb => cols[tb].Contains(col));
         }
 
