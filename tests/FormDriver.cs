@@ -24,10 +24,10 @@ namespace Suite.Tests
 
         internal static string[] Errors => messages.Where(m => m.StartsWith("Error") || m.StartsWith("خطا")).ToArray();
 
-        // The statements of 010_DordeRa/Templates/<name>.sql, without comments.
+        // The statements of DordeRa/Templates/<name>.sql, without comments.
         internal static string[] Template(string name)
         {
-            string sql = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(FormDriver).Assembly.Location), "../010_DordeRa/Templates/" + name + ".sql"));
+            string sql = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(FormDriver).Assembly.Location), "../DordeRa/Templates/" + name + ".sql"));
             return string.Join("\n", sql.Split('\n').Where(l => !l.TrimStart().StartsWith("--"))).Split(new[] { ";\n" }, StringSplitOptions.RemoveEmptyEntries).Where(s => s.Trim() != "").ToArray();
         }
 

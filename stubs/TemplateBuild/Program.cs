@@ -1,4 +1,4 @@
-// Build tool, not part of the product: runs a data-template SQL script (010_DordeRa/Templates/*.sql) through
+// Build tool, not part of the product: runs a data-template SQL script (DordeRa/Templates/*.sql) through
 // the Jet replacement (JetOleDb) into a new data file and zips it with the password ActivationModule uses.
 // Usage: TemplateBuild.exe <script.sql> <file name inside the zip> <output.zip>
 using System;
