@@ -401,6 +401,23 @@ namespace Suite.Tests
             Assert.Equal(true, Scalar("SELECT flag FROM Insurance2 WHERE ID=201"));
         }
 
+        // The radiology version 1 step on a data file of version 0 (without the doctor and contract columns): the groups and
+        // the radservice list's details replace the old ones (4 rows a six-field line, 1 a three-field line), the columns are added.
+        [Fact]
+        public void UpdateRad1_MigratesTheDataFile()
+        {
+            Start(Type.KianaRad);
+            Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, new[] { "ALTER TABLE Prescription DROP COLUMN DoctorCode",
+                "ALTER TABLE Prescription DROP COLUMN DoctorName", "ALTER TABLE Insurance2 DROP COLUMN contractCode", "UPDATE tblVersion SET Version=0" }));
+            Assert.True(UpdateRad1.ChangeDatabase(), string.Join("\n", messages));
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT Version FROM tblVersion")));
+            Assert.Equal(12, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM " + MedicalVars.dbPrefix + "Service")));
+            Assert.Equal(13, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM " + MedicalVars.dbPrefix + "ServiceDetail")));
+            Assert.Equal(45000, Convert.ToInt32(Scalar("SELECT priceKH FROM " + MedicalVars.dbPrefix + "ServiceDetail WHERE scode='0000701005' AND insuranceType=103")));
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(DoctorCode) + COUNT(DoctorName) FROM Prescription")));
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(contractCode) FROM Insurance2")));
+        }
+
         // The first-run wizard (type -> name -> insurers -> trial -> finish) through the start's event.
         [Theory]
         [InlineData(Type.KianaRad, true)]

@@ -81,9 +81,6 @@ namespace RadMain
                 cmdlist.Add(string.Format("ALTER TABLE Prescription ADD DoctorCode int"));
                 cmdlist.Add(string.Format("ALTER TABLE Prescription ADD DoctorName TEXT(40)"));
                 cmdlist.Add("ALTER TABLE Insurance2 ADD contractCode TEXT(20)");
-                // Clearing the list here drops every command queued above it, so only the version
-                // update below is sent to the database.
-                cmdlist.Clear();
                 cmdlist.Add("UPDATE tblVersion SET Version=1");
 
                 if (!Database.NonQuery(MedicalVars.dataConnectionString, cmdlist.ToArray()))
