@@ -418,6 +418,18 @@ namespace Suite.Tests
             Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(contractCode) FROM Insurance2")));
         }
 
+        // The RVU3 book's codes missing from the data file are inserted with their star flag (700466 starred, 700005 not).
+        [Fact]
+        public void UpdateRVU3_InsertsTheStarFlag()
+        {
+            Start(Type.KianaRad);
+            var cmdList = new List<string>();
+            Assert.True(RadMain.RVU.RVU.UpdateRVU3(ref cmdList));
+            Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, cmdList.ToArray()));
+            Assert.Equal(4, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM " + MedicalVars.dbPrefix + "ServiceDetail WHERE scode='700466' AND star=True")));
+            Assert.Equal(4, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM " + MedicalVars.dbPrefix + "ServiceDetail WHERE scode='700005' AND star=False")));
+        }
+
         // The first-run wizard (type -> name -> insurers -> trial -> finish) through the start's event.
         [Theory]
         [InlineData(Type.KianaRad, true)]

@@ -91,7 +91,7 @@ namespace RadMain.RVU
             if (isInsert)
             {
                 query = @"insert into " + DordeRa.MedicalVars.dbPrefix + @"ServiceDetail(sid,gid,scode,insuranceType,sname,flag,janbaz,codetype,price,franshiz,star,prfK,tecK,ansK,rvu2,rvu3) 
-                    values({0},{1},'{2}',{3},'{4}',true,false,1,0,0,0,{5},{6},0,false,true)";
+                    values({0},{1},'{2}',{3},'{4}',true,false,1,0,0,{7},{5},{6},0,false,true)";
 
                 // Each new code is inserted once per insurer type in this list, so one code takes
                 // four rows and four consecutive sid values.
@@ -100,7 +100,7 @@ namespace RadMain.RVU
                 {
                     // sid++ passes the current value and then advances it; MaxField gives the
                     // maximum plus one, so with a maximum of 500 the first code gets 501 through 504.
-                    cmdList.Add(string.Format(query, sid++, newCode.GroupCode, EscapeQuotes(newCode.Code), ins, EscapeQuotes(newCode.Name), newCode.PrfK.ToString(System.Globalization.CultureInfo.InvariantCulture), newCode.TecK.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+                    cmdList.Add(string.Format(query, sid++, newCode.GroupCode, EscapeQuotes(newCode.Code), ins, EscapeQuotes(newCode.Name), newCode.PrfK.ToString(System.Globalization.CultureInfo.InvariantCulture), newCode.TecK.ToString(System.Globalization.CultureInfo.InvariantCulture), newCode.IsStar));
                 }
                 return;
             }
