@@ -253,9 +253,9 @@ namespace Suite.Tests
             Assert.True(File.Exists(dir + "/KHADAMAT_1402_05/cover.pdf"));
         }
 
-        // Goes through a wizard's pages (start page: the insurer, 1402/05; folder page: the test folder) to the result page,
-        // then clicks the result's last item (the zip).
-        static void Wizard<T>(Func<object> job, int bid) where T : Form
+        // Goes through a wizard's pages (start page: the insurer, 1402/05; service page: the service choice; folder page:
+        // the test folder) to the result page, then clicks the result's last item (the zip).
+        static void Wizard<T>(Func<object> job, int bid, int service = 0) where T : Form
         {
             When<T>(w =>
             {
@@ -268,6 +268,7 @@ namespace Suite.Tests
                         F<NumberTextBox>(page, "ntxtYear").Value = 1402;
                         F<ComboBox>(page, "cbMonth").SelectedIndex = 4;
                     }
+                    if (page is frmReportService) F<ComboBox>(page, "cbService").SelectedIndex = service;
                     if (page is frmOutputPath) F<TextBox>(page, "txtPath").Text = dir;
                     Click(w, "btnNext");
                 }
@@ -463,6 +464,22 @@ namespace Suite.Tests
                 Assert.True(File.Exists(dir + "/Report_TaminEjtemaei_1402_05" + f), f);
             using (var book = new ClosedXML.Excel.XLWorkbook(dir + "/Report_TaminEjtemaei_1402_05/NOS.xlsx"))
                 Assert.Equal("1234567890|14020512|1|000040201|1|0|03", string.Join("|", book.Worksheet(1).Row(2).Cells(1, 7).Select(c => c.GetString())));
+        }
+
+        // The Tamin visit report (service 1) when the cover table cannot be read: Error 579, and the wait dialog still ends.
+        [Fact]
+        public void ReportResult_TaminVisit_CoverQueryFails_EndsWait()
+        {
+            Start();
+            SavedPrescription(pt: 103, sid: 6);
+            Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, "DROP TABLE Cover"));
+            Wizard<frmReportWizard>(() =>
+            {
+                MedicalEvents.AdvReport();
+                Assert.Contains(messages, m => m.StartsWith("Error 579"));
+                messages.Clear();
+                return null;
+            }, 103, 1);
         }
     }
 }

@@ -564,6 +564,8 @@ namespace Dentist
                 // query fails, no report is added and the chain stops.
                 if (!Database.Query(MedicalVars.dataConnectionString, queryString, out row3))
                 {
+                    this._Result_Report = false;
+                    ThreadFunction.SetControlVisible(this, this.WaitForm, false);
                     ParizMessage.ShowOkMessage("خطای شماره 579", ParizMessageIcon.Information, "Error 579");
                     return false;
                 }
