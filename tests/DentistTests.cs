@@ -481,5 +481,16 @@ namespace Suite.Tests
                 return null;
             }, 103, 1);
         }
+
+        // The Salamat service report in form 09FM0300 (the default) of a prescription whose doctor code has no Doctor row.
+        [Fact]
+        public void ReportResult_SalamatServiceForm_DoctorWithoutRow()
+        {
+            Start();
+            SavedPrescription(pt: 1051, sid: 2);
+            Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, "UPDATE Prescription SET PC=777"));
+            Wizard<frmReportWizard>(MedicalEvents.AdvReport, 105, 2);
+            Assert.True(File.Exists(dir + "/Report_Khadamat_1402_05/report.pdf"));
+        }
     }
 }

@@ -821,7 +821,7 @@ namespace Dentist
                             row4["MP"] = (int)row3["mp"];
                             row4["MS"] = (int)row3["ms"];
                             row4["ND"] = (string)row3["rd"];
-                            row4["PF"] = (string)row3["pf"];
+                            row4["PF"] = row3.IsNull("pf") ? "" : (string)row3["pf"];
                             row4["sname"] = str4;
                             dataSet.Tables[0].Rows.Add(row4);
                         }
