@@ -492,5 +492,25 @@ namespace Suite.Tests
             Wizard<frmReportWizard>(MedicalEvents.AdvReport, 105, 2);
             Assert.True(File.Exists(dir + "/Report_Khadamat_1402_05/report.pdf"));
         }
+
+        // Update71's charity prices of the group 23 crowns 44xx1 to 44xx4: the special price rises with the tier.
+        [Fact]
+        public void StartupUpdate_Step71_CharitySpecialPricesRiseWithTier()
+        {
+            Start();
+            Assert.True(Database.NonQuery(MedicalVars.dataConnectionString, new[] { "ALTER TABLE DCenter DROP COLUMN CharityForNiroo",
+                "INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, flag) VALUES(21, 23, '44101', 104, True)",
+                "INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, flag) VALUES(22, 23, '44102', 104, True)",
+                "INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, flag) VALUES(23, 23, '44103', 104, True)",
+                "INSERT INTO ServiceDetail2(sid, gid, scode, insuranceType, flag) VALUES(24, 23, '44104', 104, True)" }));
+            Assert.True((bool)typeof(TeltazoTasks).Assembly.GetType("Dentist.Update71").GetMethod("ChangeDatabase").Invoke(null, null));
+            Assert.True(Database.Query(MedicalVars.dataConnectionString, "SELECT priceCharityPublic97, priceCharitySpecial97 FROM ServiceDetail2 WHERE gid=23 ORDER BY scode", out DataTable t));
+            Assert.Equal(4, t.Rows.Count);
+            for (int i = 0; i < 4; i++)
+            {
+                Assert.True(Convert.ToInt32(t.Rows[i][1]) >= Convert.ToInt32(t.Rows[i][0]), "tier " + (i + 1));
+                if (i > 0) Assert.True(Convert.ToInt32(t.Rows[i][1]) > Convert.ToInt32(t.Rows[i - 1][1]), "tier " + (i + 1));
+            }
+        }
     }
 }

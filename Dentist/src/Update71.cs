@@ -67,7 +67,7 @@ namespace Dentist
                 gid = 23;
                 cmdArray.Add(GetUpdateCommandText(gid, 526400, 709700, "Mid(scode, 1, 2)='44' and Mid(scode, 5, 1)='1' and Len(scode)=5"));
                 cmdArray.Add(GetUpdateCommandText(gid, 700300, 954100, "Mid(scode, 1, 2)='44' and Mid(scode, 5, 1)='2' and Len(scode)=5"));
-                cmdArray.Add(GetUpdateCommandText(gid, 846000, 132700, "Mid(scode, 1, 2)='44' and Mid(scode, 5, 1)='3' and Len(scode)=5"));
+                cmdArray.Add(GetUpdateCommandText(gid, 846000, 1132700, "Mid(scode, 1, 2)='44' and Mid(scode, 5, 1)='3' and Len(scode)=5"));
                 cmdArray.Add(GetUpdateCommandText(gid, 968200, 1297200, "Mid(scode, 1, 2)='44' and Mid(scode, 5, 1)='4' and Len(scode)=5"));
 
                 gid = 20;
