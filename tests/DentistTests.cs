@@ -493,6 +493,25 @@ namespace Suite.Tests
             Assert.True(File.Exists(dir + "/Report_Khadamat_1402_05/report.pdf"));
         }
 
+        // The 1401 graphi prices of the yearly price form: for each payer both tabs show the price that Update113
+        // stored for the periapical graphy (cost group 129) under that payer's cost version.
+        [Fact]
+        public void YearPrice_1401Graphi_MatchesStoredCostVersions()
+        {
+            Start();
+            Assert.True((bool)typeof(TeltazoTasks).Assembly.GetType("Dentist.Update113").GetMethod("ChangeDatabase").Invoke(null, null));
+            var f = new frmYearPrice(Dentist.UpdatePrice.EnterModeOfPriceForm.AllInsurer, Dentist.UpdatePrice.DefaultTabForPriceForm.Niroo, Dentist.UpdatePrice.CalculateYear.Year1401, false);
+            foreach (int type in new[] { 1, 2, 3 })
+            {
+                F<ComboBox>(f, "cbNirooType").SelectedIndex = type;
+                F<ComboBox>(f, "cbOtherType").SelectedIndex = type;
+                object stored = Scalar("SELECT PublicCost FROM TbNirooCostGroup WHERE CostGroupCode=129 AND CostVersion=" + new[] { 50, 52, 51, 53 }[type]);
+                foreach (string grid in new[] { "gridNirooGraphi", "gridOtherGraphi" })
+                    Assert.Equal(stored, ((DataTable)F<DataGridView>(f, grid).DataSource).Rows[0]["Cost"]);
+            }
+            f.Dispose();
+        }
+
         // Update71's charity prices of the group 23 crowns 44xx1 to 44xx4: the special price rises with the tier.
         [Fact]
         public void StartupUpdate_Step71_CharitySpecialPricesRiseWithTier()

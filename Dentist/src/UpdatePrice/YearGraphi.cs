@@ -329,12 +329,12 @@ namespace Dentist.UpdatePrice
                         dicPrice.Add("0070350", new int[] { 343241, 564620, 1003890, 662720, 564620 });
                         break;
                     case CalculateYear.Year1401:
-                        dicPrice.Add("700065", new int[] { 168560, 303780, 503060, 569330, 303780 });
+                        dicPrice.Add("700065", new int[] { 168560, 303780, 569330, 503060, 303780 });
                         dicPrice.Add("0170320", new int[5]);
                         dicPrice.Add("0070320", new int[5]);
-                        dicPrice.Add("0070310", new int[] { 276480, 550440, 810720, 912240, 550440 });
-                        dicPrice.Add("0070355", new int[] { 418560, 765180, 1227340, 1381030, 765180 });
-                        dicPrice.Add("0070350", new int[] { 418560, 765180, 1227340, 1381030, 765180 });
+                        dicPrice.Add("0070310", new int[] { 276480, 550440, 912240, 810720, 550440 });
+                        dicPrice.Add("0070355", new int[] { 418560, 765180, 1381030, 1227340, 765180 });
+                        dicPrice.Add("0070350", new int[] { 418560, 765180, 1381030, 1227340, 765180 });
                         break;
                     default:
                         throw new Exception("Price not found!");
