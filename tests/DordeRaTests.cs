@@ -236,6 +236,21 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void MultiCustomerBackup_IntoAFolderItCannotWrite_FailsAndRecordsNoBackup()
+        {
+            MedicalVars.multiCustomer = true;
+            try
+            {
+                DateTime last = new DateTime(2020, 1, 1);
+                MedicalSettings.LastBackupTime = last;
+                MedicalSettings.BackupPath = "/proc";   // exists, but no one (root included) can write a file in it
+                Assert.False(Backup.CreateBackup(false, true));
+                Assert.Equal(last, MedicalSettings.LastBackupTime);
+            }
+            finally { MedicalVars.multiCustomer = false; }
+        }
+
+        [Fact]
         public void Compact_FromTheMenuBacksUpFirstAndKeepsTheData()
         {
             var main = Main();

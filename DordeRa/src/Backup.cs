@@ -115,9 +115,16 @@ namespace DordeRa
                 desFile = fd.FileName;
             }
 
-            // The result is ignored, so a failed zip still updates the backup path and time and
-            // returns true.
-            CreateZipFileForMultiCustomer(srcFolder, desFile);
+            // A failed zip leaves the backup path and time as they were and returns false.
+            if (!CreateZipFileForMultiCustomer(srcFolder, desFile))
+            {
+                if (!silent)
+                {
+                    ParizMessage.ShowOkMessage("امکان ایجاد فایل پشتیبان در مسیر انتخاب شده وجود ندارد، لطفا مسیر دیگری را انتخاب نمایید!",
+                        ParizMessageIcon.Error, "خطا");
+                }
+                return false;
+            }
 
             string bckPath = System.IO.Directory.GetParent(desFile).FullName;
             MedicalSettings.BackupPath = bckPath;
