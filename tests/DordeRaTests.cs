@@ -251,6 +251,28 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void MultiCustomerRestore_InTheDentalBuild_PutsBackThePerCustomerFiles()
+        {
+            MedicalVars.multiCustomer = true;
+            MedicalVars.dataFileName = "Den_Data.mdb";
+            try
+            {
+                MedicalSettings.BackupPath = app + "/" + Folder;
+                string backup = app + "/" + Folder + "/multi.dbz";
+                using (var zip = new ZipFile { Password = "ZIP_PASSWORD_PLACEHOLDER" })
+                {
+                    zip.AddEntry("Den_Data.mdb", new byte[] { 1 });
+                    zip.AddEntry("Den_Data7", new byte[] { 7 });
+                    zip.Save(backup);
+                }
+                StopAt("بازیابی پشتیبان بانک اطلاعاتی با موفقیت انجام شد");
+                Assert.Throws<OperationCanceledException>(() => WithAnswers(() => Backup.RestoreBackup(), Dialog(backup)));
+                Assert.Equal(new byte[] { 7 }, File.ReadAllBytes(app + "/" + Folder + "/Den_Data7"));
+            }
+            finally { MedicalVars.multiCustomer = false; }
+        }
+
+        [Fact]
         public void Compact_FromTheMenuBacksUpFirstAndKeepsTheData()
         {
             var main = Main();

@@ -458,7 +458,7 @@ namespace DordeRa
                             return false;
                         }
                         // In the dental build the per-customer files are matched by a "Den_Data"
-                        // prefix, but the number is still read from the fifth character on.
+                        // prefix, and the number is read from just after the prefix.
                         string fileName = "data";
                         if (MedicalVars.dataFileName == "Den_Data.mdb")
                             fileName = "Den_Data";
@@ -474,7 +474,7 @@ namespace DordeRa
                         else if (fin.Name.StartsWith(fileName) && fin.Name.Length > 4)
                         {
                             int num;
-                            if (int.TryParse(fin.Name.Substring(4), out num))
+                            if (int.TryParse(fin.Name.Substring(fileName.Length), out num))
                             {
                                 if (!CopyFile(fileInX))
                                     return false;
