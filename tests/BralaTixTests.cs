@@ -1,6 +1,9 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 using BralaTix;
 using Xunit;
@@ -82,6 +85,48 @@ namespace Suite.Tests
                 if (!hadOld && Directory.Exists(app + "/Old-Version")) Directory.Delete(app + "/Old-Version", true);
                 if (!hadDllp) File.Delete(app + "/BralaTix.dllp");
             }
+        }
+
+        [DllImport("libc")]
+        static extern int readlink(string path, byte[] buf, int size);
+
+        /// <summary>How many of this process's open file handles point at the file.</summary>
+        static int OpenHandles(string file)
+        {
+            var buf = new byte[4096];
+            return Directory.GetFiles("/proc/self/fd").Count(fd =>
+            {
+                int n = readlink(fd, buf, buf.Length);
+                return n > 0 && Encoding.UTF8.GetString(buf, 0, n) == file;
+            });
+        }
+
+        [Fact]
+        public void ParizDatabase_ClosesTheConnectionWhenAStatementFails()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "bt_db_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string file = dir + "/Data.mdb";
+            File.WriteAllBytes(file, new byte[0]);
+            var db = new ParizDatabase(DatabaseType.MSAccess, Config.AccessConfig(dir + "\\Data.mdb", "pw"));
+            Assert.True(db.NonQuery("CREATE TABLE T(ID INT CONSTRAINT k PRIMARY KEY)", 0, false));
+            Assert.True(OpenHandles(file) == 0, "CREATE TABLE left the data file open");
+
+            Assert.False(db.NonQuery("INSERT INTO Nope VALUES(1)", 0, false));
+            Assert.True(OpenHandles(file) == 0, "NonQuery(command) left the data file open");
+            Assert.False(db.NonQuery(new object[] { new OleDbCommand("INSERT INTO T VALUES(1)"), new OleDbCommand("INSERT INTO T VALUES(1)") }, 0, false));
+            Assert.True(OpenHandles(file) == 0, "NonQuery(commands) left the data file open");
+            Assert.False(db.NonQuery(new[] { "INSERT INTO T VALUES(2)", "INSERT INTO Nope VALUES(1)" }, 0, false));
+            Assert.True(OpenHandles(file) == 0, "NonQuery(texts) left the data file open");
+            Assert.False(db.Query(new OleDbCommand("SELECT X FROM Nope"), out DataTable table, 0, false));
+            Assert.True(OpenHandles(file) == 0, "Query(command) left the data file open");
+            Assert.False(db.ExecuteScalar("SELECT MAX(X) FROM Nope", out object max, 0, false));
+            Assert.True(OpenHandles(file) == 0, "ExecuteScalar left the data file open");
+
+            Assert.True(db.ExecuteScalar("SELECT COUNT(*) FROM T", out object count, 0, false));
+            Assert.Equal(0, Convert.ToInt32(count));
+            Assert.True(OpenHandles(file) == 0, "a good ExecuteScalar left the data file open");
+            Directory.Delete(dir, true);
         }
     }
 }

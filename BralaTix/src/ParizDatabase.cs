@@ -49,9 +49,15 @@ namespace BralaTix
                     // Open Connection
                     Connection.Open();
                     // Run
-                    cnt = ((SqlCommand)cmd).ExecuteNonQuery();
-                    // Close
-                    Connection.Close();
+                    try
+                    {
+                        cnt = ((SqlCommand)cmd).ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        // Close
+                        Connection.Close();
+                    }
                     return true;
                 }
                 else if (MyDatabaseType == DatabaseType.MSAccess)
@@ -63,9 +69,15 @@ namespace BralaTix
                     // Open Connection
                     Connection.Open();
                     // Run
-                    cnt = ((OleDbCommand)cmd).ExecuteNonQuery();
-                    // Close
-                    Connection.Close();
+                    try
+                    {
+                        cnt = ((OleDbCommand)cmd).ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        // Close
+                        Connection.Close();
+                    }
                     return true;
                 }
                 else
@@ -144,6 +156,7 @@ namespace BralaTix
                         t.Rollback();
                     }
                     catch { }
+                    Connection.Close();
                     string errinf = "";
                     if (error_number != 0)
                     {
@@ -186,6 +199,7 @@ namespace BralaTix
                         t.Rollback();
                     }
                     catch { }
+                    Connection.Close();
                     string errinf = "";
                     if (error_number != 0)
                     {
@@ -241,6 +255,7 @@ namespace BralaTix
                         t.Rollback();
                     }
                     catch { }
+                    Connection.Close();
                     string errinf = "";
                     if (error_number != 0)
                     {
@@ -285,6 +300,7 @@ namespace BralaTix
                         t.Rollback();
                     }
                     catch { }
+                    Connection.Close();
                     string errinf = "";
                     if (error_number != 0)
                     {
@@ -373,9 +389,17 @@ namespace BralaTix
                     ((SqlCommand)cmd).CommandText = MyStringConversion.SafeString(((SqlCommand)cmd).CommandText);
                     ((SqlCommand)cmd).Connection = Connection;
                     Connection.Open();
-                    SqlDataReader myReader = ((SqlCommand)cmd).ExecuteReader(CommandBehavior.CloseConnection);
-                    dataTable.Load(myReader);
-                    Connection.Close();
+                    SqlDataReader myReader = null;
+                    try
+                    {
+                        myReader = ((SqlCommand)cmd).ExecuteReader(CommandBehavior.CloseConnection);
+                        dataTable.Load(myReader);
+                    }
+                    finally
+                    {
+                        if (myReader != null) myReader.Close();
+                        Connection.Close();
+                    }
                     return true;
                 }
                 else if (MyDatabaseType == DatabaseType.MSAccess)
@@ -385,9 +409,17 @@ namespace BralaTix
                     ((OleDbCommand)cmd).CommandText = MyStringConversion.SafeString(((OleDbCommand)cmd).CommandText);
                     ((OleDbCommand)cmd).Connection = Connection;
                     Connection.Open();
-                    OleDbDataReader myReader = ((OleDbCommand)cmd).ExecuteReader(CommandBehavior.CloseConnection);
-                    dataTable.Load(myReader);
-                    Connection.Close();
+                    OleDbDataReader myReader = null;
+                    try
+                    {
+                        myReader = ((OleDbCommand)cmd).ExecuteReader(CommandBehavior.CloseConnection);
+                        dataTable.Load(myReader);
+                    }
+                    finally
+                    {
+                        if (myReader != null) myReader.Close();
+                        Connection.Close();
+                    }
                     return true;
                 }
                 else
@@ -473,8 +505,14 @@ namespace BralaTix
                     SqlConnection Connection = new SqlConnection(MyConnectionString);
                     SqlCommand Command = new SqlCommand(MyStringConversion.SafeString(cmdtxt), Connection);
                     Connection.Open();
-                    output = Command.ExecuteScalar();
-                    Connection.Close();
+                    try
+                    {
+                        output = Command.ExecuteScalar();
+                    }
+                    finally
+                    {
+                        Connection.Close();
+                    }
                     if (output == Convert.DBNull) output = null;
                     return true;
                 }
@@ -483,8 +521,14 @@ namespace BralaTix
                     OleDbConnection Connection = new OleDbConnection(MyConnectionString);
                     OleDbCommand Command = new OleDbCommand(MyStringConversion.SafeString(cmdtxt), Connection);
                     Connection.Open();
-                    output = Command.ExecuteScalar();
-                    Connection.Close();
+                    try
+                    {
+                        output = Command.ExecuteScalar();
+                    }
+                    finally
+                    {
+                        Connection.Close();
+                    }
                     if (output == Convert.DBNull) output = null;
                     return true;
                 }
