@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -127,6 +128,30 @@ namespace Suite.Tests
             Assert.Equal(0, Convert.ToInt32(count));
             Assert.True(OpenHandles(file) == 0, "a good ExecuteScalar left the data file open");
             Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void SqlBackup_TakesOnlyThisMachineAsTheServer()
+        {
+            FormDriver.Listen();
+            try
+            {
+                // No SQL Server runs here: another machine's named instance fails at once, this
+                // machine's within the connect timeout.
+                string rest = "\\SQLEXPRESS;Initial Catalog=Data;User ID=u;Password=p;Connect Timeout=2";
+                string other = "Data Source=" + Environment.MachineName + "0" + rest, local = "Data Source=(local)" + rest;
+                var to = new List<string> { Path.GetTempPath() };
+
+                Assert.False(sqlBackup.Backup(other, "Data", "Data", "", to, true, false));
+                Assert.Contains(FormDriver.messages, m => m.StartsWith("عدم دسترسي"));
+
+                Assert.False(FormDriver.F<bool>(new BrireriaBackup(other, "Data", ""), "IsDatabaseServer"));
+                Assert.True(FormDriver.F<bool>(new BrireriaBackup(local, "Data", ""), "IsDatabaseServer"));
+            }
+            finally
+            {
+                ParizMessage.Answer = null;
+            }
         }
     }
 }

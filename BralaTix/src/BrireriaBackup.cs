@@ -26,7 +26,8 @@ namespace BralaTix
             DatabaseBackupName = database_backup_name;
             DatabaseBackupPassword = database_backup_password;
 
-            IsDatabaseServer = (connection_string.Substring(connection_string.IndexOf("=") + 1).ToLower().StartsWith(Environment.MachineName.ToLower()) || connection_string.Substring(connection_string.IndexOf("=") + 1).ToLower().StartsWith("."));
+            IsDatabaseServer = Array.IndexOf(new[] { Environment.MachineName.ToLower(), ".", "(local)", "localhost", "127.0.0.1" },
+                connection_string.Substring(connection_string.IndexOf("=") + 1).Split('\\', ',', ';')[0].Trim().ToLower()) >= 0;
 
             if (IsDatabaseServer && LoadSettingFromDatabase())
             {

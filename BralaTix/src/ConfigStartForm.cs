@@ -305,10 +305,10 @@ namespace BralaTix
 
             if (!isSuccess)
             {
-                // Recovery is tried only when the server name refers to this machine, either by
-                // its machine name or as ".\".
-                if (sqlBuilder.DataSource.ToLower().StartsWith(Environment.MachineName.ToLower())
-                    || sqlBuilder.DataSource.ToLower().StartsWith(".\\"))  
+                // Recovery is tried only when the server name refers to this machine: its machine
+                // name, ".", "(local)", "localhost" or "127.0.0.1".
+                if (Array.IndexOf(new[] { Environment.MachineName.ToLower(), ".", "(local)", "localhost", "127.0.0.1" },
+                    sqlBuilder.DataSource.Split('\\', ',')[0].Trim().ToLower()) >= 0)
                 {
                    
                         // Connects to master because the application database may not exist yet.

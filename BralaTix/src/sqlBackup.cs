@@ -31,10 +31,11 @@ namespace BralaTix
             try
             {
                 SqlConnectionStringBuilder conStr = new SqlConnectionStringBuilder(constr);
-                // The data source must start with this machine's name or with ".". Otherwise
-                // BACKUP would write to a path on another machine.
-                if (!conStr.DataSource.ToLower().StartsWith(Environment.MachineName.ToLower())
-                    && !conStr.DataSource.ToLower().StartsWith("."))
+                // The data source's server (before any "\instance" or ",port") must be this machine:
+                // its name, ".", "(local)", "localhost" or "127.0.0.1". Otherwise BACKUP would
+                // write to a path on another machine.
+                if (Array.IndexOf(new[] { Environment.MachineName.ToLower(), ".", "(local)", "localhost", "127.0.0.1" },
+                    conStr.DataSource.Split('\\', ',')[0].Trim().ToLower()) < 0)
                 {
                     ParizMessage.ShowOkMessage("تهيه پشتيبان تنها از طريق سيستم سرور امكان پذير مي باشد!", ParizMessageIcon.Warning, "عدم دسترسي");
                     return false;
@@ -266,8 +267,8 @@ namespace BralaTix
             {
 
                 SqlConnectionStringBuilder conStr = new SqlConnectionStringBuilder(constr);
-                if (!conStr.DataSource.ToLower().StartsWith(Environment.MachineName.ToLower())
-                    && !conStr.DataSource.ToLower().StartsWith("."))
+                if (Array.IndexOf(new[] { Environment.MachineName.ToLower(), ".", "(local)", "localhost", "127.0.0.1" },
+                    conStr.DataSource.Split('\\', ',')[0].Trim().ToLower()) < 0)
                 {
                     ParizMessage.ShowOkMessage("بازيابي پشتيبان تنها از طريق سيستم سرور امكان پذير مي باشد!", ParizMessageIcon.Warning, "عدم دسترسي");
                     return false;
