@@ -88,11 +88,11 @@ namespace Suite.Tests
         static string NewDir() { string d = Path.Combine(Path.GetTempPath(), "kout" + Guid.NewGuid().ToString("N")); Directory.CreateDirectory(d); return d; }
 
         /// <summary>Runs the output job (frmOutput, frmOutputStart, frmOutputResult) for one insurer and month of 1403, then makes the zip.</summary>
-        static string Output(int insurer, int month, bool staffMedicalPlan = false)
+        static string Output(int insurer, int month, bool staffMedicalPlan = false, int year = 1403)
         {
             string dir = NewDir();
             Job(MedicalEvents.OutputFile,
-                On<frmOutputStart>(f => { F<NumberTextBox>(f, "ntxtYear").Value = 1403; F<ComboBox>(f, "cbInsurance").SelectedValue = insurer; F<ComboBox>(f, "cbMonth").SelectedIndex = month - 1; F<CheckBox>(f, "chkStaffMedicalPlan").Checked = staffMedicalPlan; }),
+                On<frmOutputStart>(f => { F<NumberTextBox>(f, "ntxtYear").Value = year; F<ComboBox>(f, "cbInsurance").SelectedValue = insurer; F<ComboBox>(f, "cbMonth").SelectedIndex = month - 1; F<CheckBox>(f, "chkStaffMedicalPlan").Checked = staffMedicalPlan; }),
                 On<ObraLix.OutputForms.frmOutput>(f => { Click(f, "btnNext"); F<TextBox>(f, "txtPath").Text = dir; Click(f, "btnNext"); }),
                 On<frmOutputResult>(f => F<OutputReports>(f, "reports").ShowReport(f.listView1.Items.Count - 1), f => f.btnOpenFolder.Visible));
             return dir;
@@ -135,6 +135,34 @@ namespace Suite.Tests
             Assert.Empty(messages);
             Assert.Contains("<PP>110000</PP><PS>33000</PS><IS>77000</IS>", File.ReadAllText(Path.Combine(dir, file)));
             Assert.True(File.Exists(Path.Combine(dir, file.Split('/')[0] + ".zip")));
+        }
+
+        // A Naft month of 1399 (before the 1400 tariff) separated by specialty: each prescription, of any Naft box, is output under its doctor's specialty.
+        [Fact]
+        public void KianaOutput_NaftSeparatedBySpecialty()
+        {
+            Exec("UPDATE Insurance2 SET flag=True WHERE ID=201",
+                "INSERT INTO Doctor(PC,PF,PG,flag,VisitGroup,specialty,FullTime,DegreeCode) VALUES(8801,'دکتر الف',1,True,2,0,0,2)",
+                "INSERT INTO Doctor(PC,PF,PG,flag,VisitGroup,specialty,FullTime,DegreeCode) VALUES(8802,'دکتر ب',1,True,0,3,0,3)",
+                "DELETE FROM Paramaters WHERE ParamName='NaftOutputSeparationByDoctorSpecialty'", "INSERT INTO Paramaters(ParamName,ParamValue,IsMainParam) VALUES('NaftOutputSeparationByDoctorSpecialty','2',False)");
+            Parameters.ReloadSystemParameters();
+            try
+            {
+                AddPres(9960, 201, "990710", "2010000000", 11, 110000, 33000);
+                AddPres(9961, 201, "990710", "2010008801", 11, 110000, 33000);
+                AddPres(9962, 2012, "990710", "2012008802", 11, 110000, 33000);
+                Exec("UPDATE Prescription SET PC=8801 WHERE PID=9961", "UPDATE Prescription SET PC=8802 WHERE PID=9962");
+                string dir = Output(201, 7, year: 1399);
+                Assert.Empty(messages);
+                var files = Directory.GetFiles(dir, "OP*.TXT", SearchOption.AllDirectories);
+                Assert.Contains(files, f => f.Contains("ویزیت فوق تخصص") && File.ReadAllText(f).Contains("<SN>2012008802</SN>"));
+                Assert.Contains(files, f => f.Contains("ویزیت متخصص") && File.ReadAllText(f).Contains("<SN>2010000000</SN>"));
+            }
+            finally
+            {
+                Exec("DELETE FROM Paramaters WHERE ParamName='NaftOutputSeparationByDoctorSpecialty'", "UPDATE Insurance2 SET flag=False WHERE ID=201", "DELETE FROM Doctor WHERE PC IN (8801,8802)");
+                Parameters.ReloadSystemParameters();
+            }
         }
 
         // A Komiteh month whose prescription has no page number (NN null), alone or as a dual case, is still output.

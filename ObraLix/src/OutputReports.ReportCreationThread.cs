@@ -482,10 +482,8 @@ namespace ObraLix
                                 DataTable dt;
 
                                 // Lists the doctor groups that take part. Advance mode groups by
-                                // degree. Normal mode groups by specialty but filters hard-coded
-                                // to PT=201 and returns no rptFullTime column. Because of that,
-                                // the IsNull("rptFullTime") check below would throw in normal
-                                // mode.
+                                // degree. Normal mode groups by specialty alone, so rptFullTime is
+                                // -1 (EDoctorTime.Empty) there.
                                 if (advanceMode)
                                 {
                                     prescriptionSql = string.Format(@"select distinct 0 AS rptSpecialty, 0 AS rptFullTime, TbDegree.DegreeTitle,
@@ -496,9 +494,9 @@ namespace ObraLix
                                 }
                                 else
                                 {
-                                    prescriptionSql = string.Format(@"select distinct IIF(Doctor.VisitGroup=0, Doctor.specialty, VisitGroup.specialty) AS rptSpecialty
+                                    prescriptionSql = string.Format(@"select distinct IIF(Doctor.VisitGroup=0, Doctor.specialty, VisitGroup.specialty) AS rptSpecialty, -1 AS rptFullTime
                                             FROM (VisitGroup RIGHT JOIN Doctor ON VisitGroup.ID = Doctor.VisitGroup) 
-                                                INNER JOIN Prescription ON Doctor.PC = Prescription.PC WHERE {1} PT=201 and LEFT(ND,4)='{0}'", datePattern, ClinicCode == null ? "" : string.Format("Prescription.ClinicCode={0} AND", ClinicCode));
+                                                INNER JOIN Prescription ON Doctor.PC = Prescription.PC WHERE {1} ({2}) and LEFT(ND,4)='{0}'", datePattern, ClinicCode == null ? "" : string.Format("Prescription.ClinicCode={0} AND", ClinicCode), subInsurerWhere);
                                 }
 
                                 if (!DordeRa.MedicalVars.DataConnection.ExecuteQuery(prescriptionSql, out dt))
