@@ -141,6 +141,7 @@ namespace Suite.Tests
         [Fact]
         public void KianaOutput_NaftSeparatedBySpecialty()
         {
+            int bid = SolmeroSettings.output_bid;
             Exec("UPDATE Insurance2 SET flag=True WHERE ID=201",
                 "INSERT INTO Doctor(PC,PF,PG,flag,VisitGroup,specialty,FullTime,DegreeCode) VALUES(8801,'دکتر الف',1,True,2,0,0,2)",
                 "INSERT INTO Doctor(PC,PF,PG,flag,VisitGroup,specialty,FullTime,DegreeCode) VALUES(8802,'دکتر ب',1,True,0,3,0,3)",
@@ -161,6 +162,32 @@ namespace Suite.Tests
             finally
             {
                 Exec("DELETE FROM Paramaters WHERE ParamName='NaftOutputSeparationByDoctorSpecialty'", "UPDATE Insurance2 SET flag=False WHERE ID=201", "DELETE FROM Doctor WHERE PC IN (8801,8802)");
+                Parameters.ReloadSystemParameters();
+                SolmeroSettings.output_bid = bid;
+            }
+        }
+
+        // A Shahrdari month of 1399 separated by specialty: the groups are the Shahrdari doctors', each with its prescriptions.
+        [Fact]
+        public void KianaOutput_OtherInsSeparatedBySpecialty()
+        {
+            Exec("INSERT INTO Doctor(PC,PF,PG,flag,VisitGroup,specialty,FullTime,DegreeCode) VALUES(8803,'دکتر ج',1,True,2,0,0,2)",
+                "DELETE FROM Paramaters WHERE ParamName='OtherInsOutputSeparationByDoctorSpecialty'", "INSERT INTO Paramaters(ParamName,ParamValue,IsMainParam) VALUES('OtherInsOutputSeparationByDoctorSpecialty','2',False)");
+            Parameters.ReloadSystemParameters();
+            try
+            {
+                AddPres(9963, 3010, "990810", "3010000000", 11, 110000, 33000);
+                AddPres(9964, 3011, "990810", "3011008803", 11, 110000, 33000);
+                Exec("UPDATE Prescription SET PC=8803 WHERE PID=9964");
+                string dir = Output(301, 8, year: 1399);
+                Assert.Empty(messages);
+                var files = Directory.GetFiles(dir, "OP*.TXT", SearchOption.AllDirectories);
+                Assert.Contains(files, f => f.Contains("ویزیت متخصص") && File.ReadAllText(f).Contains("<SN>3010000000</SN>"));
+                Assert.Contains(files, f => f.Contains("ویزیت فلوشیپ") && File.ReadAllText(f).Contains("<SN>3011008803</SN>"));
+            }
+            finally
+            {
+                Exec("DELETE FROM Paramaters WHERE ParamName='OtherInsOutputSeparationByDoctorSpecialty'", "DELETE FROM Doctor WHERE PC=8803");
                 Parameters.ReloadSystemParameters();
             }
         }

@@ -763,12 +763,11 @@ namespace ObraLix
                                 }
                                 else
                                 {
-                                    // Like the Naft branch, this also filters on PT=201 and
-                                    // returns no rptFullTime column. Keep these in mind before
-                                    // using this mode for other insurers.
-                                    prescriptionSql = string.Format(@"select distinct IIF(Doctor.VisitGroup=0, Doctor.specialty, VisitGroup.specialty) AS rptSpecialty
+                                    // Like the Naft branch, this groups the chosen insurer's
+                                    // doctors by specialty alone, with rptFullTime -1.
+                                    prescriptionSql = string.Format(@"select distinct IIF(Doctor.VisitGroup=0, Doctor.specialty, VisitGroup.specialty) AS rptSpecialty, -1 AS rptFullTime
                                             FROM (VisitGroup RIGHT JOIN Doctor ON VisitGroup.ID = Doctor.VisitGroup) 
-                                                INNER JOIN Prescription ON Doctor.PC = Prescription.PC WHERE {1} PT=201 and LEFT(ND,4)='{0}'", datePattern, ClinicCode == null ? "" : string.Format("Prescription.ClinicCode={0} AND", ClinicCode));
+                                                INNER JOIN Prescription ON Doctor.PC = Prescription.PC WHERE {1} ({2}) and LEFT(ND,4)='{0}'", datePattern, ClinicCode == null ? "" : string.Format("Prescription.ClinicCode={0} AND", ClinicCode), subInsurerWhere);
                                 }
 
 
