@@ -192,6 +192,21 @@ namespace Suite.Tests
             }
         }
 
+        // An output of months 5 to 6 of 1402 (advance mode) takes its degree groups from both months: a Salamat prescription of month 6 alone is output.
+        [Fact]
+        public void KianaOutput_MonthRangeTakesLaterMonthsDegrees()
+        {
+            AddPres(9965, 1051, "020610", "1051000006", 5, 110000, 33000);
+            string dir = NewDir();
+            Job(MedicalEvents.OutputFile,
+                On<frmOutputStart>(f => { F<NumberTextBox>(f, "ntxtYear").Value = 1402; F<ComboBox>(f, "cbInsurance").SelectedValue = 105; F<ComboBox>(f, "cbMonth").SelectedIndex = 4; Call(f, "lblSelectMonthTo_Click"); F<ComboBox>(f, "cbMonthTo").SelectedIndex = 5; }),
+                On<ObraLix.OutputForms.frmOutput>(f => { Click(f, "btnNext"); F<TextBox>(f, "txtPath").Text = dir; Click(f, "btnNext"); }),
+                On<Form>(f => f.DialogResult = DialogResult.Yes, f => f.GetType().Name.Contains("MessageBox")),
+                On<frmOutputResult>(f => { }, f => f.btnOpenFolder.Visible));
+            Assert.Empty(messages);
+            Assert.Contains("<SN>1051000006</SN>", File.ReadAllText(dir + "/SALAMAT_1402_05/NOS1.TXT"));
+        }
+
         // A Komiteh month whose prescription has no page number (NN null), alone or as a dual case, is still output.
         [Theory]
         [InlineData(9050, false, 4)]

@@ -288,12 +288,12 @@ namespace ObraLix
                     // Add new column for check if have confirmation of CL in Filter of Niroo=104
                     string sql = string.Format(@"SELECT P.pid
                     FROM (Prescription AS P INNER JOIN PresDetail AS D ON P.pid = D.pid) INNER JOIN ServiceDetail2 S ON D.sid = S.sid
-                    WHERE {1} (P.PT=104) and (LEFT(P.ND,4)='{0}') and (S.scode='90500' OR S.scode='90501')
-                    GROUP BY P.pid", datePattern, ClinicCode == null ? "" : string.Format("P.ClinicCode={0} AND", ClinicCode));
+                    WHERE {1} (P.PT=104) and (LEFT(P.ND,4)>='{0}' and LEFT(P.ND,4)<='{2}') and (S.scode='90500' OR S.scode='90501')
+                    GROUP BY P.pid", datePattern, ClinicCode == null ? "" : string.Format("P.ClinicCode={0} AND", ClinicCode), this.datePatternTo);
 
                     DataTable dt = new DataTable();
-                    // Finds Niroo prescriptions (PT=104) in the month that contain service 90500
-                    // or 90501. Note that the month is filtered on ND here, not on RD.
+                    // Finds Niroo prescriptions (PT=104) in the months that contain service 90500
+                    // or 90501. Note that the months are filtered on ND here, not on RD.
                     if (!DordeRa.MedicalVars.DataConnection.ExecuteQuery(con, sql, out dt))
                     {
                         this.reportResult = false;
@@ -490,7 +490,7 @@ namespace ObraLix
                                         TbDegree.BaseDegreeCode
                                     FROM (Doctor INNER JOIN Prescription ON Doctor.PC = Prescription.PC) INNER JOIN TbDegree ON Doctor.DegreeCode = TbDegree.DegreeCode 
                                     WHERE {2} ({1}) and 
-                                    (LEFT(ND,4)='{0}')", datePattern, subInsurerWhere, ClinicCode == null ? "" : string.Format("Prescription.ClinicCode={0} AND", ClinicCode));
+                                    (LEFT(ND,4)>='{0}' and LEFT(ND,4)<='{3}')", datePattern, subInsurerWhere, ClinicCode == null ? "" : string.Format("Prescription.ClinicCode={0} AND", ClinicCode), this.datePatternTo);
                                 }
                                 else
                                 {
@@ -585,13 +585,13 @@ namespace ObraLix
 
                     case GlobalVars.InsuranceType.Tamin:
                         // Writes one output per distinct specialty of Tamin (PT=103) doctors in
-                        // the month. A null specialty is skipped.
+                        // the months. A null specialty is skipped.
                         if (Parameters.TaminOutputSeparation)
                         {
                             // Tamin requires separating by specialty
                             prescriptionSql = string.Format(@"select distinct IIF(Doctor.VisitGroup=0, Doctor.specialty, VisitGroup.specialty) AS rptSpecialty
                                 FROM (VisitGroup RIGHT JOIN Doctor ON VisitGroup.ID = Doctor.VisitGroup) 
-                                    INNER JOIN Prescription ON Doctor.PC = Prescription.PC WHERE {1} PT=103 and LEFT(ND,4)='{0}'", datePattern, ClinicCode == null ? "" : string.Format("Prescription.ClinicCode={0} AND", ClinicCode));
+                                    INNER JOIN Prescription ON Doctor.PC = Prescription.PC WHERE {1} PT=103 and LEFT(ND,4)>='{0}' and LEFT(ND,4)<='{2}'", datePattern, ClinicCode == null ? "" : string.Format("Prescription.ClinicCode={0} AND", ClinicCode), this.datePatternTo);
 
                             DataTable dt;
                             if (!DordeRa.MedicalVars.DataConnection.ExecuteQuery(prescriptionSql, out dt))
@@ -644,9 +644,9 @@ namespace ObraLix
                                     TbDegree.BaseDegreeCode
                                 FROM (Doctor INNER JOIN Prescription ON Doctor.PC = Prescription.PC) INNER JOIN TbDegree ON Doctor.DegreeCode = TbDegree.DegreeCode 
                                 WHERE {3} ({2}) and 
-                                (LEFT(ND,4)='{1}')",
+                                (LEFT(ND,4)>='{1}' and LEFT(ND,4)<='{4}')",
                                 Parameters.SalamatOutputSeparation == ESalamatOutputSpecialtySeparation.SeparationBySpecialtyAndDoctorTime ? "IIF(Doctor.VisitGroup=0, Doctor.fullTime, VisitGroup.fullTime)" : "-1",
-                                datePattern, subInsurerWhere, ClinicCode == null ? "" : string.Format("Prescription.ClinicCode={0} AND", ClinicCode));
+                                datePattern, subInsurerWhere, ClinicCode == null ? "" : string.Format("Prescription.ClinicCode={0} AND", ClinicCode), this.datePatternTo);
                         }
                         else
                         {
@@ -759,7 +759,7 @@ namespace ObraLix
                                         TbDegree.BaseDegreeCode
                                     FROM (Doctor INNER JOIN Prescription ON Doctor.PC = Prescription.PC) INNER JOIN TbDegree ON Doctor.DegreeCode = TbDegree.DegreeCode 
                                     WHERE {2} ({1}) and 
-                                    (LEFT(ND,4)='{0}')", datePattern, subInsurerWhere, ClinicCode == null ? "" : string.Format("Prescription.ClinicCode={0} AND", ClinicCode));
+                                    (LEFT(ND,4)>='{0}' and LEFT(ND,4)<='{3}')", datePattern, subInsurerWhere, ClinicCode == null ? "" : string.Format("Prescription.ClinicCode={0} AND", ClinicCode), this.datePatternTo);
                                 }
                                 else
                                 {
