@@ -26,8 +26,7 @@ namespace BralaTix
             DatabaseBackupName = database_backup_name;
             DatabaseBackupPassword = database_backup_password;
 
-            IsDatabaseServer = Array.IndexOf(new[] { Environment.MachineName.ToLower(), ".", "(local)", "localhost", "127.0.0.1" },
-                connection_string.Substring(connection_string.IndexOf("=") + 1).Split('\\', ',', ';')[0].Trim().ToLower()) >= 0;
+            IsDatabaseServer = sqlBackup.IsThisMachine(connection_string.Substring(connection_string.IndexOf("=") + 1));
 
             if (IsDatabaseServer && LoadSettingFromDatabase())
             {

@@ -307,8 +307,7 @@ namespace BralaTix
             {
                 // Recovery is tried only when the server name refers to this machine: its machine
                 // name, ".", "(local)", "localhost" or "127.0.0.1".
-                if (Array.IndexOf(new[] { Environment.MachineName.ToLower(), ".", "(local)", "localhost", "127.0.0.1" },
-                    sqlBuilder.DataSource.Split('\\', ',')[0].Trim().ToLower()) >= 0)
+                if (sqlBackup.IsThisMachine(sqlBuilder.DataSource))
                 {
                    
                         // Connects to master because the application database may not exist yet.

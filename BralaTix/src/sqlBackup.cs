@@ -16,6 +16,14 @@ namespace BralaTix
     {
         #region Backup
         #region 1
+        /// <summary>Whether a data source's server (before any "\instance" or ",port") is this machine: its name, ".",
+        /// "(local)", "localhost" or "127.0.0.1".</summary>
+        internal static bool IsThisMachine(string dataSource)
+        {
+            return Array.IndexOf(new[] { Environment.MachineName.ToLower(), ".", "(local)", "localhost", "127.0.0.1" },
+                dataSource.Split('\\', ',', ';')[0].Trim().ToLower()) >= 0;
+        }
+
         /// <summary>
         /// تهيه پشتيبان و کپي آن در مسيرهايي که در فايل Backup موجود است
         /// </summary>
@@ -31,11 +39,9 @@ namespace BralaTix
             try
             {
                 SqlConnectionStringBuilder conStr = new SqlConnectionStringBuilder(constr);
-                // The data source's server (before any "\instance" or ",port") must be this machine:
-                // its name, ".", "(local)", "localhost" or "127.0.0.1". Otherwise BACKUP would
-                // write to a path on another machine.
-                if (Array.IndexOf(new[] { Environment.MachineName.ToLower(), ".", "(local)", "localhost", "127.0.0.1" },
-                    conStr.DataSource.Split('\\', ',')[0].Trim().ToLower()) < 0)
+                // The data source's server must be this machine. Otherwise BACKUP would write to a
+                // path on another machine.
+                if (!IsThisMachine(conStr.DataSource))
                 {
                     ParizMessage.ShowOkMessage("تهيه پشتيبان تنها از طريق سيستم سرور امكان پذير مي باشد!", ParizMessageIcon.Warning, "عدم دسترسي");
                     return false;
@@ -267,8 +273,7 @@ namespace BralaTix
             {
 
                 SqlConnectionStringBuilder conStr = new SqlConnectionStringBuilder(constr);
-                if (Array.IndexOf(new[] { Environment.MachineName.ToLower(), ".", "(local)", "localhost", "127.0.0.1" },
-                    conStr.DataSource.Split('\\', ',')[0].Trim().ToLower()) < 0)
+                if (!IsThisMachine(conStr.DataSource))
                 {
                     ParizMessage.ShowOkMessage("بازيابي پشتيبان تنها از طريق سيستم سرور امكان پذير مي باشد!", ParizMessageIcon.Warning, "عدم دسترسي");
                     return false;
