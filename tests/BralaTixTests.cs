@@ -3,8 +3,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using BralaTix;
 using Xunit;
@@ -128,6 +131,59 @@ namespace Suite.Tests
             Assert.Equal(0, Convert.ToInt32(count));
             Assert.True(OpenHandles(file) == 0, "a good ExecuteScalar left the data file open");
             Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void MaxField_AFailedQueryHandsOutNoNumber()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "bt_max_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllBytes(dir + "/Data.mdb", new byte[0]);
+            string constr = Config.AccessConfig(dir + "\\Data.mdb", "pw");
+            Assert.True(Database.NonQuery(constr, new[] { "CREATE TABLE T(ID INT)", "INSERT INTO T VALUES(5)" }));
+            Assert.Equal(6, Database.MaxField(constr, "T", "ID"));
+
+            // The data file can no longer be reached, as when the network share drops.
+            File.Move(dir + "/Data.mdb", dir + "/Data.away");
+            Assert.Throws<DataException>(() => Database.MaxField(constr, "T", "ID"));
+            Assert.Throws<DataException>(() => new DatabaseAdv(constr).MaxField("T", "ID"));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void BrireriaNet_HandsOnWholeMessagesHoweverTheBytesArrive()
+        {
+            var got = new System.Collections.Concurrent.BlockingCollection<string>();
+            var net = new BrireriaNet(0, 1, "localhost", 60, 9, (s, m) => { got.Add(m); return true; }, () => true, () => true);
+            using (var listener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
+            using (var peer = new TcpClient())
+            {
+                listener.Bind(new IPEndPoint(IPAddress.Loopback, 0));
+                listener.Listen(1);
+                IAsyncResult accepted = listener.BeginAccept(null, listener);
+                peer.Connect((IPEndPoint)listener.LocalEndPoint);
+                accepted.AsyncWaitHandle.WaitOne(5000);
+                ((AsyncCallback)Delegate.CreateDelegate(typeof(AsyncCallback), net, "AcceptCallback"))(accepted);
+
+                // What the server sends to the peer is echoed back: the first message split
+                // inside a character, the rest arriving in one read with a second message.
+                net.ServerSend(new[] { "9", "سلام" });
+                var wire = new List<byte>();
+                var buffer = new byte[1024];
+                peer.ReceiveTimeout = 5000;
+                do wire.AddRange(buffer.Take(peer.GetStream().Read(buffer, 0, buffer.Length)));
+                while (SpinWait.SpinUntil(() => peer.Available > 0, 300));
+                peer.GetStream().Write(wire.ToArray(), 0, 3);
+                Thread.Sleep(300);
+                peer.GetStream().Write(wire.Skip(3).Concat(wire).ToArray(), 0, wire.Count * 2 - 3);
+
+                for (int i = 0; i < 2; i++)
+                {
+                    Assert.True(got.TryTake(out string message, 5000), "a message did not arrive");
+                    Assert.Equal("9,سلام", message);
+                }
+                Assert.False(got.TryTake(out string extra, 300), "an extra piece arrived: " + extra);
+            }
         }
 
         [Fact]

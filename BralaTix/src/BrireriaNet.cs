@@ -22,6 +22,9 @@ namespace BralaTix
         private int ConnectInProgress;
         private int CodeForClientIntro;
         byte[] bytes = new Byte[1024];
+        // Ends each message on the wire, so a message split between reads, or two arriving in
+        // one read, reach the handler whole and one at a time.
+        private const char MessageEnd = '\0';
         //--
 
         private System.Net.SocketPermission permission;
@@ -169,9 +172,11 @@ namespace BralaTix
                 senderSock.Connect(ipEndPoint);
                 //--
                 byte[] bytes = new byte[1024];
-                object[] obj = new object[2];
+                object[] obj = new object[4];
                 obj[0] = bytes;
                 obj[1] = senderSock;
+                obj[2] = Encoding.Unicode.GetDecoder();
+                obj[3] = "";
                 // The buffer and the socket travel together as the async state so ReceiveCallback
                 // can read from the right socket.
                 senderSock.BeginReceive(bytes, 0, bytes.Length, 0, new AsyncCallback(ReceiveCallback), obj);
@@ -259,9 +264,11 @@ namespace BralaTix
                 BrireriaSocket.AddToClientList(handler);
                 handler.NoDelay = false;
                 //--
-                object[] obj = new object[2];
+                object[] obj = new object[4];
                 obj[0] = bytes;
                 obj[1] = handler;
+                obj[2] = Encoding.Unicode.GetDecoder();
+                obj[3] = "";
                 handler.BeginReceive(bytes, 0, bytes.Length, 0, new AsyncCallback(ReceiveCallback), obj);
                 //--
                 AsyncCallback aCallback = new AsyncCallback(AcceptCallback);
@@ -281,8 +288,9 @@ namespace BralaTix
         }
 
         /// <summary>
-        /// Decodes each chunk as UTF-16 and hands it to the caller, then starts the next read. A
-        /// zero-length read or a failed read counts as the peer having closed the connection.
+        /// Decodes each chunk as UTF-16, hands each whole message to the caller, then starts the
+        /// next read. A zero-length read or a failed read counts as the peer having closed the
+        /// connection.
         /// </summary>
         private void ReceiveCallback(IAsyncResult ar)
         {
@@ -321,11 +329,17 @@ namespace BralaTix
                     return;
                 }
 
-                // Each call decodes only the bytes that arrived in that chunk. A message longer
-                // than 1024 bytes, or one split between reads, reaches the handler in pieces, and
-                // an odd byte count can split a UTF-16 character.
-                content += Encoding.Unicode.GetString(buffer, 0, byteRec);
-                ProcessNetworkDataMethod(handler, content);
+                // The connection's decoder keeps the half of a UTF-16 character that an odd byte
+                // count leaves, and the text after the last message end waits for the next read.
+                char[] chars = new char[byteRec];
+                content = (string)obj[3] + new string(chars, 0, ((Decoder)obj[2]).GetChars(buffer, 0, byteRec, chars, 0));
+                int end;
+                while ((end = content.IndexOf(MessageEnd)) >= 0)
+                {
+                    ProcessNetworkDataMethod(handler, content.Substring(0, end));
+                    content = content.Substring(end + 1);
+                }
+                obj[3] = content;
 
                 byte[] bytes = new Byte[1024];
                 obj[0] = bytes;
@@ -372,7 +386,7 @@ namespace BralaTix
                     if (body != "") { body += ","; }
                     body += s;
                 }
-                byte[] byteData = Encoding.Unicode.GetBytes(body);
+                byte[] byteData = Encoding.Unicode.GetBytes(body + MessageEnd);
                 //--
                 BrireriaSocket.SendDataToClients(byteData);
                 //--
@@ -395,7 +409,7 @@ namespace BralaTix
                     if (body != "") { body += ","; }
                     body += s;
                 }
-                byte[] byteData = Encoding.Unicode.GetBytes(body);
+                byte[] byteData = Encoding.Unicode.GetBytes(body + MessageEnd);
                 //--
                 senderSock.BeginSend(byteData, 0, byteData.Length, 0, new AsyncCallback(SendCallback), senderSock);
                 return true;

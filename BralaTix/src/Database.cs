@@ -824,7 +824,7 @@ namespace BralaTix
         /// <summary>
         /// Returns MAX(field)+1 as the next number. The names are joined into the SQL as given,
         /// without quoting. If the maximum is 41 the result is 42. An empty table or an all-NULL
-        /// column gives 1.
+        /// column gives 1. A failed query throws, so no number already in use is handed out.
         /// </summary>
         public static long MaxField(string constr, string tableName, string fieldName)
         {
@@ -832,7 +832,6 @@ namespace BralaTix
             {
                 object value;
                 string commandTxt = "SELECT MAX(" + fieldName + ") FROM " + tableName;
-                // A failed query also returns 1, so a caller cannot tell "no rows" from "error".
                 if (ExecuteScalar(constr, commandTxt, out value))
                 {
                     // ExecuteScalar has already turned DBNull and "no rows" into null.
@@ -842,11 +841,15 @@ namespace BralaTix
                         return System.Convert.ToInt64(value.ToString()) + 1;
                 }
                 else
-                    return 1;
+                    throw new DataException("MaxField _ CommandText: " + commandTxt);
+            }
+            catch (DataException)
+            {
+                throw;
             }
             catch
             {
-                // This also covers values ToInt64 cannot parse, such as "3.5", and overflow on +1
+                // This covers values ToInt64 cannot parse, such as "3.5", and overflow on +1
                 // above long.MaxValue. All of these return 1.
                 return 1;
             }

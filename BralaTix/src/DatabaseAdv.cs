@@ -440,7 +440,7 @@ namespace BralaTix
                 // The names are joined into the SQL unquoted. If the maximum is 41 the result is
                 // 42. An empty table gives 1.
                 string commandTxt = "SELECT MAX(" + fieldName + ") FROM " + tableName;
-                // A failure also returns 1, which is indistinguishable from an empty table.
+                // A failed query throws, so no number already in use is handed out.
                 if (ExecuteScalar(commandTxt, out value))
                 {
                     if (value == null)
@@ -449,7 +449,11 @@ namespace BralaTix
                         return System.Convert.ToInt64(value.ToString()) + 1;
                 }
                 else
-                    return 1;
+                    throw new DataException("MaxField _ CommandText: " + commandTxt);
+            }
+            catch (DataException)
+            {
+                throw;
             }
             catch
             {
