@@ -177,8 +177,9 @@ namespace BralaTix
                 obj[1] = senderSock;
                 obj[2] = Encoding.Unicode.GetDecoder();
                 obj[3] = "";
-                // The buffer and the socket travel together as the async state so ReceiveCallback
-                // can read from the right socket.
+                // The buffer, the socket, its decoder and the text waiting for its message end
+                // travel together as the async state so ReceiveCallback can read from the right
+                // socket.
                 senderSock.BeginReceive(bytes, 0, bytes.Length, 0, new AsyncCallback(ReceiveCallback), obj);
                 //--
                 ClientSend(new string[] { CodeForClientIntro.ToString(), UserID.ToString() });
